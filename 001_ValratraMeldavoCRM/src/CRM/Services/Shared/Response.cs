@@ -1,0 +1,10 @@
+namespace Valratra.Meldavo.CRM.Services.Shared
+{
+	public class Response<T>
+	{
+		public List<T> Items { get; set; }
+
+		public Response()
+		{}
+	}
+}

@@ -1,0 +1,36 @@
+using Microsoft.AspNetCore.Authorization;
+using Microsoft.AspNetCore.Components;
+
+using Valratra.Meldavo.CRM.Buyers.View.Buyers.Tools.Visit;
+using Valratra.Meldavo.CRM.Shared;
+
+namespace Valratra.Meldavo.CRM.Pages.Buyers.Tools.Visit
+{
+    [Authorize]
+    [Route("/Buyers/{Origin}/{ProspectBuyerId:int}/Visit/Create")]
+    public partial class Create : PageComponentBase
+    {
+        [Parameter]
+        public int ProspectBuyerId { get; set; }
+        public int? CurrentMasterId { get; set; }
+        [Parameter]
+        public string Origin { get; set; }
+
+        public Dictionary<string, string> Breadcrumbs { get; set; }
+
+        protected async override Task OnInitializedAsync()
+        {
+            CurrentMasterId = AppState.User?.MasterId;
+            Breadcrumbs = new Dictionary<string, string>();
+            Breadcrumbs.Add(Loc[Origin], @"/Buyers/" + Origin);
+            Breadcrumbs.Add(ProspectBuyerId.ToString(), $@"/Buyers/{Origin}/{ProspectBuyerId}/Detail");
+            Breadcrumbs.Add(Loc["Visit"], $@"/Buyers/{Origin}/{ProspectBuyerId}/Visit");
+        }
+
+
+        public void NavigateToVisit(int ProspectBuyerId)
+        {
+            Navigation.NavigateTo($@"/Buyers/{Origin}/{ProspectBuyerId}/Visit/");
+        }
+    }
+}

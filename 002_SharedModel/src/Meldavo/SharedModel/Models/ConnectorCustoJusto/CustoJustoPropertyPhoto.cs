@@ -1,0 +1,7 @@
+namespace Valratra.Meldavo.SharedModel.Models.ConnectorCustoJusto
+{
+    public class CustoJustoPropertyPhoto : Valratra.Meldavo.SharedModel.Models.INetFile.INetFile
+    {
+        public string CustoJustoPhotoId { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Valratra.Meldavo.SharedModel.Operations.Proposals
+{
+    public class CreateProposalCommentRequest 
+    {
+        public string Comment { get; set; }
+    }
+}

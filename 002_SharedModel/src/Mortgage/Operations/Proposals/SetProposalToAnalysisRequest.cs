@@ -1,0 +1,7 @@
+namespace Valratra.Meldavo.SharedModel.Operations.Proposals
+{
+    public class SetProposalToAnalysisRequest
+    {
+        public int ProposalId { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Valratra.Meldavo.SharedModel.Operations.Prospect
+{
+    public class SimpleSearchProspectsRequest : BaseRequest
+    {
+        public string SearchKey { get; set; }
+    }
+}

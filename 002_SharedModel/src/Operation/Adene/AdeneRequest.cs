@@ -1,0 +1,7 @@
+namespace Valratra.Meldavo.SharedModel.Operations.Adene
+{
+    public class AdeneRequest
+    {
+        public string Sce { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Valratra.Meldavo.SharedModel.Operations.Mls;
+using System.Collections.Generic;
+public class MlsAssociateBusinessRequest
+{
+    public List<int> ProspectIds { get; set; }
+    public int ProspectBuyerId { get; set; }
+}

@@ -1,0 +1,15 @@
+namespace Valratra.Meldavo.SharedModel.Operations.MortgageBroker.BankApi;
+
+public class CreateProspectMortgageBrokerBankApiLogRequest
+{
+    public int? Id { get; set; }
+    public int? ProspectMortgageBrokerBankSimulationId { get; set; }
+    public int BankId { get; set; }
+    public string? InetUserId { get; set; }
+    public DateTime? DateCreated { get; set; }
+    public string? Description { get; set; }
+    public string? Endpoint { get; set; }
+    public string? ResponseType { get; set; }
+    public string? RequestData { get; set; }
+    public string? ResponseData { get; set; }
+}

@@ -1,0 +1,4 @@
+namespace Valratra.Meldavo.SharedModel.Operations.MortgageBroker.BankReferenceRates;
+public class ListProspectMortgageBrokerBanksRequest
+{
+}

@@ -1,0 +1,6 @@
+namespace Valratra.Meldavo.SharedModel.Operations.Notifications
+{
+    public class NotificationRequest
+    {
+    }
+}

@@ -1,0 +1,13 @@
+namespace Valratra.Meldavo.SharedModel.Operations.Agent
+{
+    public enum SubscriptionType 
+    {
+        ME,
+        ANAC
+    }
+
+    public class AgentValidSubscriptionRequest
+    {
+        public SubscriptionType Subscription { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Valratra.Meldavo.SharedModel.Operations.Calendar
+{
+    public class GenerateCalendarRequest
+    {
+        public List<Calendar> Calendars { get; set; }
+    }
+}

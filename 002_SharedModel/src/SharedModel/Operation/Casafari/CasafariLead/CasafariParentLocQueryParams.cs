@@ -1,0 +1,6 @@
+namespace Valratra.Meldavo.SharedModel.Operations.Casafari
+{
+    public class CasafariParentLocQueryParams
+    {
+    }
+}

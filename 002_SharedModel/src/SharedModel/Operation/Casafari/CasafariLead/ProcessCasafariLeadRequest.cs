@@ -1,0 +1,6 @@
+namespace Valratra.Meldavo.SharedModel.Operations.Casafari.CasafariLead
+{
+    public class ProcessCasafariLeadRequest
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Valratra.Meldavo.SharedModel.Operations.Contact
+{
+    public class EditContactCommentRequest
+    {
+        public string Comment { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Valratra.Meldavo.SharedModel.Operations.GenericImporter
+{
+    public class ProspectRequest : BaseRequest
+    {
+        
+    }
+}

@@ -1,0 +1,7 @@
+namespace Valratra.Meldavo.SharedModel.Operations.INetUser
+{
+    public class ListINetUsersRequest
+    {
+        public int AgencyId { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Valratra.Meldavo.SharedModel.Operations.Listing
+{
+    public class WalletAgencyRequest : BaseRequest
+    {
+        public string? Code { get; set; }
+    }
+}

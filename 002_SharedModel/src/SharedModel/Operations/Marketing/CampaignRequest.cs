@@ -1,0 +1,7 @@
+namespace Valratra.Meldavo.SharedModel.Operations.Marketing
+{
+    public class CampaignRequest : BaseRequest
+    {
+        public int? FilterStatusId { get; set; }
+    }
+}

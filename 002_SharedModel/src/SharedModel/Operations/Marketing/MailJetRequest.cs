@@ -1,0 +1,6 @@
+namespace Valratra.Meldavo.SharedModel.Operations.Marketing
+{
+    public class MailJetRequest : BaseRequest
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Valratra.Meldavo.SharedModel.Operations.Master
+{
+    public class ListMastersRequest
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Valratra.Meldavo.SharedModel.Operations.MasterEvents
+{
+    public class ListMasterEventTicketsMissingAssignmentRequest : BaseRequest
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Valratra.Meldavo.SharedModel.Operations.MasterEvents
+{
+    public class ListMasterEventTicketsSoldRequest : BaseRequest
+    {
+        public bool? UserAssignedTickets { get; set; }
+    }
+}

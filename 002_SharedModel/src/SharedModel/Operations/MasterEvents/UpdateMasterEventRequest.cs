@@ -1,0 +1,7 @@
+namespace Valratra.Meldavo.SharedModel.Operations.MasterEvents
+{
+    public class UpdateMasterEventRequest : CreateMasterEventRequest
+    {
+        public bool Active { get; set; } = true;
+    }
+}

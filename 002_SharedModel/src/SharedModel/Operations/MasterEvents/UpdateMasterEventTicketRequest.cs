@@ -1,0 +1,8 @@
+namespace Valratra.Meldavo.SharedModel.Operations.MasterEvents
+{
+    public class UpdateMasterEventTicketRequest : CreateMasterEventTicketRequest
+    {
+        public bool Active { get; set; } = true;
+
+    }
+}

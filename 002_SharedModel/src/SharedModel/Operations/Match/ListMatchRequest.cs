@@ -1,0 +1,6 @@
+namespace Valratra.Meldavo.SharedModel.Operations.Match
+{
+    public class ListMatchRequest : BaseRequest
+    {
+    }
+}

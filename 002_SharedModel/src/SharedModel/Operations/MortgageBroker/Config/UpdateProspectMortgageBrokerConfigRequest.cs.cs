@@ -1,0 +1,12 @@
+namespace Valratra.Meldavo.SharedModel.Operations.MortgageBroker.Config
+{
+    public interface IUpdateProspectMortgageBrokerConfigRequest
+    {
+        int Id { get; set; }
+        int? DefaultBankForSimulation { get; set; }
+        decimal StampTaxRateOverCreditUse { get; set; }
+        decimal StampTaxRateOverBuySell { get; set; }
+        decimal MaximumEffortPercentage { get; set; }
+        bool? UseFixedRatesOnInitialSimulation { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Valratra.Meldavo.SharedModel.Operations.MortgageBroker.Prospect
+{
+    public interface IListProspectMortgageBrokerHistoryRequest
+    {
+        int Id { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Valratra.Meldavo.SharedModel.Operations.MortgageBroker.Prospect
+{
+    public interface IUpdateProspectMortgageBrokerUpdateCommissionRequest
+    {
+        int Id { get; set; }
+    }
+}

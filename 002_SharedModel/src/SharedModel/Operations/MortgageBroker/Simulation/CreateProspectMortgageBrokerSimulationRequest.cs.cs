@@ -1,0 +1,21 @@
+using System;
+using Valratra.Meldavo.SharedModel.Enums.MortgageBroker;
+
+namespace Valratra.Meldavo.SharedModel.Operations.MortgageBroker.Simulation
+{
+    public interface ICreateProspectMortgageBrokerSimulationRequest
+    {
+        int? ProspectMortgageBrokerId { get; set; }
+        int? ContactId { get; set; }
+        ProspectMortgageBrokerLoanType? LoanType { get; set; }
+        ProspectMortgageBrokerPurchaseType? PurchaseType { get; set; }
+        ProspectMortgageBrokerFinancingType? FinancingType { get; set; }
+        ProspectMortgageBrokerPropertyLocation? PropertyLocation { get; set; }
+        DateTime? BirthDate { get; set; }
+        decimal? MonthlyIncome { get; set; }
+        decimal? OtherCredits { get; set; }
+        decimal? DownPayment { get; set; }
+        decimal? OwnFunds { get; set; }
+        bool BasedOnDownPayment { get; set; }
+    }
+}

@@ -1,0 +1,5 @@
+namespace Valratra.Meldavo.SharedModel.Operations.Norravex;
+
+public class SingleContactRequest
+{
+}

@@ -1,0 +1,8 @@
+namespace Valratra.Meldavo.SharedModel.Operations.ProspectBuyer
+{
+    public enum ProspectBuyerPipelineType
+    {
+        Buy,
+        Rent
+    }
+}

@@ -1,0 +1,5 @@
+namespace Valratra.Meldavo.SharedModel.Operations.ProspectBuyer;
+
+public class ScheduleProspectBuyerVisitRequest
+{
+}

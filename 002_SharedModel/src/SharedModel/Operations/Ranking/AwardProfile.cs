@@ -1,0 +1,9 @@
+namespace Valratra.Meldavo.SharedModel.Operations.Ranking
+{
+    public enum RankingAwardProfile
+    {
+        AGENT,
+        AGENCY,
+        TEAM
+    }
+}

@@ -1,0 +1,8 @@
+namespace Valratra.Meldavo.SharedModel.Operations.Scraper
+{
+    public enum ScraperType
+    {
+        Remax,
+        Idealista
+    }
+}

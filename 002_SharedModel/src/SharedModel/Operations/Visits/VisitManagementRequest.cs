@@ -1,0 +1,8 @@
+namespace Valratra.Meldavo.SharedModel.Operations.Visits;
+
+public class VisitManagementRequest
+{
+    public int VisitId { get; set; }
+    public string? Comment { get; set; }
+    public DateTime? VisitDate { get; set; }
+}

@@ -1,0 +1,11 @@
+using Refit;
+using System.Threading.Tasks;
+
+namespace Valratra.Meldavo.SharedModel.Services
+{
+    public interface IHealthCheckService
+    {
+        [Get("/healthcheck")]
+        Task HealthCheck();
+    }
+}

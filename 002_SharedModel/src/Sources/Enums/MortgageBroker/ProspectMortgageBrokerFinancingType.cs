@@ -1,0 +1,12 @@
+using Valratra.Meldavo.SharedModel.Common.Attributes;
+
+namespace Valratra.Meldavo.SharedModel.Enums.MortgageBroker
+{
+    public enum ProspectMortgageBrokerFinancingType
+    {
+        [EnumData(Name = "Para uma pessoa", MasterIds = new int[] { 1, 2 })]
+        OnePerson = 1,
+        [EnumData(Name = "Para duas pessoas", MasterIds = new int[] { 1, 2 })]
+        TwoPeople = 2
+    }
+}

@@ -1,0 +1,9 @@
+namespace Valratra.Meldavo.SharedModel.Enums.MortgageBroker
+{
+    public enum ProspectMortgageBrokerTaxType
+    {
+        Fixed = 1,
+        Variable = 2,
+        Mixed = 3
+    }
+}

@@ -1,0 +1,7 @@
+namespace Valratra.Meldavo.SharedModel.Operations.Agent
+{
+    public enum SubscriptionType
+    {
+        Signaturit = 10
+    }
+}

@@ -1,0 +1,7 @@
+namespace Valratra.Meldavo.SharedModel.Operations.MortgageBroker.BankReferenceRates
+{
+    public interface ICreateProspectMortgageBrokerBankReferenceRatesRequest
+    {
+        int? BankId { get; set; }
+    }
+}

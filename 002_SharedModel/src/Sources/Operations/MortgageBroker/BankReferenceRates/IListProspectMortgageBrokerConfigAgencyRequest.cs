@@ -1,0 +1,7 @@
+namespace Valratra.Meldavo.SharedModel.Operations.MortgageBroker.BankReferenceRates
+{
+    public interface IListProspectMortgageBrokerConfigAgencyRequest
+    {
+        string searchTerm { get; set; }
+    }
+}

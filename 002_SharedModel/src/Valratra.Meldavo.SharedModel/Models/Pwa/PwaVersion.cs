@@ -1,0 +1,9 @@
+using System;
+namespace Valratra.Meldavo.SharedModel.Models.Pwa
+{
+    public class PwaVersion
+    {
+        public string? Version { get; set; }
+        public DateTime? VersionDate { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Valratra.Meldavo.SharedModel.Models.Ranking.TeamLeader
+{
+    public class TeamLeaderRankingPosition
+    {
+        public int Position { get; set; }
+        public string? Name { get; set; }
+        public string? AgencyName { get; set; }
+        public string? Image { get; set; }
+        public decimal? Value { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Valratra.Meldavo.SharedModel.Models.ReferenceData
+{
+    public class AmenityTypeEquipmentRelationship
+    {
+        public int AmenityTypeId { get; set; }
+
+        public int EquipmentId { get; set; }
+    }
+}

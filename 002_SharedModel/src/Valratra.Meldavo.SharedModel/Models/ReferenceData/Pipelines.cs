@@ -1,0 +1,8 @@
+namespace Valratra.Meldavo.SharedModel.Models.ReferenceData
+{
+    public class Pipelines
+    {
+        public const string ProspectBuyerPipeline = "ProspectBuyer";
+        public const string ProspectBuyerRentPipeline = "ProspectBuyerRent";
+    }
+}

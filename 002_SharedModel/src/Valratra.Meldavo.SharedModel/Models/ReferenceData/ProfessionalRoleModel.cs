@@ -1,0 +1,6 @@
+namespace Valratra.Meldavo.SharedModel.Models.ReferenceData
+{
+    public class ProfessionalRoleModel : ProfessionalStatusModel
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Valratra.Meldavo.SharedModel.Models.University.SessionRegistration
+{
+    class SessionRegistration
+    {
+    }
+}

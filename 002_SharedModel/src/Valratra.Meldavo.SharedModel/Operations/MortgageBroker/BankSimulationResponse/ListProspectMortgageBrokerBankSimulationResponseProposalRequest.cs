@@ -1,0 +1,6 @@
+namespace Valratra.Meldavo.SharedModel.Operations.MortgageBroker.BankSimulationResponse;
+
+public class ListProspectMortgageBrokerBankSimulationResponseProposalRequest
+{
+    public int ProspectMortgageBrokerId { get; set; }
+}

@@ -1,0 +1,5 @@
+namespace Valratra.Meldavo.SharedModel.Operations.MortgageBroker.Document;
+
+public class ProspectMortgageBrokerLOPDDocumentInformationRequest : IProspectMortgageBrokerLOPDDocumentInformationRequest
+{
+}

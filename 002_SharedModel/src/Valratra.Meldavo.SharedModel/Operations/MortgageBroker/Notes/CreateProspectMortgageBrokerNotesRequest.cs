@@ -1,0 +1,8 @@
+namespace Valratra.Meldavo.SharedModel.Operations.MortgageBroker.Notes;
+
+public class CreateProspectMortgageBrokerNotesRequest
+{
+    public int ProspectId { get; set; }
+    public string Comment { get; set; }
+    public bool SendBankApi { get; set; }
+}

@@ -1,0 +1,7 @@
+namespace Valratra.Meldavo.SharedModel.Operations.MortgageBroker.Prospect;
+
+public class UpdateProspectMortgageBrokerProcessOwnerRequest
+{
+    public int ProspectId { get; set; }
+    public string ProcessOwnerId { get; set; }
+}

@@ -1,0 +1,13 @@
+using Newtonsoft.Json;
+using System;
+
+namespace Valratra.Meldavo.SharedModel.Operations.Visits
+{
+    public class VisitManagementRequest
+    {
+        [JsonProperty("courtageUserId")]
+        public int BrokerageUserId { get; set; }
+        public DateTime? Date { get; set; }
+        public string TimePeriod { get; set; }
+    }
+}
