@@ -22,7 +22,7 @@ public class ListingDefaultAgentContact
     public string? Number { get; set; }
 }
 
-public class MlsList
+public partial class MlsList
 {
     public string Id { get; set; } = null!;
 
@@ -36,10 +36,6 @@ public class MlsList
 
     public int CreatedBy { get; set; }
 
-    public string? Latitude { get; set; }
-
-    public string? Longitude { get; set; }
-
     public string? ModificationTimestamp { get; set; }
 
     public string? CreatedAt { get; set; }
@@ -47,8 +43,6 @@ public class MlsList
     public string? OriginalListPrice { get; set; }
 
     public List<ListingOpenHouse>? OpenHouse { get; set; }
-
-    public string? Photo { get; set; }
 
     public string? PreviewPhoto { get; set; }
 

@@ -1,9 +1,7 @@
-using Valratra.Meldavo.SharedModel.Enums.Storage;
 using Valratra.Meldavo.SharedModel.Models.MortgageBroker;
 using Valratra.Meldavo.SharedModel.Models.MortgageBroker.Externals;
 using Valratra.Meldavo.SharedModel.Operations;
 using Valratra.Meldavo.SharedModel.Operations.MortgageBroker.BankApi;
-using Valratra.Meldavo.SharedModel.Operations.MortgageBroker.BankComparison;
 using Valratra.Meldavo.SharedModel.Operations.MortgageBroker.BankSimulationResponse;
 using Refit;
 

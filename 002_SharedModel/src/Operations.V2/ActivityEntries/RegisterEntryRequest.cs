@@ -2,7 +2,7 @@ using Valratra.Meldavo.SharedModel.Models.ActivityEntries;
 
 namespace Valratra.Meldavo.SharedModel.Operations.ActivityEntries
 {
-    public class RegisterEntryRequest
+    public partial class RegisterEntryRequest
     {
         public string SourceType { get; set; }
         public string Action { get; set; }

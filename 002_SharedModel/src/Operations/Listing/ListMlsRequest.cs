@@ -3,7 +3,7 @@ using Valratra.Meldavo.SharedModel.Operations.Internal;
 
 namespace Valratra.Meldavo.SharedModel.Operations.Listing;
 
-public class ListMlsRequest : PageRequest
+public partial class ListMlsRequest
 {
     public string? Id { get; set; }
     public string? Name { get; set; }
@@ -92,8 +92,6 @@ public class ListMlsRequest : PageRequest
 
     public bool Benefit { get; set; }
 
-    public string? Amenities { get; set; }
-
     public string? PropertyType { get; set; }
 
     public string? PropertySubType { get; set; }
@@ -115,8 +113,6 @@ public class ListMlsRequest : PageRequest
     public string? StreetDirPrefix { get; set; }
 
     public string? StreetNumberNumeric { get; set; }
-
-    public string? StreetName { get; set; }
 
     public string? PostalCode { get; set; }
 

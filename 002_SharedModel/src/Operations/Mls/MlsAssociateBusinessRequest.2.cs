@@ -1,6 +1,6 @@
 namespace Valratra.Meldavo.SharedModel.Operations.Mls;
 
-public class MlsAssociateBusinessRequest
+public partial class MlsAssociateBusinessRequest
 {
     public List<int> MlsIds { get; set; } = null!;
     public int ProspectId { get; set; }

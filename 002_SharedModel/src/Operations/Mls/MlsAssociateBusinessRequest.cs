@@ -1,6 +1,6 @@
 namespace Valratra.Meldavo.SharedModel.Operations.Mls;
 using System.Collections.Generic;
-public class MlsAssociateBusinessRequest
+public partial class MlsAssociateBusinessRequest
 {
     public List<int> ProspectIds { get; set; }
     public int ProspectBuyerId { get; set; }

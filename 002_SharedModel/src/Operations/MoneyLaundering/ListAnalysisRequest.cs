@@ -1,5 +1,4 @@
 namespace Valratra.Meldavo.SharedModel.Operations.MoneyLaundering;
-using Valratra.Meldavo.SharedModel.Enums.KYC;
 
 public class ListAnalysisRequest : BaseRequest
 {

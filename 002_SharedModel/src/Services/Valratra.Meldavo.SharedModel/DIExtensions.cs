@@ -21,7 +21,7 @@ public static class DIExtensions
     {
         foreach (var mbPolicy in Constants.MBSecurity.Policies.GetAll())
         {
-            authOptions.AddPolicy(mbPolicy.policyName, policy => { policy.Requirements.Add(mbPolicy.policyData); });
+            authOptions.AddPolicy(mbPolicy.Policy, policy => { policy.Requirements.Add(mbPolicy.Requirement); });
         }
     }
 }

@@ -6,6 +6,6 @@ namespace Valratra.Meldavo.SharedModel.Services
     public interface IHealthCheckService
     {
         [Get("/healthcheck")]
-        Task HealthCheck();
+        System.Threading.Tasks.Task HealthCheck();
     }
 }

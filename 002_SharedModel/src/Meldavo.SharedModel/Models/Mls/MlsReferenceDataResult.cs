@@ -1,4 +1,3 @@
-using Valratra.Meldavo.SharedModel.Models.Contracts;
 using Valratra.Meldavo.SharedModel.Models.Common;
 using System.Collections.Generic;
 

@@ -1,6 +1,6 @@
 namespace Valratra.Meldavo.SharedModel.Operations.ActivityEntries
 {
-    public class RegisterEntryRequest
+    public partial class RegisterEntryRequest
     {
         public string UserEmail { get; set; }
         public string ActivityId { get; set; }

@@ -1,6 +1,6 @@
 namespace Valratra.Meldavo.SharedModel.Operations.AddressLocation
 {
-    public class DetailTreeAddressLocationRequest
+    public partial class DetailTreeAddressLocationRequest
     {
         public string SearchCountryId { get; set; }
         public string FullName { get; set; }

@@ -1,6 +1,6 @@
 namespace Valratra.Meldavo.SharedModel.Operations.AddressLocation
 {
-    public class ListAddressLocationRequest
+    public partial class ListAddressLocationRequest
     {
         public string? SearchKey { get; set; }
         public string? SearchCountryId { get; set; }

@@ -3,10 +3,11 @@ namespace Valratra.Meldavo.SharedModel.Operations.Agent
     public enum SubscriptionType 
     {
         ME,
-        ANAC
+        ANAC,
+        Signaturit = 10
     }
 
-    public class AgentValidSubscriptionRequest
+    public partial class AgentValidSubscriptionRequest
     {
         public SubscriptionType Subscription { get; set; }
     }

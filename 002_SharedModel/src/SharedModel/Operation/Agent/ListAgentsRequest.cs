@@ -1,6 +1,6 @@
 namespace Valratra.Meldavo.SharedModel.Operations.Agent
 {
-    public class ListAgentsRequest : BaseRequest
+    public partial class ListAgentsRequest : BaseRequest
     {
         public string? Name { get; set; }
         public string? Email { get; set; }

@@ -1,4 +1,3 @@
-using Valratra.Meldavo.SharedModel.Operations.Business;
 using System.Collections.Generic;
 
 namespace Valratra.Meldavo.SharedModel.Operations.BusinessSearch

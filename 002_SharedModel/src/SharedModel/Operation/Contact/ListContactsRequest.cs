@@ -22,7 +22,7 @@ namespace Valratra.Meldavo.SharedModel.Operations.Contact
         public bool? RegisteredC21App { get; set; }
         public int? MarketingCampaignId { get; set; }
         public bool? Pinned { get; set; }
-        public int? PageSize { get; set; }
+        public new int? PageSize { get; set; }
         public int? StartIndex { get; set; }
 
         public enum OrderByOptions

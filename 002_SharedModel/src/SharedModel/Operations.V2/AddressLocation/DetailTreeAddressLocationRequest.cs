@@ -2,7 +2,7 @@ using Valratra.Meldavo.SharedModel.Commons.Attributes;
 
 namespace Valratra.Meldavo.SharedModel.Operations.AddressLocation
 {
-    public class DetailTreeAddressLocationRequest
+    public partial class DetailTreeAddressLocationRequest
     {
         public string CountryCode { get; set; }
         public string Level2 { get; set; }

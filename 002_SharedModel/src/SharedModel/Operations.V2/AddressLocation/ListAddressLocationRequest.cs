@@ -3,7 +3,7 @@ using Valratra.Meldavo.SharedModel.Models.AddressLocations;
 
 namespace Valratra.Meldavo.SharedModel.Operations.AddressLocation
 {
-    public class ListAddressLocationRequest
+    public partial class ListAddressLocationRequest
     {
         [FromQueryStringNamed("CountryCode", ArrayFormat.Csv)]
         public string[]? CountryCodes { get; set; }

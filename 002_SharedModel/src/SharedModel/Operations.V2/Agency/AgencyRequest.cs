@@ -5,7 +5,7 @@ using Valratra.Meldavo.SharedModel.Models.Agency;
 
 namespace Valratra.Meldavo.SharedModel.Operations.Agency
 {
-    public class ListAgenciesRequest
+    public partial class ListAgenciesRequest
     {
         [FromQueryStringNamed("AgencyId", ArrayFormat.Csv)]
         public int[]? AgencyIds { get; set; }

@@ -4,7 +4,7 @@ using Valratra.Meldavo.SharedModel.Models;
 
 namespace Valratra.Meldavo.SharedModel.Operations.Agent
 {
-    public class ListAgentsRequest
+    public partial class ListAgentsRequest
     {
         [FromQueryStringNamed("AgentIds", ArrayFormat.Csv)]
         public int[]? AgentIds { get; set; }
@@ -12,7 +12,6 @@ namespace Valratra.Meldavo.SharedModel.Operations.Agent
         public int[]? AgencyIds { get; set; }
         public string? Region { get; set; }
         public string? Description { get; set; }
-        public string? Email { get; set; }
         public string? Username { get; set; }
         public string? FirstName { get; set; }
         public string? LastName { get; set; }
@@ -29,7 +28,7 @@ namespace Valratra.Meldavo.SharedModel.Operations.Agent
         public bool Retired { get; set; } = false;
     }
 
-    public class AgentValidSubscriptionRequest
+    public partial class AgentValidSubscriptionRequest
     {
         public string Email { get; set; }
         public string AgentId { get; set; }

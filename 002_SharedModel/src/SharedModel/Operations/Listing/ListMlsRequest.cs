@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Valratra.Meldavo.SharedModel.Operations.Listing
 {
-    public class ListMlsRequest : BaseRequest
+    public partial class ListMlsRequest : BaseRequest
     {
         public int? AgencySelected { get; set; }
         public string ContractNumber { get; set; }

@@ -1,6 +1,6 @@
 namespace Valratra.Meldavo.SharedModel.Operations.Visits;
 
-public class VisitManagementRequest
+public partial class VisitManagementRequest
 {
     public int VisitId { get; set; }
     public string? Comment { get; set; }

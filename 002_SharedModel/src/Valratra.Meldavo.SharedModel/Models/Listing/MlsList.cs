@@ -2,7 +2,7 @@ using Valratra.Meldavo.SharedModel.Operations;
 
 namespace Valratra.Meldavo.SharedModel.Models.Listing
 {
-    public class MlsList : BaseResponse
+    public partial class MlsList : BaseResponse
     {
         public int ProspectId { get; set; }
         public string ContractNumber { get; set; }

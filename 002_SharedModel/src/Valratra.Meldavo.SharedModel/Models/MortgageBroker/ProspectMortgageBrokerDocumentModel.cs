@@ -1,10 +1,10 @@
 using System.ComponentModel.DataAnnotations;
 
 using Valratra.Meldavo.SharedModel.Enums.MortgageBroker;
-using Valratra.Meldavo.SharedModel.Models.MortgageBroker.Externals;
 
 namespace Valratra.Meldavo.SharedModel.Models.MortgageBroker
 {
+    using Valratra.Meldavo.SharedModel.Models.MortgageBroker.Externals;
     /// <summary>
     /// Resumo descritivo para ProspectMortgageBrokerDocumentModel
     /// </summary>

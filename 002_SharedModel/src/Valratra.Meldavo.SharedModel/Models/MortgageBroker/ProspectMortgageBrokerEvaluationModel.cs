@@ -1,4 +1,3 @@
-using Valratra.Meldavo.SharedModel.Common.Utils;
 using System;
 
 namespace Valratra.Meldavo.SharedModel.Models.MortgageBroker

@@ -1,10 +1,10 @@
 using Valratra.Meldavo.SharedModel.Enums.MortgageBroker;
-using Valratra.Meldavo.SharedModel.Models.MortgageBroker.Externals;
 using System;
 using System.Collections.Generic;
 
 namespace Valratra.Meldavo.SharedModel.Models.MortgageBroker
 {
+    using Valratra.Meldavo.SharedModel.Models.MortgageBroker.Externals;
     /// <summary>
     /// Resumo descritivo para ProspectMortgageBrokerModel
     /// </summary>

@@ -1,6 +1,6 @@
 namespace Valratra.Meldavo.SharedModel.Models.Visits
 {
-    public class VisitParticipants
+    public partial class VisitParticipants
     {
         public int? ProspectSellerId { get; set; }
         public int? ProspectBuyerId { get; set; }

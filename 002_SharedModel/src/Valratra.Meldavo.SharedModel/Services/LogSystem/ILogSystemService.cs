@@ -1,7 +1,5 @@
 using Valratra.Meldavo.SharedModel.Models.LogSystem;
-using Valratra.Meldavo.SharedModel.Models.Lookups;
 using Valratra.Meldavo.SharedModel.Operations;
-using Valratra.Meldavo.SharedModel.Operations.LogSystem;
 using Refit;
 using System.Threading.Tasks;
 

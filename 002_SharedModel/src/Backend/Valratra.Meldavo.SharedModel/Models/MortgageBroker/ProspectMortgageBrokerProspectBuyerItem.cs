@@ -1,9 +1,9 @@
 using Valratra.Meldavo.SharedModel.Enums;
-using Valratra.Meldavo.SharedModel.Models.MortgageBroker.Externals;
 using Valratra.Meldavo.SharedModel.Models.ReferenceData;
 
 namespace Valratra.Meldavo.SharedModel.Models.MortgageBroker
 {
+    using Valratra.Meldavo.SharedModel.Models.MortgageBroker.Externals;
     public class ProspectMortgageBrokerProspectBuyerItem
     {
         public Contact Contact { get; set; }

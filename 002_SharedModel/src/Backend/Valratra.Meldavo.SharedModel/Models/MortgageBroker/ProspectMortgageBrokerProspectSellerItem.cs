@@ -1,7 +1,6 @@
-using Valratra.Meldavo.SharedModel.Models.MortgageBroker.Externals;
-
 namespace Valratra.Meldavo.SharedModel.Models.MortgageBroker
 {
+    using Valratra.Meldavo.SharedModel.Models.MortgageBroker.Externals;
     public class ProspectMortgageBrokerProspectSellerItem
     {
         public int Id { get; set; }

@@ -1,4 +1,3 @@
-using Microsoft.AspNetCore.Http;
 using Valratra.C21PortalWebApp.Shared.Exceptions;
 
 namespace Valratra.Meldavo.SharedModel.Models.Account

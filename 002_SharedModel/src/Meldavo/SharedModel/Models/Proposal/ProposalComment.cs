@@ -1,4 +1,3 @@
-using Valratra.Meldavo.SharedModel.Models.Users;
 using System;
 
 namespace Valratra.Meldavo.SharedModel.Models.Proposal

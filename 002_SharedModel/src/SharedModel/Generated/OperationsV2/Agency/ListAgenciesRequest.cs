@@ -1,5 +1,5 @@
 namespace Valratra.Meldavo.SharedModel.Operations.Agency{
-public class ListAgenciesRequest {
+public partial class ListAgenciesRequest {
 public string Text { get; set; }
 
 public bool? CreditIntermediaries { get; set; }

@@ -1,6 +1,5 @@
 using Valratra.Meldavo.SharedModel.Common.Extensions;
 using Valratra.Meldavo.SharedModel.Enums.MortgageBroker;
-using Valratra.Meldavo.SharedModel.Interfaces.MortgageBroker;
 using Valratra.Meldavo.SharedModel.Models.MortgageBroker.Externals;
 
 namespace Valratra.Meldavo.SharedModel.Models.MortgageBroker.Helpers

@@ -1,4 +1,3 @@
-using Valratra.Meldavo.SharedModel.Extensions;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Threading;

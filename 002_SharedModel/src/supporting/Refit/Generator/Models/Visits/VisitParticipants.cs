@@ -2,7 +2,7 @@ using Newtonsoft.Json;
 
 namespace Valratra.Meldavo.SharedModel.Models.Visits
 {
-    public class VisitParticipants
+    public partial class VisitParticipants
     {
         [JsonProperty("externalBrokerageUserId")]
         public int BrokerageUserId { get; set; }

@@ -3,7 +3,7 @@ using System;
 
 namespace Valratra.Meldavo.SharedModel.Operations.Visits
 {
-    public class VisitManagementRequest
+    public partial class VisitManagementRequest
     {
         [JsonProperty("courtageUserId")]
         public int BrokerageUserId { get; set; }

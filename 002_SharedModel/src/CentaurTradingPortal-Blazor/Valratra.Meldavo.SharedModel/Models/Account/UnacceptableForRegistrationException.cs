@@ -1,0 +1,6 @@
+namespace Valratra.C21PortalWebApp.Shared.Exceptions
+{
+    public class UnacceptableForRegistrationException : Exception
+    {
+    }
+}

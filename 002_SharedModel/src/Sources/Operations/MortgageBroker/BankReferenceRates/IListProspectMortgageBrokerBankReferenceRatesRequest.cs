@@ -1,0 +1,6 @@
+namespace Valratra.Meldavo.SharedModel.Operations.MortgageBroker.BankReferenceRates
+{
+    public interface IListProspectMortgageBrokerBankReferenceRatesRequest
+    {
+    }
+}

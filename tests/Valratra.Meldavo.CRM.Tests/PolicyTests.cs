@@ -1,0 +1,54 @@
+using System.Security.Claims;
+using Microsoft.AspNetCore.Authorization;
+using Microsoft.Extensions.DependencyInjection;
+using Valratra.Meldavo.SharedModel;
+using Valratra.Meldavo.SharedModel.Common.Security.MortgageBroker;
+
+namespace Valratra.Meldavo.CRM.Tests;
+
+public class PolicyTests
+{
+    // Runs the MB requirements; the shared model has no handler (the CRM's Program registers one).
+    private sealed class MBHandler : AuthorizationHandler<MBAuthorizationRequirement>
+    {
+        protected override Task HandleRequirementAsync(AuthorizationHandlerContext context, MBAuthorizationRequirement requirement)
+        {
+            if (requirement.IsValid(context.User))
+                context.Succeed(requirement);
+            return Task.CompletedTask;
+        }
+    }
+
+    private static readonly IAuthorizationService Authorization = new ServiceCollection()
+        .AddLogging()
+        .AddPolicies()
+        .AddSingleton<IAuthorizationHandler, MBHandler>()
+        .BuildServiceProvider()
+        .GetRequiredService<IAuthorizationService>();
+
+    [Theory]
+    [InlineData("MBMasters", "MasterOwner", null, null, true)]
+    [InlineData("MBMasters", "Agent", "True", null, false)]
+    [InlineData("MBMasters", "Agent", null, "Admin", true)]
+    [InlineData("MBAdmin", "MasterChannel360", null, null, false)]
+    [InlineData("MBCreditIntermediary", "MasterChannel360", "True", null, true)]
+    [InlineData("MBCreditIntermediary", "MasterChannel360", null, null, false)]
+    [InlineData("MBCreditIntermediary", "AgencyOwner", "True", null, false)]
+    [InlineData("MBUsers", "AgencyOwner", "true", null, true)]
+    [InlineData("MBUsers", "Agent", "True", "MasterOwner", false)]
+    [InlineData("MBUsers", "Agent", "True", "Admin", true)]
+    [InlineData("MBAllowedUsers", "Agent", "True", null, true)]
+    [InlineData("MBAllowedUsers", "Admin", null, null, false)]
+    public async Task PolicyChecksRolesClaimAndImpersonator(string policy, string role, string mbEnabled, string impersonator, bool allowed)
+    {
+        var claims = new List<Claim> { new(ClaimTypes.Role, role) };
+        if (mbEnabled != null)
+            claims.Add(new Claim("MortgageBrokerEnabled", mbEnabled));
+        if (impersonator != null)
+            claims.Add(new Claim(MBImpersonateRoleAuthorizationRequirement.ImpersonatorRoleClaim, impersonator));
+        var user = new ClaimsPrincipal(new ClaimsIdentity(claims, "test"));
+
+        Assert.Equal(allowed, (await Authorization.AuthorizeAsync(user, policy)).Succeeded);
+        Assert.False((await Authorization.AuthorizeAsync(new ClaimsPrincipal(new ClaimsIdentity()), policy)).Succeeded);
+    }
+}
