@@ -8,21 +8,10 @@ namespace Valratra.Meldavo.CRM.Tests;
 
 public class PolicyTests
 {
-    // Runs the MB requirements; the shared model has no handler (the CRM's Program registers one).
-    private sealed class MBHandler : AuthorizationHandler<MBAuthorizationRequirement>
-    {
-        protected override Task HandleRequirementAsync(AuthorizationHandlerContext context, MBAuthorizationRequirement requirement)
-        {
-            if (requirement.IsValid(context.User))
-                context.Succeed(requirement);
-            return Task.CompletedTask;
-        }
-    }
-
     private static readonly IAuthorizationService Authorization = new ServiceCollection()
         .AddLogging()
         .AddPolicies()
-        .AddSingleton<IAuthorizationHandler, MBHandler>()
+        .AddSingleton<IAuthorizationHandler, MBAuthorizationHandler>()
         .BuildServiceProvider()
         .GetRequiredService<IAuthorizationService>();
 
@@ -39,13 +28,13 @@ public class PolicyTests
     [InlineData("MBUsers", "Agent", "True", "Admin", true)]
     [InlineData("MBAllowedUsers", "Agent", "True", null, true)]
     [InlineData("MBAllowedUsers", "Admin", null, null, false)]
-    public async Task PolicyChecksRolesClaimAndImpersonator(string policy, string role, string mbEnabled, string impersonator, bool allowed)
+    public async Task PolicyChecksRolesClaimAndImpersonated(string policy, string role, string mbEnabled, string impersonated, bool allowed)
     {
         var claims = new List<Claim> { new(ClaimTypes.Role, role) };
         if (mbEnabled != null)
             claims.Add(new Claim("MortgageBrokerEnabled", mbEnabled));
-        if (impersonator != null)
-            claims.Add(new Claim(MBImpersonateRoleAuthorizationRequirement.ImpersonatorRoleClaim, impersonator));
+        if (impersonated != null)
+            claims.Add(new Claim(MBImpersonateRoleAuthorizationRequirement.ImpersonatorRoleClaim, impersonated));
         var user = new ClaimsPrincipal(new ClaimsIdentity(claims, "test"));
 
         Assert.Equal(allowed, (await Authorization.AuthorizeAsync(user, policy)).Succeeded);

@@ -9,7 +9,6 @@ using Valratra.Meldavo.CRM.Discover;
 using Valratra.Meldavo.CRM.Infrastructure.Session;
 using Valratra.Meldavo.CRM.Models;
 using Valratra.Meldavo.CRM.Shared.Menu;
-using Valratra.Meldavo.SharedModel.Constants;
 using Valratra.Meldavo.SharedModel.Models.Permissions;
 using Valratra.Meldavo.SharedModel.Services.Permission.V2;
 

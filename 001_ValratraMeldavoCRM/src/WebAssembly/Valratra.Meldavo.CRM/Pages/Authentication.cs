@@ -2,6 +2,7 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.WebAssembly.Authentication;
 using Microsoft.AspNetCore.WebUtilities;
+using Microsoft.Extensions.Configuration;
 using Valratra.Meldavo.CRM.Shared;
 
 namespace Valratra.Meldavo.CRM.Pages
@@ -10,6 +11,7 @@ namespace Valratra.Meldavo.CRM.Pages
     public class Authentication : ComponentBase
     {
         [Inject] private NavigationManager _navigationManager { get; set; }
+        [Inject] private IConfiguration _configuration { get; set; }
 
         [Parameter] public string Action { get; set; }
 
@@ -45,7 +47,7 @@ namespace Valratra.Meldavo.CRM.Pages
         {
             if (Action.Contains("login-callback"))
             {
-               _navigationManager.NavigateTo("https://crm.realty.example",false);
+               _navigationManager.NavigateTo(_configuration["LoginCallbackTarget"],false);
             }
             var query = QueryHelpers.ParseQuery(_navigationManager.ToAbsoluteUri(_navigationManager.Uri).Query);
             if (query.TryGetValue("message",out var errorMessage))

@@ -17,7 +17,6 @@ using Microsoft.JSInterop;
 using Syncfusion.Blazor.Navigations;
 using Syncfusion.Blazor;
 using Syncfusion.Blazor.Calendars;
-using Syncfusion.Licensing;
 using Valratra.Meldavo.SharedModel;
 using Valratra.Meldavo.SharedModel.Authentication;
 using Valratra.Meldavo.CRM.Sellers.Components;

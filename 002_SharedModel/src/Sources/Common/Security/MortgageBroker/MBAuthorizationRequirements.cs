@@ -63,8 +63,8 @@ namespace Valratra.Meldavo.SharedModel.Common.Security.MortgageBroker
     }
 
     /// <summary>
-    /// Valid when the user is impersonated by a user of one of the roles
-    /// (claim impersonated_role holds the role of the impersonating user).
+    /// Valid when the user acts for (impersonates) a user of one of the roles
+    /// (claim impersonated_role holds the role of the user acted for).
     /// </summary>
     public class MBImpersonateRoleAuthorizationRequirement : IMBAuthorizationRequirement
     {
