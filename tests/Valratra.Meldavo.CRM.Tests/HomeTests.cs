@@ -5,8 +5,10 @@ namespace Valratra.Meldavo.CRM.Tests;
 
 public class HomeTests
 {
+    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
+
     [Fact]
-    public void HomeShowsTheStoredPostsEventsAndShortcuts()
+    public void HomeShowsTheUsersMenuAndTheStoredPostsEventsAndShortcuts()
     {
         using var ctx = new CrmTestContext();
         var (post, evt, shortcut) = ctx.Store.Read(d => (d.Posts.OrderByDescending(p => p.PublishDate).First(p => p.Published && !p.Disabled).Text, d.Events.First(e => !e.Disabled).Title, d.Shortcuts.First().ResourceKey));
@@ -18,6 +20,43 @@ public class HomeTests
             Assert.Contains(post, page.Markup);
             Assert.Contains(evt, page.Markup);
             Assert.Contains(shortcut, page.Markup);
-        }, TimeSpan.FromSeconds(10));
+            Assert.Contains(page.Instance.Menu, m => m.Link == "/home");
+        }, Wait);
+    }
+
+    [Fact]
+    public void FeedCreatesAPostAndRefusesAnEmptyOne()
+    {
+        using var ctx = new CrmTestContext();
+        var page = ctx.RenderPage<HomePage>();
+        var posts = ctx.Store.Read(d => d.Posts.Count);
+        page.WaitForElement("input[placeholder=InputPlaceholderLabel]", Wait).Click();
+
+        page.WaitForElement(".modal-footer .btn-primary", Wait).Click();
+        page.WaitForAssertion(() => Assert.Contains("RequiredField", page.Find(".validation-message").TextContent), Wait);
+        Assert.Equal(posts, ctx.Store.Read(d => d.Posts.Count));
+
+        page.Find(".modal-body textarea").Input("Nova publicação");
+        page.Find(".modal-footer .btn-primary").Click();
+        page.WaitForAssertion(() => Assert.Contains(ctx.Store.Read(d => d.Posts.Select(p => p.Text).ToList()), t => t == "Nova publicação"), Wait);
+    }
+
+    [Fact]
+    public void CalendarCreatesAnEvent()
+    {
+        using var ctx = new CrmTestContext();
+        var page = ctx.RenderPage<HomePage>();
+        page.WaitForElement("a:contains(CreateCalendarItemButton)", Wait).Click();
+
+        page.WaitForElement(".modal-body input[type=datetime-local]", Wait);
+        var dates = page.FindAll(".modal-body input[type=datetime-local]");
+        dates[0].Change("2026-12-20T10:00");
+        dates[1].Change("2026-12-20T12:00");
+        page.FindAll(".modal-body input[type=text]")[0].Input("Evento de teste");
+        page.FindAll(".modal-body input[type=text]")[1].Input("Lisboa");
+        page.Find(".modal-footer .btn-primary").Click();
+
+        page.WaitForAssertion(() => Assert.Contains("Evento de teste", page.Find(".calendar-widget").TextContent), Wait);
+        Assert.Contains(ctx.Store.Read(d => d.Events.Select(e => e.Title).ToList()), t => t == "Evento de teste");
     }
 }

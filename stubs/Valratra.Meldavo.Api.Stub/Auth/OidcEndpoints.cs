@@ -267,7 +267,7 @@ public static class OidcEndpoints
 
     private static IResult Page(string title, string body, int status = StatusCodes.Status200OK) =>
         Results.Content(
-            "<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>" + Html(title) + " - Meldavo sign-in stand-in</title>" +
+            "<!DOCTYPE html><html><head><meta charset=\"utf-8\"><link rel=\"icon\" href=\"data:,\"><title>" + Html(title) + " - Meldavo sign-in stand-in</title>" +
             "<style>body{font-family:sans-serif;margin:2rem;color:#222}table{border-collapse:collapse}td,th{padding:.5rem 1rem;border-bottom:1px solid #ddd;text-align:left;vertical-align:top}" +
             "a.user{display:inline-block;padding:.4rem .8rem;border:1px solid #1f4e79;border-radius:4px;text-decoration:none;color:#1f4e79;font-weight:bold}a.user:hover{background:#1f4e79;color:#fff}.err{color:#a00}small{color:#666}</style>" +
             "</head><body><h1>" + Html(title) + "</h1>" + body + "</body></html>",
