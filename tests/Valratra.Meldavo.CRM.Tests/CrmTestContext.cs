@@ -37,6 +37,15 @@ public class CrmTestContext : BunitContext
         _api.StartAsync().GetAwaiter().GetResult();
         var server = _api.GetTestServer();
 
+        // signed in as the user (bUnit's authentication state, registered before the program's own)
+        var tokens = _api.Services.GetRequiredService<TokenService>();
+        var claims = tokens.UserClaims(userId, TokenService.TestServerOrigin);
+        var authorization = AddAuthorization();
+        authorization.SetAuthorized((string)claims["name"]);
+        var roles = claims["role"] as string[] ?? new[] { claims["role"].ToString() };
+        authorization.SetRoles(roles);
+        authorization.SetClaims(claims.Where(c => c.Key != "role").Select(c => new Claim(c.Key, c.Value.ToString())).Concat(roles.Select(r => new Claim("role", r))).ToArray());
+
         var configuration = new ConfigurationBuilder()
             .AddJsonFile(Path.Combine(AppContext.BaseDirectory, "crm.appsettings.json"))
             .AddInMemoryCollection(new Dictionary<string, string> { ["BackendAPI:BaseUrl"] = server.BaseAddress.ToString() })
@@ -47,14 +56,8 @@ public class CrmTestContext : BunitContext
         Services.ConfigureAll<HttpClientFactoryOptions>(options =>
             options.HttpMessageHandlerBuilderActions.Add(handlers => handlers.PrimaryHandler = server.CreateHandler()));
 
-        var tokens = _api.Services.GetRequiredService<TokenService>();
         Services.AddSingleton<IAccessTokenProvider>(new StubTokenProvider(tokens.IssueAccessToken(userId)));
 
-        var claims = tokens.UserClaims(userId, TokenService.TestServerOrigin);
-        var authorization = AddAuthorization();
-        authorization.SetAuthorized((string)claims["name"]);
-        authorization.SetClaims(claims.Where(c => c.Key != "role").Select(c => new Claim(c.Key, c.Value.ToString())).ToArray());
-        authorization.SetRoles(claims["role"] is string[] roles ? roles : new[] { claims["role"].ToString() });
         JSInterop.Mode = JSRuntimeMode.Loose;
     }
 
