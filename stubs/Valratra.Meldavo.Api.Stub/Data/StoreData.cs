@@ -84,6 +84,10 @@ public class StoreData
     private readonly Dictionary<string, int> _lastIds = new();
 
     #endregion
+
+    // Templates
+    /// <summary>The folders and files the file-manager template (/Templates/Buyers/FileManager) browses.</summary>
+    public List<SampleFileRecord> SampleFiles { get; set; } = new();
 }
 
 public class MasterRecord
@@ -230,4 +234,15 @@ public class EventClickRecord
     public int EventId { get; set; }
     public string UserId { get; set; }
     public DateTime At { get; set; }
+}
+
+public class SampleFileRecord
+{
+    /// <summary>The folder holding the entry, "/" or "/Name/.../".</summary>
+    public string Folder { get; set; }
+    public string Name { get; set; }
+    public bool IsFile { get; set; }
+    /// <summary>The bytes of a file (base64 in seed.json).</summary>
+    public byte[] Content { get; set; }
+    public DateTime DateModified { get; set; }
 }

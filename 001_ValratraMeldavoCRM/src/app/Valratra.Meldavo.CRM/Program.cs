@@ -63,6 +63,10 @@ namespace Valratra.Meldavo.CRM
                     .AddHttpMessageHandler<CustomAuthorizationHandler>();
             }
 
+            // The HttpClient the UI stand-ins call the URLs pages give them with (file manager): the back end, with the user's token.
+            services.AddHttpClient("BackendAPI", client => client.BaseAddress = apiBaseAddress).AddHttpMessageHandler<CustomAuthorizationHandler>();
+            services.AddScoped(provider => provider.GetRequiredService<IHttpClientFactory>().CreateClient("BackendAPI"));
+
             services.AddBlazoredToast();
             services.AddBlazoredLocalStorage();
             services.AddLocalization();
