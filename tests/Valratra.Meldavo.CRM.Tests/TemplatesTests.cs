@@ -50,7 +50,7 @@ public class TemplatesTests
             (typeof(Pages.Templates.BlankPage.BlankPageNormal), "Page Title"),
             (typeof(Pages.Templates.BlankPage.BlankPageSmall), "Page Title"),
             (typeof(Pages.Templates.Authorization.AuthorizationPage), "titulo-nao-tem-permissoes.svg"),
-            (typeof(Pages.University.MissingCREATE21), "link-create-21-golden-edition.svg"),
+            (typeof(Pages.University.MissingCREATE21), "assets/authorization/titulo-nao-tem-permissoes.svg"),
         });
 
     [Fact]
