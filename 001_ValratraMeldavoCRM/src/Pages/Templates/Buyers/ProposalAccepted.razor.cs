@@ -7,6 +7,7 @@ using Microsoft.AspNetCore.WebUtilities;
 using Syncfusion.Blazor.Schedule;
 using Microsoft.Extensions.Configuration;
 using AutoMapper;
+using Valratra.Meldavo.CRM.Shared.Common;
 
 namespace Valratra.Meldavo.CRM.Pages.Templates.Buyers
 {

@@ -1,5 +1,8 @@
 using Valratra.Meldavo.CRM.Shared;
 using Valratra.Meldavo.CRM.Shared.Menu;
+using Valratra.Meldavo.SharedModel.ResponseModels;
+using Valratra.Meldavo.CRM.Sellers.View.Sellers.Prospect;
+using Valratra.Meldavo.CRM.Services.Api.Sellers;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.AspNetCore.Components.Rendering;
