@@ -127,9 +127,15 @@ public class TemplatesTests
     }
 
     [Fact]
-    public void PropertyListTabsAndCreatePropertyDialogsOpen()
+    public void TemplateGridsTabsAndDialogsWorkThroughTheStandIns()
     {
         using var ctx = new CrmTestContext();
+        foreach (var page in new[] { typeof(BuyerTemplates.ProspectList), typeof(SellerTemplates.ProspectList) })
+        {
+            var grid = Render(ctx, page);
+            Assert.True(grid.FindAll(".e-grid tbody tr").Count > 1, page.FullName);
+        }
+
         var list = Render(ctx, typeof(SellerTemplates.PropertyList));
         list.FindAll(".e-tab-header button").First(b => b.TextContent == "Mapa").Click();
         Assert.Contains("mapa (mapbox)", list.Find(".e-content").TextContent);
