@@ -1,8 +1,5 @@
 using Valratra.Meldavo.CRM.Shared;
 using Valratra.Meldavo.CRM.Shared.Menu;
-using Valratra.Meldavo.SharedModel.ResponseModels;
-using Valratra.Meldavo.CRM.Sellers.View.Sellers.Prospect;
-using Valratra.Meldavo.CRM.Services.Api.Sellers;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.AspNetCore.Components.Rendering;
