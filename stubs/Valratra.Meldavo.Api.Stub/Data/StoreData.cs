@@ -84,6 +84,20 @@ public class StoreData
     private readonly Dictionary<string, int> _lastIds = new();
 
     #endregion
+
+    // Buyers: prospect buyers, the properties they visit and propose on, visits, proposals, transactions
+    public List<ProspectBuyerRecord> ProspectBuyers { get; set; } = new();
+    public List<BuyerPropertyRecord> BuyerProperties { get; set; } = new();
+    public List<VisitRecord> Visits { get; set; } = new();
+    public List<ProposalRecord> Proposals { get; set; } = new();
+    public List<ProposalCommentRecord> ProposalComments { get; set; } = new();
+    public List<BuyerTransactionRecord> BuyerTransactions { get; set; } = new();
+    /// <summary>Names of the visit, proposal and transaction states, by id.</summary>
+    public List<BuyersStateRecord> VisitStates { get; set; } = new();
+    public List<BuyersStateRecord> ProposalStates { get; set; } = new();
+    public List<BuyersStateRecord> TransactionStates { get; set; } = new();
+    /// <summary>The buyers area's texts, merged into <see cref="Messages"/> at start.</summary>
+    public Dictionary<string, Dictionary<string, string>> BuyersMessages { get; set; } = new();
 }
 
 public class MasterRecord
@@ -230,4 +244,129 @@ public class EventClickRecord
     public int EventId { get; set; }
     public string UserId { get; set; }
     public DateTime At { get; set; }
+}
+
+// Buyers
+public class ProspectBuyerRecord
+{
+    public int Id { get; set; }
+    public int MasterId { get; set; }
+    public int? AgencyId { get; set; }
+    /// <summary>The buyer's agent (user id).</summary>
+    public string AgentId { get; set; }
+    public string ContactName { get; set; }
+}
+
+public class BuyerPropertyRecord
+{
+    public int Id { get; set; }
+    public int MasterId { get; set; }
+    public int? AgencyId { get; set; }
+    /// <summary>The seller's agent (user id).</summary>
+    public string AgentId { get; set; }
+    public string Title { get; set; }
+    public string ContractNumber { get; set; }
+    public string BusinessTypeId { get; set; }
+    public string Photo { get; set; }
+    public string SellerName { get; set; }
+    public decimal? Price { get; set; }
+    public decimal? CommissionRate { get; set; }
+    public decimal? GrossArea { get; set; }
+    public decimal? NetArea { get; set; }
+    public int? Rooms { get; set; }
+    public string StreetName { get; set; }
+    public string BuildingNumber { get; set; }
+    public string PostalCode { get; set; }
+    public string Locality { get; set; }
+    public string City { get; set; }
+}
+
+public class VisitRecord
+{
+    public int Id { get; set; }
+    public int ProspectBuyerId { get; set; }
+    public int ProspectId { get; set; }
+    public DateTime? VisitDate { get; set; }
+    /// <summary>Seed only: day relative to the start and time of day ("HH:mm").</summary>
+    public int? VisitInDays { get; set; }
+    public string VisitTime { get; set; }
+    public int StateId { get; set; }
+    public bool IsVirtual { get; set; }
+    public string CreatedBy { get; set; }
+    public DateTime? CreatedDate { get; set; }
+    public DateTime? UpdatedDate { get; set; }
+    public string FeedbackLikeDescription { get; set; }
+    public string FeedbackUnlikeDescription { get; set; }
+    public string FeedbackComments { get; set; }
+    public int? ClassificationArea { get; set; }
+    public int? ClassificationFinishes { get; set; }
+    public int? ClassificationLocation { get; set; }
+    public int? ClassificationPresentation { get; set; }
+    public int? ClassificationPrice { get; set; }
+    public int? ClassificationGlobal { get; set; }
+    public bool? Purchase { get; set; }
+}
+
+public class ProposalRecord
+{
+    public int Id { get; set; }
+    public int ProspectBuyerId { get; set; }
+    public int ProspectId { get; set; }
+    public decimal ProposedValue { get; set; }
+    public bool? HasFinancing { get; set; }
+    public decimal? FinancedValue { get; set; }
+    public decimal? GuaranteeValue { get; set; }
+    public decimal? ValueDueAtContract { get; set; }
+    public decimal? ValueDueAtConclusion { get; set; }
+    public string AdditionalConditions { get; set; }
+    public DateTime? ExpectedCPCVDate { get; set; }
+    public DateTime? ExpectedNotaryDate { get; set; }
+    public int StatusId { get; set; }
+    public DateTime? StatusDate { get; set; }
+    public string CreatedBy { get; set; }
+    public DateTime? CreatedDate { get; set; }
+    /// <summary>Seed only: created this many days before the start.</summary>
+    public int? CreatedDaysAgo { get; set; }
+    public decimal? CounterProposedValue { get; set; }
+    public decimal? CounterValueDueAtContract { get; set; }
+    public decimal? CounterValueDueAtConclusion { get; set; }
+    public DateTime? CounterNotaryDate { get; set; }
+    public string DecidedBy { get; set; }
+    public string DecisionObservations { get; set; }
+}
+
+public class ProposalCommentRecord
+{
+    public int Id { get; set; }
+    public int ProposalId { get; set; }
+    public string UserId { get; set; }
+    public string Note { get; set; }
+    public DateTime? CreatedDate { get; set; }
+}
+
+public class BuyerTransactionRecord
+{
+    public int Id { get; set; }
+    public int ProposalId { get; set; }
+    public int StatusId { get; set; }
+    public DateTime? CreatedDate { get; set; }
+    public DateTime? ContractDate { get; set; }
+    public DateTime? NotaryDate { get; set; }
+    /// <summary>Seed only: contract and notary days relative to the start.</summary>
+    public int? ContractInDays { get; set; }
+    public int? NotaryInDays { get; set; }
+    public bool? WasNotaryDone { get; set; }
+    public bool? WasNotaryRescheduled { get; set; }
+    public DateTime? RescheduleNotaryDate { get; set; }
+    public string JustificationText { get; set; }
+    /// <summary>Id of the <see cref="FileRecord"/> sent as justification.</summary>
+    public string JustificationFileId { get; set; }
+    public string ReportedBy { get; set; }
+}
+
+public class BuyersStateRecord
+{
+    public int Id { get; set; }
+    public string Name { get; set; }
+    public string ResourceKey { get; set; }
 }
