@@ -1,6 +1,8 @@
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.Extensions.Configuration;
+using Valratra.Meldavo.CRM.Shared;
+using Valratra.Meldavo.CRM.Resources.Shared;
 using Valratra.Meldavo.CRM.Shared.Menu;
 using ProposalViews = Valratra.Meldavo.CRM.Buyers.View.Buyers.Tools.Proposal;
 
@@ -78,12 +80,12 @@ public class Detail : PageComponentBase
         CurrentUserPhoto = AppState.User?.ProfileImageUrl;
         CurrentMasterId = AppState.User?.MasterId;
          
-        var rolId = AppState?.User.RoleId;
+        var rolId = AppState?.User?.RoleId;
 
         HasProposalDecisionPermission = (
             rolId == "03bd4dc4-cc6a-4fab-89db-ceb3dadb2761" ||
             rolId == "d4cfb0eb-2ef1-4d04-9168-d95233ca5ce6" ||
-            (AppState.User.RoleId != "933ad53e-0b90-47a0-a422-710015a9629c" && AppState.HasUserPermission("BSN038"))
+            (AppState.User?.RoleId != "933ad53e-0b90-47a0-a422-710015a9629c" && AppState.HasUserPermission("BSN038"))
         );
 
     }

@@ -2,6 +2,8 @@ using System.Text.Json;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Components.Rendering;
+using Valratra.Meldavo.CRM.Shared;
+using Valratra.Meldavo.CRM.Resources.Shared;
 using Valratra.Meldavo.CRM.Shared.Menu;
 using ProposalViews = Valratra.Meldavo.CRM.Buyers.View.Buyers.Tools.Proposal;
 
