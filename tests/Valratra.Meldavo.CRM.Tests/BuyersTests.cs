@@ -1,0 +1,184 @@
+using Bunit;
+using Microsoft.AspNetCore.Components;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Localization;
+using Valratra.Meldavo.CRM.Buyers.View.Buyers.Tools.Proposal;
+using Valratra.Meldavo.CRM.Buyers.View.Buyers.Tools.Visit;
+using Valratra.Meldavo.CRM.Pages.Proposal;
+using Valratra.Meldavo.CRM.Pages.Transaction.Models;
+using Valratra.Meldavo.CRM.Resources.Transactions;
+using ProposalPages = Valratra.Meldavo.CRM.Pages.Buyers.Tools.Proposal;
+using TransactionPage = Valratra.Meldavo.CRM.Pages.Buyers.Tools.Transaction.Transaction;
+using VisitPages = Valratra.Meldavo.CRM.Pages.Buyers.Tools.Visit;
+
+namespace Valratra.Meldavo.CRM.Tests;
+
+public class BuyersTests
+{
+    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
+    private const string Origin = "Buyers";
+
+    [Fact]
+    public void AgentSchedulesAVisitSeesItInListAndCalendarAndGivesFeedback()
+    {
+        using var ctx = new CrmTestContext(CrmTestContext.Agent);
+        var nav = ctx.Services.GetRequiredService<NavigationManager>();
+        var day = DateTime.Today.AddDays(7);
+
+        var create = ctx.RenderPage<VisitPages.Create>(p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1));
+        create.WaitForElement("#contract-number", Wait).Change("PT-100-0451");
+        create.Find("#search-property").Click();
+        create.WaitForAssertion(() => Assert.Contains("Rui Carvalho", create.Find("p.property").TextContent), Wait);
+        create.Find("#visit-date").Change(day.ToString("yyyy-MM-dd"));
+        create.Find("#visit-time").Change("15:30");
+        create.Find("#save-visit").Click();
+        create.WaitForAssertion(() => Assert.EndsWith("/Buyers/Buyers/1/Visit/", nav.Uri), Wait);
+        var visit = ctx.Store.Read(d => d.Visits.Single(v => v.ProspectBuyerId == 1 && v.ProspectId == 10));
+        Assert.Equal(day.AddHours(15.5), visit.VisitDate);
+
+        var list = ctx.RenderPage<VisitPages.Index>(p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1));
+        list.WaitForAssertion(() => Assert.Contains("Agendada", list.Find($"tr.visit[data-id='{visit.Id}']").TextContent), Wait);
+
+        var calendar = ctx.RenderPage<VisitPages.Calendar>(p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1));
+        calendar.WaitForAssertion(() => Assert.Contains("Apartamento T3 nas Avenidas Novas", calendar.Find($"li.calendar-visit[data-id='{visit.Id}']").TextContent), Wait);
+        Assert.EndsWith("/ProspectBuyer/v1/ProspectBuyer/1/Visits/Calendar", calendar.Find("#calendar-feed").GetAttribute("href"));
+
+        var detail = ctx.RenderPage<VisitPages.Detail>(p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1).Add(x => x.VisitId, visit.Id));
+        detail.WaitForElement("#give-feedback", Wait).Click();
+        Assert.EndsWith($"/Buyers/Buyers/1/Visit/{visit.Id}/Feedback", nav.Uri);
+
+        var feedback = ctx.RenderPage<VisitPages.Feedback>(p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1).Add(x => x.VisitId, visit.Id));
+        feedback.WaitForElement("p.property", Wait);
+        feedback.Find("#feedback-comments").Change("Gostou muito da sala.");
+        feedback.Find("#mark-global").Change("4");
+        feedback.Find("#save-feedback").Click();
+        feedback.WaitForAssertion(() => Assert.EndsWith($"/Buyers/Buyers/1/Visit/{visit.Id}", nav.Uri), Wait);
+        var saved = ctx.Store.Read(d => d.Visits.Single(v => v.Id == visit.Id));
+        Assert.Equal((5, "Gostou muito da sala.", 4), (saved.StateId, saved.FeedbackComments, saved.ClassificationGlobal));
+    }
+
+    [Fact]
+    public void AgencyOwnerCreatesAProposalDecidesItThroughDecideProposalAndSeesTheTransaction()
+    {
+        using var ctx = new CrmTestContext(CrmTestContext.AgencyOwner);
+        var nav = ctx.Services.GetRequiredService<NavigationManager>();
+
+        var create = ctx.RenderPage<ProposalPages.Create>(p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1));
+        create.WaitForElement("#proposal-property option[value='12']", Wait);
+        create.Find("#proposal-property").Change("12");
+        create.Find("#proposal-value").Change("300000");
+        create.Find("#save-proposal").Click();
+        create.WaitForAssertion(() => Assert.EndsWith("/Buyers/Buyers/1/Proposal/", nav.Uri), Wait);
+        var proposal = ctx.Store.Read(d => d.Proposals.Single(p => p.ProspectBuyerId == 1 && p.ProspectId == 12));
+
+        var list = ctx.RenderPage<ProposalPages.Index>(p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1));
+        list.WaitForAssertion(() => Assert.Contains("Pendente de decisão", list.Find($"tr.proposal[data-id='{proposal.Id}']").TextContent), Wait);
+
+        var decide = ctx.RenderPage<DecideProposal>();
+        decide.WaitForElement("button.btn-link", Wait).Click();
+        Assert.EndsWith("/Proposal/List", nav.Uri);
+        var pending = ctx.RenderPage<PendingProposals>();
+        var link = pending.WaitForElement($"tr.proposal[data-id='{proposal.Id}'] a.decide", Wait).GetAttribute("href");
+        Assert.Equal($"/Buyers/Buyers/1/Proposal/{proposal.Id}", link);
+
+        var detail = ctx.RenderPage<ProposalPages.Detail>(p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1).Add(x => x.ProposalId, proposal.Id));
+        detail.WaitForElement("#accept-proposal", Wait).Click();
+        detail.WaitForAssertion(() => Assert.Contains("Aceite", detail.Find("dd.state").TextContent), Wait);
+        Assert.True(ctx.Store.Read(d => d.BuyerTransactions.Any(t => t.ProposalId == proposal.Id)));
+
+        var transaction = ctx.RenderPage<TransactionPage>(p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1));
+        transaction.WaitForAssertion(() =>
+        {
+            Assert.Contains("Em curso", transaction.Find("dd.state").TextContent);
+            Assert.Contains("Apartamento T2 em Alvalade", transaction.Markup);
+        }, Wait);
+    }
+
+    [Fact]
+    public void ReportingAMissedDeedWithANewDateNeedsTheDateFileAndMotive()
+    {
+        using var ctx = new CrmTestContext(CrmTestContext.AgencyOwner);
+
+        var page = ctx.RenderPage<TransactionPage>(p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 2));
+        page.WaitForElement("#notary-new-date", Wait).Change("on");
+        page.Find("#report-notary").Click();
+
+        var messages = page.FindAll(".validation-message").Select(m => m.TextContent).ToList();
+        Assert.Equal(new[] { "NewNotaryDateRequired", "FileUploadRequired", "MotiveRequired" }, messages);
+        Assert.Null(ctx.Store.Read(d => d.BuyerTransactions.Single(t => t.Id == 1).WasNotaryRescheduled));
+
+        page.Find("#notary-done").Change("on");
+        page.Find("#report-notary").Click();
+        page.WaitForAssertion(() => Assert.Contains("Escritura realizada", page.Find("dd.state").TextContent), Wait);
+        Assert.True(ctx.Store.Read(d => d.BuyerTransactions.Single(t => t.Id == 1).WasNotaryDone));
+    }
+
+    [Fact]
+    public void SellerCounterProposesAPendingProposalAndThenNoLongerDecidesIt()
+    {
+        using var ctx = new CrmTestContext(CrmTestContext.Admin);
+
+        var detail = ctx.RenderPage<ProposalPages.Detail>(p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1).Add(x => x.ProposalId, 1));
+        detail.WaitForElement("#counter-value", Wait).Change("820000");
+        detail.Find("#counter-proposal").Click();
+
+        detail.WaitForAssertion(() => Assert.Contains("Contraproposta", detail.Find("dd.state").TextContent), Wait);
+        Assert.Empty(detail.FindAll("#accept-proposal"));
+        Assert.Equal(820000m, ctx.Store.Read(d => d.Proposals.Single(p => p.Id == 1).CounterProposedValue));
+    }
+
+    [Fact]
+    public void ReadOnlyPagesOfferNoSchedulingFeedbackOrNewProposal()
+    {
+        using var ctx = new CrmTestContext(CrmTestContext.Agent);
+
+        var visits = ctx.RenderPage<VisitPages.Index>(p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1).Add(x => x.ReadOnlyPage, true));
+        visits.WaitForElement("tr.visit", Wait);
+        Assert.Empty(visits.FindAll("#schedule-visit"));
+        Assert.Empty(visits.FindAll("button.feedback"));
+
+        var proposals = ctx.RenderPage<ProposalPages.Index>(p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1).Add(x => x.ReadOnlyPage, true));
+        proposals.WaitForElement("tr.proposal", Wait);
+        Assert.Empty(proposals.FindAll("#create-proposal"));
+    }
+
+    [Theory]
+    [InlineData(1, false, true)]   // scheduled
+    [InlineData(2, false, true)]   // confirmed
+    [InlineData(5, false, false)]  // done: feedback already given
+    [InlineData(4, false, false)]  // cancelled
+    [InlineData(2, true, false)]   // read-only page
+    public void FeedbackIsOfferedOnScheduledOrConfirmedVisitsOutsideReadOnlyMode(int state, bool readOnly, bool offered) =>
+        Assert.Equal(offered, Valratra.Meldavo.CRM.Buyers.View.Buyers.Tools.Visit.List.CanGiveFeedback(new() { VisitStateTypeId = state }, readOnly));
+
+    [Theory]
+    [InlineData(true, true, 1, true, true)]    // pending, the user may decide: accept, refuse or counter-propose
+    [InlineData(true, true, 4, true, false)]   // counter-proposal: accept or refuse only
+    [InlineData(false, true, 1, false, false)] // without the decision permission
+    [InlineData(true, false, 1, false, false)] // the back end says the user is not the deciding side
+    public void DecisionAndCounterProposalFollowPermissionAndState(bool permission, bool canDecide, int state, bool decision, bool counter)
+    {
+        Assert.Equal(decision, ProposalStates.ShowsDecision(permission, canDecide));
+        Assert.Equal(counter, ProposalStates.ShowsCounterProposal(permission, canDecide, state));
+    }
+
+    [Fact]
+    public void DeedReportValidatorsNeedDateOnlyWhenRescheduledAndNothingFromTheAgentResponse()
+    {
+        var loc = new KeyLocalizer();
+        var newDate = new TransactionUpdateModelNewDateValidator(loc);
+        var noDate = new TransactionUpdateModelNoNewDateValidator(loc);
+        var model = new TransactionUpdateModel { UploadFile = new byte[] { 1 }, JustificationDescription = "Falta a licença." };
+
+        Assert.Equal(new[] { "NewNotaryDateRequired" }, newDate.Validate(model).Errors.Select(e => e.ErrorMessage));
+        Assert.True(noDate.Validate(model).IsValid);
+        Assert.True(newDate.Validate(new TransactionUpdateModel { IsAgentResponse = true }).IsValid);
+    }
+
+    private sealed class KeyLocalizer : IStringLocalizer<PendingTransaction>
+    {
+        public LocalizedString this[string name] => new(name, name, true);
+        public LocalizedString this[string name, params object[] arguments] => this[name];
+        public IEnumerable<LocalizedString> GetAllStrings(bool includeParentCultures) => Array.Empty<LocalizedString>();
+    }
+}
