@@ -7,6 +7,7 @@ using Valratra.Meldavo.CRM.Buyers.View.Buyers.Tools.Visit;
 using Valratra.Meldavo.CRM.Pages.Proposal;
 using Valratra.Meldavo.CRM.Pages.Transaction.Models;
 using Valratra.Meldavo.CRM.Resources.Transactions;
+using Valratra.Meldavo.CRM.Shared;
 using ProposalPages = Valratra.Meldavo.CRM.Pages.Buyers.Tools.Proposal;
 using TransactionPage = Valratra.Meldavo.CRM.Pages.Buyers.Tools.Transaction.Transaction;
 using VisitPages = Valratra.Meldavo.CRM.Pages.Buyers.Tools.Visit;
@@ -25,7 +26,7 @@ public class BuyersTests
         var nav = ctx.Services.GetRequiredService<NavigationManager>();
         var day = DateTime.Today.AddDays(7);
 
-        var create = ctx.RenderPage<VisitPages.Create>(p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1));
+        var create = Open<VisitPages.Create>(ctx, p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1));
         create.WaitForElement("#contract-number", Wait).Change("PT-100-0451");
         create.Find("#search-property").Click();
         create.WaitForAssertion(() => Assert.Contains("Rui Carvalho", create.Find("p.property").TextContent), Wait);
@@ -36,18 +37,18 @@ public class BuyersTests
         var visit = ctx.Store.Read(d => d.Visits.Single(v => v.ProspectBuyerId == 1 && v.ProspectId == 10));
         Assert.Equal(day.AddHours(15.5), visit.VisitDate);
 
-        var list = ctx.RenderPage<VisitPages.Index>(p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1));
+        var list = Open<VisitPages.Index>(ctx, p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1));
         list.WaitForAssertion(() => Assert.Contains("Agendada", list.Find($"tr.visit[data-id='{visit.Id}']").TextContent), Wait);
 
-        var calendar = ctx.RenderPage<VisitPages.Calendar>(p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1));
+        var calendar = Open<VisitPages.Calendar>(ctx, p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1));
         calendar.WaitForAssertion(() => Assert.Contains("Apartamento T3 nas Avenidas Novas", calendar.Find($"li.calendar-visit[data-id='{visit.Id}']").TextContent), Wait);
         Assert.EndsWith("/ProspectBuyer/v1/ProspectBuyer/1/Visits/Calendar", calendar.Find("#calendar-feed").GetAttribute("href"));
 
-        var detail = ctx.RenderPage<VisitPages.Detail>(p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1).Add(x => x.VisitId, visit.Id));
+        var detail = Open<VisitPages.Detail>(ctx, p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1).Add(x => x.VisitId, visit.Id));
         detail.WaitForElement("#give-feedback", Wait).Click();
         Assert.EndsWith($"/Buyers/Buyers/1/Visit/{visit.Id}/Feedback", nav.Uri);
 
-        var feedback = ctx.RenderPage<VisitPages.Feedback>(p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1).Add(x => x.VisitId, visit.Id));
+        var feedback = Open<VisitPages.Feedback>(ctx, p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1).Add(x => x.VisitId, visit.Id));
         feedback.WaitForElement("p.property", Wait);
         feedback.Find("#feedback-comments").Change("Gostou muito da sala.");
         feedback.Find("#mark-global").Change("4");
@@ -63,7 +64,7 @@ public class BuyersTests
         using var ctx = new CrmTestContext(CrmTestContext.AgencyOwner);
         var nav = ctx.Services.GetRequiredService<NavigationManager>();
 
-        var create = ctx.RenderPage<ProposalPages.Create>(p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1));
+        var create = Open<ProposalPages.Create>(ctx, p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1));
         create.WaitForElement("#proposal-property option[value='12']", Wait);
         create.Find("#proposal-property").Change("12");
         create.Find("#proposal-value").Change("300000");
@@ -71,22 +72,22 @@ public class BuyersTests
         create.WaitForAssertion(() => Assert.EndsWith("/Buyers/Buyers/1/Proposal/", nav.Uri), Wait);
         var proposal = ctx.Store.Read(d => d.Proposals.Single(p => p.ProspectBuyerId == 1 && p.ProspectId == 12));
 
-        var list = ctx.RenderPage<ProposalPages.Index>(p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1));
+        var list = Open<ProposalPages.Index>(ctx, p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1));
         list.WaitForAssertion(() => Assert.Contains("Pendente de decisão", list.Find($"tr.proposal[data-id='{proposal.Id}']").TextContent), Wait);
 
-        var decide = ctx.RenderPage<DecideProposal>();
+        var decide = Open<DecideProposal>(ctx);
         decide.WaitForElement("button.btn-link", Wait).Click();
         Assert.EndsWith("/Proposal/List", nav.Uri);
-        var pending = ctx.RenderPage<PendingProposals>();
+        var pending = Open<PendingProposals>(ctx);
         var link = pending.WaitForElement($"tr.proposal[data-id='{proposal.Id}'] a.decide", Wait).GetAttribute("href");
         Assert.Equal($"/Buyers/Buyers/1/Proposal/{proposal.Id}", link);
 
-        var detail = ctx.RenderPage<ProposalPages.Detail>(p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1).Add(x => x.ProposalId, proposal.Id));
+        var detail = Open<ProposalPages.Detail>(ctx, p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1).Add(x => x.ProposalId, proposal.Id));
         detail.WaitForElement("#accept-proposal", Wait).Click();
         detail.WaitForAssertion(() => Assert.Contains("Aceite", detail.Find("dd.state").TextContent), Wait);
         Assert.True(ctx.Store.Read(d => d.BuyerTransactions.Any(t => t.ProposalId == proposal.Id)));
 
-        var transaction = ctx.RenderPage<TransactionPage>(p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1));
+        var transaction = Open<TransactionPage>(ctx, p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1));
         transaction.WaitForAssertion(() =>
         {
             Assert.Contains("Em curso", transaction.Find("dd.state").TextContent);
@@ -99,7 +100,7 @@ public class BuyersTests
     {
         using var ctx = new CrmTestContext(CrmTestContext.AgencyOwner);
 
-        var page = ctx.RenderPage<TransactionPage>(p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 2));
+        var page = Open<TransactionPage>(ctx, p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 2));
         page.WaitForElement("#notary-new-date", Wait).Change("on");
         page.Find("#report-notary").Click();
 
@@ -118,7 +119,7 @@ public class BuyersTests
     {
         using var ctx = new CrmTestContext(CrmTestContext.Admin);
 
-        var detail = ctx.RenderPage<ProposalPages.Detail>(p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1).Add(x => x.ProposalId, 1));
+        var detail = Open<ProposalPages.Detail>(ctx, p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1).Add(x => x.ProposalId, 1));
         detail.WaitForElement("#counter-value", Wait).Change("820000");
         detail.Find("#counter-proposal").Click();
 
@@ -132,12 +133,12 @@ public class BuyersTests
     {
         using var ctx = new CrmTestContext(CrmTestContext.Agent);
 
-        var visits = ctx.RenderPage<VisitPages.Index>(p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1).Add(x => x.ReadOnlyPage, true));
+        var visits = Open<VisitPages.Index>(ctx, p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1).Add(x => x.ReadOnlyPage, true));
         visits.WaitForElement("tr.visit", Wait);
         Assert.Empty(visits.FindAll("#schedule-visit"));
         Assert.Empty(visits.FindAll("button.feedback"));
 
-        var proposals = ctx.RenderPage<ProposalPages.Index>(p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1).Add(x => x.ReadOnlyPage, true));
+        var proposals = Open<ProposalPages.Index>(ctx, p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1).Add(x => x.ReadOnlyPage, true));
         proposals.WaitForElement("tr.proposal", Wait);
         Assert.Empty(proposals.FindAll("#create-proposal"));
     }
@@ -173,6 +174,19 @@ public class BuyersTests
         Assert.Equal(new[] { "NewNotaryDateRequired" }, newDate.Validate(model).Errors.Select(e => e.ErrorMessage));
         Assert.True(noDate.Validate(model).IsValid);
         Assert.True(newDate.Validate(new TransactionUpdateModel { IsAgentResponse = true }).IsValid);
+    }
+
+    /// <summary>Renders a page and waits until the app state (user, menu, permissions) has loaded, so the page no longer re-renders under the test.</summary>
+    private static IRenderedComponent<CascadingAppState> Open<TPage>(CrmTestContext ctx, Action<ComponentParameterCollectionBuilder<TPage>> parameters = null) where TPage : IComponent
+    {
+        var page = ctx.RenderPage(parameters);
+        page.WaitForAssertion(() => Assert.True(page.Instance.User != null && page.Instance.Menu != null && page.Instance.UserPermission != null), Wait);
+        // the state's last change re-renders the page a moment later: wait until no render comes for a while
+        for (var renders = -1; renders != page.RenderCount; Thread.Sleep(200))
+        {
+            renders = page.RenderCount;
+        }
+        return page;
     }
 
     private sealed class KeyLocalizer : IStringLocalizer<PendingTransaction>
