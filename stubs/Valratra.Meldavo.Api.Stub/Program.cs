@@ -153,5 +153,6 @@ public class Program
         app.MapEventScheduleEndpoints();
         app.MapShortcutEndpoints();
         app.MapTemplateEndpoints();
+        app.MapBuyersEndpoints();
     }
 }
