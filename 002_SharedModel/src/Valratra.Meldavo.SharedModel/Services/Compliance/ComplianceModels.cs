@@ -1,8 +1,12 @@
-// No member of these is used by the library or the CRM.
+// The compliance detail view shows these (the back end's own copies are not in the repository).
 namespace Valratra.Meldavo.SharedModel.Models.AgentIncidents
 {
     public class AgentIncidentsModel
     {
+        public int Id { get; set; }
+        public string InetUserId { get; set; }
+        public DateTime? IncidentDate { get; set; }
+        public string Description { get; set; }
     }
 }
 
@@ -10,5 +14,10 @@ namespace Valratra.Meldavo.SharedModel.Models.RankingPenalty
 {
     public class RankingPenaltyModel
     {
+        public int Id { get; set; }
+        public string InetUserId { get; set; }
+        public DateTime? PenaltyDate { get; set; }
+        public decimal Points { get; set; }
+        public string Reason { get; set; }
     }
 }

@@ -10,6 +10,7 @@ namespace Valratra.Meldavo.CRM.Pages.Compliance.Transfer
 	[Authorize]
 	[Route("/Compliance/Transfer")]
 	[Route("/Compliance/Transfer/{TaxNumber}")]
+	[Route("/Helpdesk/AgentsTransfer")] // the helpdesk menu's "Transferencia de Agentes" link
 	public class Index : PageComponentBase
 	{
 		private bool IsRelease = true;
