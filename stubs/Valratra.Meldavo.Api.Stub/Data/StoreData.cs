@@ -1,6 +1,9 @@
 // Stand-in for the Meldavo back end: the records its in-memory store holds (deserialized from seed.json, then changed by writes).
 using Valratra.Meldavo.SharedModel.Models.Permissions;
 using Valratra.Meldavo.SharedModel.Models.Shortcut;
+using Valratra.Meldavo.SharedModel.Models.AgentAwards;
+using Valratra.Meldavo.SharedModel.Models.AgentTrainings;
+using Valratra.Meldavo.SharedModel.Models.UserAgencyChange;
 
 namespace Valratra.Meldavo.Api.Stub.Data;
 
@@ -84,6 +87,56 @@ public class StoreData
     private readonly Dictionary<string, int> _lastIds = new();
 
     #endregion
+
+    // Compliance, closing reports, leads (issue 11)
+
+    /// <summary>Texts of these areas, by culture then key (seed "areaMessages11"); joined into <see cref="Messages"/> as they are read.</summary>
+    public Dictionary<string, Dictionary<string, string>> AreaMessages11
+    {
+        get => null;
+        set
+        {
+            foreach (var (culture, texts) in value ?? new())
+            {
+                if (!Messages.TryGetValue(culture, out var known))
+                {
+                    Messages[culture] = known = new Dictionary<string, string>();
+                }
+                foreach (var (key, text) in texts)
+                {
+                    known[key] = text;
+                }
+            }
+        }
+    }
+
+    /// <summary>The agents compliance knows (the network's agents, not only the CRM's users).</summary>
+    public List<ComplianceAgentRecord> ComplianceAgents { get; set; } = new();
+    public List<UserAgencyChangeTypeModel> AgencyChangeTypes { get; set; } = new();
+    public List<IdentityDocumentTypeModel> IdentityDocumentTypes { get; set; } = new();
+    public List<AgencyChangeRecord> AgencyChanges { get; set; } = new();
+    public List<AgentAwardTypeModel> AwardTypes { get; set; } = new();
+    public List<AgentAwardRecord> AgentAwards { get; set; } = new();
+    public List<AgentTrainingTypeModel> TrainingTypes { get; set; } = new();
+    public List<AgentTrainingRecord> AgentTrainings { get; set; } = new();
+    public List<AgentIncidentRecord> AgentIncidents { get; set; } = new();
+    public List<AgentPenaltyRecord> AgentPenalties { get; set; } = new();
+    public List<AgentProductionRecord> AgentProduction { get; set; } = new();
+    /// <summary>Transfers requested through VerifyTransfer.</summary>
+    public List<AgentTransferRecord> AgentTransfers { get; set; } = new();
+
+    public List<ClosingReportRecord> ClosingReports { get; set; } = new();
+    /// <summary>From this day of the month on, pending closing reports block the user.</summary>
+    public int ClosingReportDayToBlockUser { get; set; } = 1;
+
+    public List<LeadSourceRecord> LeadSources { get; set; } = new();
+    public List<LeadProspectRecord> LeadProspects { get; set; } = new();
+    public List<LeadRecord> Leads { get; set; } = new();
+    /// <summary>Colours given to ranked figures (top agencies, CasaYes exclusivity), in rank order.</summary>
+    public List<string> LeadChartColors { get; set; } = new();
+
+    public ComplianceAgentRecord ComplianceAgent(string id) =>
+        string.IsNullOrEmpty(id) ? null : ComplianceAgents.FirstOrDefault(a => string.Equals(a.Id, id, StringComparison.OrdinalIgnoreCase));
 }
 
 public class MasterRecord
@@ -230,4 +283,124 @@ public class EventClickRecord
     public int EventId { get; set; }
     public string UserId { get; set; }
     public DateTime At { get; set; }
+}
+
+// Compliance, closing reports, leads (issue 11)
+
+public class ComplianceAgentRecord
+{
+    /// <summary>The agent's user id (InetUserId).</summary>
+    public string Id { get; set; }
+    public string Name { get; set; }
+    public string TaxNumber { get; set; }
+    public string Email { get; set; }
+    public string Picture { get; set; }
+    public int MasterId { get; set; }
+    public int? AgencyId { get; set; }
+    public int? IdentityDocumentTypeId { get; set; }
+    public string IdentityNumber { get; set; }
+    public DateTime? JobStartDate { get; set; }
+}
+
+public class AgencyChangeRecord
+{
+    public int Id { get; set; }
+    public string AgentId { get; set; }
+    public int AgencyId { get; set; }
+    public int ChangeTypeId { get; set; }
+    public DateTime? Date { get; set; }
+}
+
+public class AgentAwardRecord
+{
+    public int Id { get; set; }
+    public string AgentId { get; set; }
+    public int AwardTypeId { get; set; }
+    public int AwardYear { get; set; }
+}
+
+public class AgentTrainingRecord
+{
+    public int Id { get; set; }
+    public string AgentId { get; set; }
+    public int TrainingTypeId { get; set; }
+    public DateTime? Date { get; set; }
+}
+
+public class AgentIncidentRecord
+{
+    public int Id { get; set; }
+    public string AgentId { get; set; }
+    public DateTime? Date { get; set; }
+    public string Description { get; set; }
+}
+
+public class AgentPenaltyRecord
+{
+    public int Id { get; set; }
+    public string AgentId { get; set; }
+    public DateTime? Date { get; set; }
+    public decimal Points { get; set; }
+    public string Reason { get; set; }
+}
+
+public class AgentProductionRecord
+{
+    public string AgentId { get; set; }
+    /// <summary>The month, counted back from the month the server started (0 = this month).</summary>
+    public int MonthsAgo { get; set; }
+    public decimal Amount { get; set; }
+}
+
+public class AgentTransferRecord
+{
+    public int Id { get; set; }
+    public string AgentId { get; set; }
+    public int? FromAgencyId { get; set; }
+    public int ToAgencyId { get; set; }
+    public string RequestedBy { get; set; }
+    public DateTime RequestedAt { get; set; }
+}
+
+public class ClosingReportRecord
+{
+    public int Id { get; set; }
+    public int AgencyId { get; set; }
+    /// <summary>The month reported, counted back from the month the server started (1 = last month).</summary>
+    public int MonthsAgo { get; set; }
+    public string ReportUrl { get; set; }
+    public bool Sent { get; set; }
+}
+
+public class LeadSourceRecord
+{
+    public int Id { get; set; }
+    public string Name { get; set; }
+    public string Color { get; set; }
+}
+
+public class LeadProspectRecord
+{
+    public int Id { get; set; }
+    public string ContractNumber { get; set; }
+    public string Photo { get; set; }
+    /// <summary>A <see cref="ComplianceAgentRecord"/> id.</summary>
+    public string AgentId { get; set; }
+    public int AgencyId { get; set; }
+    public DateTime? StartDate { get; set; }
+    /// <summary>Days the prospect has been exclusive to CasaYes (null: not exclusive).</summary>
+    public int? CasaYesExclusiveDays { get; set; }
+}
+
+public class LeadRecord
+{
+    public int Id { get; set; }
+    public int SourceId { get; set; }
+    public int ProspectId { get; set; }
+    /// <summary>When the lead came in; seed: DaysAgo + Time instead.</summary>
+    public DateTime? Date { get; set; }
+    public int? DaysAgo { get; set; }
+    public string Time { get; set; }
+    /// <summary>The lead is a buyer who was a client before.</summary>
+    public bool FormerClientBuyer { get; set; }
 }
