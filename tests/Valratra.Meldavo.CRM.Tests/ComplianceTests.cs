@@ -85,7 +85,7 @@ public class ComplianceTests
     [InlineData("/Compliance/Detail/245789123/Porto", null)] // the target agency must be a number
     public void RoutesLeadToTheCompliancePages(string path, Type page)
     {
-        using var ctx = new CrmTestContext();
+        using var ctx = new BunitContext();
         ctx.Services.GetRequiredService<NavigationManager>().NavigateTo(path);
 
         var router = ctx.Render<Router>(p => p
