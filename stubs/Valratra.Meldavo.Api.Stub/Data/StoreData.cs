@@ -1,9 +1,6 @@
 // Stand-in for the Meldavo back end: the records its in-memory store holds (deserialized from seed.json, then changed by writes).
 using Valratra.Meldavo.SharedModel.Models.Permissions;
 using Valratra.Meldavo.SharedModel.Models.Shortcut;
-using Valratra.Meldavo.SharedModel.Models.AgentAwards;
-using Valratra.Meldavo.SharedModel.Models.AgentTrainings;
-using Valratra.Meldavo.SharedModel.Models.UserAgencyChange;
 
 namespace Valratra.Meldavo.Api.Stub.Data;
 
@@ -112,12 +109,12 @@ public class StoreData
 
     /// <summary>The agents compliance knows (the network's agents, not only the CRM's users).</summary>
     public List<ComplianceAgentRecord> ComplianceAgents { get; set; } = new();
-    public List<UserAgencyChangeTypeModel> AgencyChangeTypes { get; set; } = new();
-    public List<IdentityDocumentTypeModel> IdentityDocumentTypes { get; set; } = new();
+    public List<Valratra.Meldavo.SharedModel.Models.UserAgencyChange.UserAgencyChangeTypeModel> AgencyChangeTypes { get; set; } = new();
+    public List<Valratra.Meldavo.SharedModel.Models.UserAgencyChange.IdentityDocumentTypeModel> IdentityDocumentTypes { get; set; } = new();
     public List<AgencyChangeRecord> AgencyChanges { get; set; } = new();
-    public List<AgentAwardTypeModel> AwardTypes { get; set; } = new();
+    public List<Valratra.Meldavo.SharedModel.Models.AgentAwards.AgentAwardTypeModel> AwardTypes { get; set; } = new();
     public List<AgentAwardRecord> AgentAwards { get; set; } = new();
-    public List<AgentTrainingTypeModel> TrainingTypes { get; set; } = new();
+    public List<Valratra.Meldavo.SharedModel.Models.AgentTrainings.AgentTrainingTypeModel> TrainingTypes { get; set; } = new();
     public List<AgentTrainingRecord> AgentTrainings { get; set; } = new();
     public List<AgentIncidentRecord> AgentIncidents { get; set; } = new();
     public List<AgentPenaltyRecord> AgentPenalties { get; set; } = new();
