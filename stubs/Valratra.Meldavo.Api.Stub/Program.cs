@@ -154,5 +154,8 @@ public class Program
         app.MapShortcutEndpoints();
         app.MapTemplateEndpoints();
         app.MapBuyersEndpoints();
+        app.MapComplianceEndpoints();
+        app.MapClosingReportEndpoints();
+        app.MapLeadEndpoints();
     }
 }
