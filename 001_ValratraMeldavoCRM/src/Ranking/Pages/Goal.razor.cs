@@ -67,7 +67,7 @@ namespace Valratra.Meldavo.CRM.Pages.Ranking
             {
                 Goals = getGoalsResult.Items;
 
-                GoalDiplomaFilter.GoalId = Goals.First().Id.Value;
+                GoalDiplomaFilter.GoalId = Goals.First().Id;
             }
 
             Loaded = true;

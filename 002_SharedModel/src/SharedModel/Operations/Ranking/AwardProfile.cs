@@ -4,6 +4,8 @@ namespace Valratra.Meldavo.SharedModel.Operations.Ranking
     {
         AGENT,
         AGENCY,
-        TEAM
+        TEAM,
+        AgencyRanking,
+        Group
     }
 }

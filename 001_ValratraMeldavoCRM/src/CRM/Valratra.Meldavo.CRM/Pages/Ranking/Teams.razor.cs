@@ -125,6 +125,8 @@ namespace Valratra.Meldavo.CRM.Pages.Ranking
             });
 
             TopAverageRankingValue = rankingList?.Value?.AverageRankingValue;
+            RankingList.Clear();
+            TeamsRankingList.Clear();
 
             if (rankingList?.Value?.TeamsRankings != null)
             {

@@ -151,6 +151,8 @@ public partial class Agencies : PageComponentBase
         });
 
         TopAverageRankingValue = agents?.Value?.AverageRankingValue;
+        RankingList.Clear();
+        AgencyRankingList.Clear();
 
         if (agents?.Value?.AgenciesRankings != null)
         {

@@ -94,6 +94,9 @@ namespace Valratra.Meldavo.CRM.Pages.Ranking
                 Month = month
             });
 
+            RankingList.Clear();
+            MortgagesRankingList.Clear();
+
             if (rankingResult?.Value?.MortgageLoansRankings != null)
                 foreach (var item in rankingResult.Value.MortgageLoansRankings)
                     RankingList.Add(new RankingPositionModel

@@ -145,6 +145,8 @@ namespace Valratra.Meldavo.CRM.Pages.Ranking
             });
 
             TopAverageRankingValue = rankingResult?.Value?.AverageRankingValue;
+            RankingList.Clear();
+            TeamLeadersRankingPlacementList.Clear();
 
             if (rankingResult?.Value?.TeamLeadersRankings != null)
                 foreach (var item in rankingResult.Value.TeamLeadersRankings)

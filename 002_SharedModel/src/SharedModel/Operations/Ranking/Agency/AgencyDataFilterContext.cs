@@ -5,12 +5,15 @@ namespace Valratra.Meldavo.SharedModel.Operations.Ranking.Agency
     public enum AgenciesRankingFilter
     {
         Master,
-        Goal
+        Goal,
+        None,
+        Abri
     }
 
     public enum RankingType
     {
         Production,
-        Transaction
+        Transaction,
+        Unit
     }
 }

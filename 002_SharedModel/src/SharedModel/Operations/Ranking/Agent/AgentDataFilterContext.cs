@@ -6,12 +6,17 @@ namespace Valratra.Meldavo.SharedModel.Operations.Ranking.Agent
     {
         Master,
         Goal,
-        Agency
+        Agency,
+        Transactions,
+        Production,
+        TotalActiveProspects
     }
 
     public enum RankingType
     {
         Production,
-        Transaction
+        Transaction,
+        Internal,
+        External
     }
 }

@@ -5,12 +5,16 @@ namespace Valratra.Meldavo.SharedModel.Operations.Ranking.Group
     public enum GroupsRankingFilter
     {
         Master,
-        Goal
+        Goal,
+        amount_of_operations,
+        price
     }
 
     public enum RankingType
     {
         Production,
-        Transaction
+        Transaction,
+        GroupData,
+        GroupAverageData
     }
 }

@@ -5,12 +5,16 @@ namespace Valratra.Meldavo.SharedModel.Operations.Ranking.MortgageLoan
     public enum MortgageLoansRankingFilter
     {
         Master,
-        Goal
+        Goal,
+        ByMortgageLoansOpened,
+        ByCommissionsVolume
     }
 
     public enum RankingType
     {
         Agencies,
-        ICV
+        ICV,
+        InWork,
+        Finished
     }
 }

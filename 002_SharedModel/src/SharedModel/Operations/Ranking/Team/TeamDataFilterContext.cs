@@ -5,13 +5,16 @@ namespace Valratra.Meldavo.SharedModel.Operations.Ranking.Team
     public enum RankingType
     {
         Production,
-        Transaction
+        Transaction,
+        Closings,
+        Volumes
     }
 
     public enum TeamsRankingFilter
     {
         Master,
         Goal,
-        Agency
+        Agency,
+        Production
     }
 }

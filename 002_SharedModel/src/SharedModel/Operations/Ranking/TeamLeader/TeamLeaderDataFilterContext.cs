@@ -5,13 +5,18 @@ namespace Valratra.Meldavo.SharedModel.Operations.Ranking.TeamLeader
     public enum RankingType
     {
         Production,
-        Transaction
+        Transaction,
+        InWork,
+        Finished
     }
 
     public enum TeamLeadersRankingFilter
     {
         Master,
         Goal,
-        Agency
+        Agency,
+        ByCompositeFactor,
+        ByCommissionsVolume,
+        ByProceedingCommissions
     }
 }
