@@ -53,8 +53,11 @@ public class CrmTestContext : BunitContext
         var claims = tokens.UserClaims(userId, TokenService.TestServerOrigin);
         var authorization = AddAuthorization();
         authorization.SetAuthorized((string)claims["name"]);
-        authorization.SetClaims(claims.Where(c => c.Key != "role").Select(c => new Claim(c.Key, c.Value.ToString())).ToArray());
-        authorization.SetRoles(claims["role"] is string[] roles ? roles : new[] { claims["role"].ToString() });
+        // roles first: SetRoles drops the claims set before it
+        var roles = claims["role"] is string[] many ? many : new[] { claims["role"].ToString() };
+        authorization.SetRoles(roles);
+        authorization.SetClaims(claims.Where(c => c.Key != "role").Select(c => new Claim(c.Key, c.Value.ToString()))
+            .Concat(roles.Select(r => new Claim("role", r))).ToArray());
         JSInterop.Mode = JSRuntimeMode.Loose;
     }
 

@@ -84,6 +84,24 @@ public class StoreData
     private readonly Dictionary<string, int> _lastIds = new();
 
     #endregion
+
+    // Ranking
+    /// <summary>Agents who only take part in rankings (no sign-in); the seeded users take part as themselves.</summary>
+    public List<RankingAgentRecord> RankingAgents { get; set; } = new();
+    /// <summary>Teams as the rankings see them (leader, image); ids may repeat those of <see cref="Teams"/>.</summary>
+    public List<RankingTeamRecord> RankingTeams { get; set; } = new();
+    /// <summary>Agencies' ranking image and opening.</summary>
+    public List<RankingAgencyRecord> RankingAgencies { get; set; } = new();
+    public List<RankingGroupRecord> RankingGroups { get; set; } = new();
+    public List<RankingTransactionRecord> RankingTransactions { get; set; } = new();
+    public List<RankingListingRecord> RankingListings { get; set; } = new();
+    public List<RankingMortgageLoanRecord> RankingMortgageLoans { get; set; } = new();
+    public List<RankingAwardRecord> RankingAwards { get; set; } = new();
+    public List<RankingGoalRecord> RankingGoals { get; set; } = new();
+    /// <summary>The last published ranking is of the month this many months before the start.</summary>
+    public int RankingPublishedMonthsAgo { get; set; }
+    /// <summary>The ranking texts, by culture then key; joined into <see cref="Messages"/> when the endpoints are mapped.</summary>
+    public Dictionary<string, Dictionary<string, string>> RankingMessages { get; set; } = new();
 }
 
 public class MasterRecord
@@ -230,4 +248,89 @@ public class EventClickRecord
     public int EventId { get; set; }
     public string UserId { get; set; }
     public DateTime At { get; set; }
+}
+
+public class RankingAgentRecord
+{
+    public string Id { get; set; }
+    public string Name { get; set; }
+    public string Picture { get; set; }
+    public int MasterId { get; set; }
+    public int? AgencyId { get; set; }
+    public int? TeamId { get; set; }
+}
+
+public class RankingTeamRecord
+{
+    public int Id { get; set; }
+    public int AgencyId { get; set; }
+    /// <summary>Name; empty takes the name of the team with the same id in Teams.</summary>
+    public string Name { get; set; }
+    public string Image { get; set; }
+    /// <summary>Id of the user or ranking agent who leads the team.</summary>
+    public string LeaderId { get; set; }
+}
+
+public class RankingAgencyRecord
+{
+    public int AgencyId { get; set; }
+    public string Image { get; set; }
+    /// <summary>Seed: days before the start the agency opened ("Abri" ranks the agencies opened in the last year).</summary>
+    public int OpenedDaysAgo { get; set; }
+}
+
+public class RankingGroupRecord
+{
+    public int Id { get; set; }
+    public string Name { get; set; }
+    public string Image { get; set; }
+    public List<int> AgencyIds { get; set; } = new();
+}
+
+/// <summary>A sale or rental an agent made: its price, the commission it brings (production) and whether the deed is done.</summary>
+public class RankingTransactionRecord
+{
+    public int Id { get; set; }
+    public string AgentId { get; set; }
+    /// <summary>Days before the start; the date is counted from the day the store was seeded.</summary>
+    public int DaysAgo { get; set; }
+    public decimal Price { get; set; }
+    public decimal Commission { get; set; }
+    public bool Closed { get; set; }
+}
+
+public class RankingListingRecord
+{
+    public int Id { get; set; }
+    public string AgentId { get; set; }
+    public bool Active { get; set; }
+}
+
+public class RankingMortgageLoanRecord
+{
+    public int Id { get; set; }
+    /// <summary>The credit consultant who handles it.</summary>
+    public string ConsultantId { get; set; }
+    public int DaysAgo { get; set; }
+    public decimal Amount { get; set; }
+    public decimal Commission { get; set; }
+    public bool Finished { get; set; }
+}
+
+public class RankingAwardRecord
+{
+    public Valratra.Meldavo.SharedModel.Operations.Ranking.RankingAwardProfile Profile { get; set; }
+    public string Name { get; set; }
+    public string ImageUrl { get; set; }
+    public decimal MinimumProduction { get; set; }
+    public decimal MinimumUnits { get; set; }
+    public int Order { get; set; }
+}
+
+public class RankingGoalRecord
+{
+    public int Id { get; set; }
+    public string Name { get; set; }
+    public decimal MinimumProduction { get; set; }
+    public int MinimumUnits { get; set; }
 }
