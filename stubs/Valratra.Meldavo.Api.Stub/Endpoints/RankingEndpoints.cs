@@ -374,7 +374,7 @@ public static class RankingEndpoints
                 var award = new Ranking(data, store.SeededAt, null, OidcEndpoints.Origin(context.Request)).AgentAward(userId);
                 var person = new Ranking(data, store.SeededAt, null, OidcEndpoints.Origin(context.Request)).Person(userId);
                 return award?.HasAward == true
-                    ? AwardDocument($"award-{Slug(person.Name)}-{Slug(award.Name)}.pdf", award.Name, person.Name, data.Agency(person.AgencyId)?.Name, award.AgentProduction, award.AgentUnits, store.SeededAt)
+                    ? AwardDocument($"award-{Slug(person.Name)}-{Slug(award.Name)}.pdf", award.Name, person.Name, data.Agency(person.AgencyId)?.Name, Figures(context, award.AgentProduction, award.AgentUnits), store.SeededAt)
                     : null;
             });
             return file == null ? Respond.NotFound<BaseResponse<FileInformationModel>>(context.Text("ranking.noAward")) : Respond.Ok(file);
@@ -390,7 +390,7 @@ public static class RankingEndpoints
                 var award = r.TeamAward(userId);
                 var team = r.TeamOf(userId);
                 return award?.HasAward == true
-                    ? AwardDocument($"award-{Slug(team.Name)}-{Slug(award.Name)}.pdf", award.Name, team.Name, data.Agency(team.AgencyId)?.Name, award.TeamProduction, award.TeamUnits, store.SeededAt)
+                    ? AwardDocument($"award-{Slug(team.Name)}-{Slug(award.Name)}.pdf", award.Name, team.Name, data.Agency(team.AgencyId)?.Name, Figures(context, award.TeamProduction, award.TeamUnits), store.SeededAt)
                     : null;
             });
             return file == null ? Respond.NotFound<BaseResponse<FileInformationModel>>(context.Text("ranking.noAward")) : Respond.Ok(file);
@@ -455,7 +455,7 @@ public static class RankingEndpoints
                         w.Name,
                         w.Agency ?? "",
                         period,
-                        context.Text("ranking.diplomaFigures", w.Deals.Sum(d => d.Commission).ToString("#,0.##", CultureInfo.InvariantCulture), w.Deals.Count),
+                        Figures(context, w.Deals.Sum(d => d.Commission), w.Deals.Count),
                         pdfType.ToString(),
                     })
                     .ToList();
@@ -624,11 +624,11 @@ public static class RankingEndpoints
 
     #region documents
 
-    private static FileInformationModel AwardDocument(string fileName, string award, string who, string agency, decimal? production, decimal? units, DateTime at) =>
-        Pdf(fileName, new List<string[]>
-        {
-            new[] { award, who, agency ?? "", $"{(production ?? 0).ToString("#,0.##", CultureInfo.InvariantCulture)} / {(units ?? 0).ToString("0", CultureInfo.InvariantCulture)}", at.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) },
-        });
+    private static FileInformationModel AwardDocument(string fileName, string award, string who, string agency, string figures, DateTime at) =>
+        Pdf(fileName, new List<string[]> { new[] { award, who, agency ?? "", figures, at.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) } });
+
+    private static string Figures(HttpContext context, decimal? production, decimal? units) =>
+        context.Text("ranking.figures", (production ?? 0).ToString("#,0.##", CultureInfo.InvariantCulture), (units ?? 0).ToString("0", CultureInfo.InvariantCulture));
 
     private static string Slug(string text) =>
         new string((text ?? "").Normalize(System.Text.NormalizationForm.FormD)
