@@ -157,5 +157,6 @@ public class Program
         app.MapComplianceEndpoints();
         app.MapClosingReportEndpoints();
         app.MapLeadEndpoints();
+        app.MapRankingEndpoints();
     }
 }
