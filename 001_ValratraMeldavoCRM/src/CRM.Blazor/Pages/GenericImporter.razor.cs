@@ -1,9 +1,7 @@
 using System.Collections.ObjectModel;
 using AutoMapper;
 using Microsoft.AspNetCore.Components;
-using Valratra.Meldavo.CRM.Shared.Dialogs;
 using Valratra.Meldavo.CRM.Shared.Helpers;
-using Valratra.Meldavo.CRM.Shared.Services.LocalStorage.Settings;
 using Valratra.Meldavo.SharedModel.Models;
 using Valratra.Meldavo.SharedModel.Models.Agency;
 using Valratra.Meldavo.SharedModel.Models.Agents;

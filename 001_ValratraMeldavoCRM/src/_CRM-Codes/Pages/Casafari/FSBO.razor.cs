@@ -112,7 +112,7 @@ namespace Valratra.Meldavo.CRM.Pages.Casafari
         }
 
         [Inject]
-        private IStringLocalizer<Casafari> Loc { get; set; }
+        private IStringLocalizer<Valratra.Meldavo.CRM.Resources.Casafari.Casafari> Loc { get; set; }
 
         // changes the page event
         private async Task PageChanged(int pageIndex)
@@ -330,11 +330,11 @@ namespace Valratra.Meldavo.CRM.Pages.Casafari
                     casafariFSBOLeadFilter.OrderBy = _orderBy;
                     if (_orderBy.ToUpper() == "ASC")
                     {
-                        casafariFSBOLeadFilter.OrderDirection = OrderDirectionType.Asc;
+                        casafariFSBOLeadFilter.OrderDirection = OrderDirectionType.ASC;
                     }
                     else if (_orderBy.ToUpper() == "DESC")
                     {
-                        casafariFSBOLeadFilter.OrderDirection = OrderDirectionType.Desc;
+                        casafariFSBOLeadFilter.OrderDirection = OrderDirectionType.DESC;
                     }
                     casafariFSBOLeadFilter.OrderBy = "SalePrice ";
                 }

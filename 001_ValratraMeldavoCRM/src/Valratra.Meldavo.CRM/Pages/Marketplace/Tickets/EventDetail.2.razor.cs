@@ -106,7 +106,6 @@ namespace Valratra.Meldavo.CRM.Pages.Marketplace.Tickets
 
         private int DefaultPageSize = 25;
 
-        private SfGrid<MasterEventTicketActivity> _grid = new SfGrid<MasterEventTicketActivity>();
 
         public bool DisplayCreateActivitySpinner { get; set; }
 
@@ -643,7 +642,7 @@ namespace Valratra.Meldavo.CRM.Pages.Marketplace.Tickets
             }
             else
             {
-                Action = ChangeMasterEventTicketUserRequest.ActionOptions.Add;
+                Action = ChangeMasterEventTicketUserRequest.ActionOptions.Override;
             }
 
             IsAgentConfirmationModalVisible = true;

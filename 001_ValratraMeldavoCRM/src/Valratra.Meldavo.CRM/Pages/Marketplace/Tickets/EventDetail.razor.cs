@@ -12,7 +12,6 @@ using Valratra.Meldavo.CRM.Shared;
 using Valratra.Meldavo.CRM.Shared.Components;
 using Valratra.Meldavo.SharedModel.Models.Agents;
 using Valratra.Meldavo.SharedModel.Models.MasterEvent;
-using Valratra.Meldavo.SharedModel.Operations.Agents;
 using Valratra.Meldavo.SharedModel.Operations.MasterEvents;
 using Syncfusion.Blazor.Buttons;
 using Syncfusion.Blazor.Charts;

@@ -1,6 +1,5 @@
 using Valratra.Meldavo.SharedModel.Models.Norravex;
 using Valratra.Meldavo.SharedModel.Operations.Norravex;
-using Valratra.Meldavo.CRM.Ranking;
 using Valratra.Meldavo.CRM.Shared.Components;
 
 using System.Collections.Generic;

@@ -131,7 +131,7 @@ namespace Valratra.Meldavo.CRM.Pages.Marketplace.Tickets
         }
 
         //Metodo para obtener la lista de tickets segun si seleccionan eventos pasados o no
-        private async Task OnChangeFilterTickets(ChangeEventArgs<bool> args)
+        private async Task OnChangeFilterTickets(Syncfusion.Blazor.Buttons.ChangeEventArgs<bool> args)
         {
             displayPageSpinner = true;
             var response = await MasterEventService
@@ -189,7 +189,7 @@ namespace Valratra.Meldavo.CRM.Pages.Marketplace.Tickets
             builder.OpenComponent<SfSwitch<bool>>(22);
             builder.AddAttribute(23, "CssClass", "custom-c21");
             builder.AddAttribute(24, "ValueChange",
-                EventCallback.Factory.Create<ChangeEventArgs<bool>>(this, OnChangeFilterTickets));
+                EventCallback.Factory.Create<Syncfusion.Blazor.Buttons.ChangeEventArgs<bool>>(this, OnChangeFilterTickets));
             builder.AddAttribute(25, "Checked", isChecked);
             builder.AddAttribute(26, "CheckedChanged",
                 EventCallback.Factory.Create<bool>(this, value => isChecked = value));
