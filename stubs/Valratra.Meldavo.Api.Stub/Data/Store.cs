@@ -148,6 +148,8 @@ public sealed class Store
             ev.StartInDays = ev.EndInDays = null;
             ev.StartTime = ev.EndTime = null;
         }
+
+        MarketplaceSeed.Normalize(data, now);
     }
 
     private static void NormalizeMenu(List<MenuNode> nodes)

@@ -84,6 +84,42 @@ public class StoreData
     private readonly Dictionary<string, int> _lastIds = new();
 
     #endregion
+
+    // Marketplace: events and tickets, partner tools (Adene, Catastro, Norravex, Casafari), the generic importer
+
+    /// <summary>Texts of the marketplace answers, by culture then key; joined into <see cref="Messages"/> at start.</summary>
+    public Dictionary<string, Dictionary<string, string>> MarketplaceMessages { get; set; } = new();
+
+    /// <summary>The partner links the marketplace page shows (name, URL).</summary>
+    public List<Valratra.Meldavo.SharedModel.Models.Marketplace.MarketplaceLinkList> MarketplaceLinks { get; set; } = new();
+
+    public List<MasterEventRecord> MasterEvents { get; set; } = new();
+
+    /// <summary>Tickets bought, one per seat, with the person it is assigned to.</summary>
+    public List<EventTicketSaleRecord> EventTicketSales { get; set; } = new();
+
+    /// <summary>Energy certificates the Adene look-up finds, by SCE number.</summary>
+    public List<Valratra.Meldavo.SharedModel.Models.Adene.AdeneConfidencialResult> AdeneCertificates { get; set; } = new();
+
+    /// <summary>Parcels the Catastro look-up finds, by cadastral reference.</summary>
+    public List<CatastroParcelRecord> CatastroParcels { get; set; } = new();
+
+    public List<Valratra.Meldavo.SharedModel.Models.Norravex.ContactItem> NorravexContacts { get; set; } = new();
+
+    public List<CasafariLeadRecord> CasafariLeads { get; set; } = new();
+
+    /// <summary>How many FSBO leads a user may take a day.</summary>
+    public int CasafariMaxLeadPerDay { get; set; }
+
+    /// <summary>Contacts made from the FSBO leads users took.</summary>
+    public List<CasafariContactRecord> CasafariContacts { get; set; } = new();
+
+    /// <summary>Business and property types the partner tools offer for a new prospect.</summary>
+    public List<Valratra.Meldavo.SharedModel.Models.ReferenceData.BusinessType> MarketplaceBusinessTypes { get; set; } = new();
+    public List<Valratra.Meldavo.SharedModel.Models.ReferenceData.PropertyType> MarketplacePropertyTypes { get; set; } = new();
+
+    /// <summary>Prospects created by the partner tools and by the generic importer.</summary>
+    public List<MarketplaceProspectRecord> MarketplaceProspects { get; set; } = new();
 }
 
 public class MasterRecord
@@ -230,4 +266,153 @@ public class EventClickRecord
     public int EventId { get; set; }
     public string UserId { get; set; }
     public DateTime At { get; set; }
+}
+
+// Marketplace records
+
+public class MasterEventRecord
+{
+    public int Id { get; set; }
+    public int MasterId { get; set; }
+    public string Name { get; set; }
+    public string Address { get; set; }
+    public DateTime? StartDate { get; set; }
+    public DateTime? EndDate { get; set; }
+    /// <summary>Seed only: start and end days relative to the day the server started.</summary>
+    public int? StartInDays { get; set; }
+    public int? EndInDays { get; set; }
+    public bool IsActive { get; set; } = true;
+    public bool Deleted { get; set; }
+    /// <summary>Ids of <see cref="FileRecord"/>s.</summary>
+    public string ImageFileId { get; set; }
+    public string LogoFileId { get; set; }
+    public bool CcparcelPaymentEnabled { get; set; }
+    public int? CctotalParcels { get; set; }
+    public string VipticketColor { get; set; }
+    public string VipticketTextColor { get; set; }
+    public List<Valratra.Meldavo.SharedModel.Models.MasterEvent.MasterEventTicketActivity> Activities { get; set; } = new();
+    public List<MasterEventTicketRecord> Tickets { get; set; } = new();
+}
+
+/// <summary>A ticket type of an event (the CRM's MasterEventTicket).</summary>
+public class MasterEventTicketRecord
+{
+    public int Id { get; set; }
+    public string Name { get; set; }
+    public string Description { get; set; }
+    public decimal Price { get; set; }
+    public decimal? PreviousPrice { get; set; }
+    public DateTime? StartDate { get; set; }
+    public DateTime? EndDate { get; set; }
+    /// <summary>Seed only: sale start and end days relative to the day the server started.</summary>
+    public int? StartInDays { get; set; }
+    public int? EndInDays { get; set; }
+    public int? MinUsers { get; set; }
+    public int? MaxUsers { get; set; }
+    public string CodeArtigoPrimavera { get; set; }
+    public int? MinTickets { get; set; }
+    public string Color { get; set; }
+    public string TextColor { get; set; }
+    public bool Active { get; set; } = true;
+    public bool Deleted { get; set; }
+    public List<long> ActivityIds { get; set; } = new();
+}
+
+/// <summary>One ticket bought: who bought it, and the person it is assigned to (none yet = missing assignment).</summary>
+public class EventTicketSaleRecord
+{
+    public int Id { get; set; }
+    public int MasterEventId { get; set; }
+    public int TicketId { get; set; }
+    public string BuyerId { get; set; }
+    public string AttendeeName { get; set; }
+    public string AttendeeEmail { get; set; }
+    public string AttendeePhone { get; set; }
+    public bool IsConfirmed { get; set; }
+    public DateTime? CreatedAt { get; set; }
+    public DateTime? UpdatedAt { get; set; }
+    /// <summary>Seed only: bought this many days before the server started.</summary>
+    public int? BoughtDaysAgo { get; set; }
+}
+
+public class CatastroParcelRecord : Valratra.Meldavo.SharedModel.Models.Catastro.RegisterResult
+{
+    /// <summary>The cadastral reference the look-up is asked for.</summary>
+    public string Code { get; set; }
+}
+
+public class CasafariLeadRecord : Valratra.Meldavo.SharedModel.Models.Casafari.CasafariFSBOLead
+{
+    /// <summary>Seed only: the lead came in this many days before the server started.</summary>
+    public int? DaysAgo { get; set; }
+    public DateTime? AssignedDate { get; set; }
+}
+
+public class CasafariContactRecord
+{
+    public int Id { get; set; }
+    public int LeadId { get; set; }
+    public string AgentId { get; set; }
+    public DateTime CreatedAt { get; set; }
+    public Valratra.Meldavo.SharedModel.Models.Contact.AddContactInputModel Contact { get; set; }
+}
+
+public class MarketplaceProspectRecord
+{
+    public int Id { get; set; }
+    /// <summary>What made it: "CreateByContact" or "GenericImporter".</summary>
+    public string Origin { get; set; }
+    public string CreatedBy { get; set; }
+    public DateTime CreatedAt { get; set; }
+    public int? AgencyId { get; set; }
+    public string AgentId { get; set; }
+    public Valratra.Meldavo.SharedModel.Operations.Prospect.CreateByContactModel ByContact { get; set; }
+    public Valratra.Meldavo.SharedModel.Operations.GenericImporter.GenericImporterRequest Imported { get; set; }
+}
+
+/// <summary>Turns the marketplace seed's relative dates into dates and joins its texts to the messages.</summary>
+public static class MarketplaceSeed
+{
+    public static void Normalize(StoreData data, DateTime now)
+    {
+        foreach (var (culture, texts) in data.MarketplaceMessages ?? new())
+        {
+            data.Messages.TryAdd(culture, new Dictionary<string, string>());
+            foreach (var (key, text) in texts)
+            {
+                data.Messages[culture][key] = text;
+            }
+        }
+
+        foreach (var ev in data.MasterEvents)
+        {
+            ev.StartDate ??= now.Date.AddDays(ev.StartInDays ?? 0);
+            ev.EndDate ??= now.Date.AddDays(ev.EndInDays ?? ev.StartInDays ?? 0);
+            ev.StartInDays = ev.EndInDays = null;
+            ev.Activities ??= new();
+            ev.Tickets ??= new();
+            foreach (var ticket in ev.Tickets)
+            {
+                ticket.StartDate ??= ticket.StartInDays == null ? null : now.Date.AddDays(ticket.StartInDays.Value);
+                ticket.EndDate ??= ticket.EndInDays == null ? null : now.Date.AddDays(ticket.EndInDays.Value);
+                ticket.StartInDays = ticket.EndInDays = null;
+                ticket.ActivityIds ??= new();
+            }
+        }
+
+        foreach (var sale in data.EventTicketSales)
+        {
+            sale.CreatedAt ??= now.AddDays(-(sale.BoughtDaysAgo ?? 0));
+            sale.BoughtDaysAgo = null;
+        }
+
+        foreach (var lead in data.CasafariLeads)
+        {
+            if (lead.Date == default)
+            {
+                lead.Date = now.AddDays(-(lead.DaysAgo ?? 0));
+            }
+            lead.DaysAgo = null;
+        }
+    }
 }
