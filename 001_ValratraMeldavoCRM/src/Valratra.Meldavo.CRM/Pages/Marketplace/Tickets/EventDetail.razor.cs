@@ -390,6 +390,20 @@ namespace Valratra.Meldavo.CRM.Pages.Marketplace.Tickets
                             builder3.AddAttribute(256, "HeaderText", Loc["Ticket"]);
                             builder3.AddAttribute(257, "Width", "120");
                             builder3.CloseComponent();
+                            // opens the sold ticket's reassignment (EditAgent and its modal below)
+                            builder3.OpenComponent<GridColumn>(2570);
+                            builder3.AddAttribute(2571, "Width", "60");
+                            builder3.AddAttribute(2572, "Template", (RenderFragment<object>)(context => builder4 =>
+                            {
+                                var soldTicket = (MasterEventTicketSold)context;
+                                builder4.OpenElement(2573, "button");
+                                builder4.AddAttribute(2574, "class", "btn btn-outline-primary btn-sm");
+                                builder4.AddAttribute(2575, "title", Loc["EditSoldTicket"]);
+                                builder4.AddAttribute(2576, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => EditAgent(soldTicket.Id)));
+                                builder4.AddMarkupContent(2577, "<i class=\"fa fa-user-edit\"></i>");
+                                builder4.CloseElement();
+                            }));
+                            builder3.CloseComponent();
                         }));
                         builder2.CloseComponent();
                         builder2.AddMarkupContent(258, "\r\n                        ");
