@@ -807,7 +807,7 @@ public static class MarketplaceEndpoints
 
     private static void MapCasafari(RouteGroupBuilder group)
     {
-        // [Get("/CasafariLead/v2/CasafariLead/List/")] List(CasafariFSBOLeadFilter): the leads nobody took yet
+        // [Get("/CasafariLead/v2/CasafariLead/List/")] List(CasafariFSBOLeadFilter): the leads nobody took yet and those the user took
         group.MapGet("/List", (HttpContext context, Store store) =>
         {
             if (!PageRequest.TryRead(context, out var page, out var problems))
@@ -825,7 +825,9 @@ public static class MarketplaceEndpoints
                 OrderBy = Query(context, nameof(CasafariFSBOLeadFilter.OrderBy))?.Trim(),
                 OrderDirection = Enum.TryParse<OrderDirectionType>(Query(context, nameof(CasafariFSBOLeadFilter.OrderDirection)), true, out var direction) ? direction : null,
             };
-            return store.Read(data => Respond.Page(FilterLeads(data.CasafariLeads.Where(l => l.InetUserId == null), filter).Select(Copy<CasafariFSBOLead>), page));
+            var userId = context.UserId();
+            return store.Read(data => Respond.Page(FilterLeads(data.CasafariLeads.Where(l => l.InetUserId == null || string.Equals(l.InetUserId, userId, StringComparison.OrdinalIgnoreCase)), filter)
+                .Select(Copy<CasafariFSBOLead>), page));
         });
 
         // [Get("/CasafariLead/v2/CasafariLead/CountLead")] CountLead(): leads the user took today, and the daily limit
