@@ -1,3 +1,4 @@
+using System.Security.Claims;
 using Blazored.Toast.Services;
 using Bunit;
 using Microsoft.Extensions.DependencyInjection;
@@ -71,6 +72,48 @@ public class PartnerToolsTests
         Assert.Contains("DuplicatedData", ctx.Render(toasts[0]).Markup);
         Assert.Null(ctx.Store.Read(d => d.CasafariLeads.Single(l => l.Id == 4).InetUserId));
         Assert.Single(ctx.Store.Read(d => d.CasafariContacts.ToList()));
+    }
+
+    [Fact]
+    public void PropertyFileIsImportedForTheChosenAgent()
+    {
+        using var ctx = new CrmTestContext();
+        var page = ctx.RenderPage<GenericImporterPage>();
+        page.WaitForAssertion(() => page.Find("input[placeholder=SearchAgencyName]"), Wait);
+
+        page.Find("input[placeholder=SearchAgencyName]").Input("Lisboa Centro");
+        page.WaitForAssertion(() => page.Find(".blazored-typeahead__result").MouseDown(), Wait);
+        page.WaitForAssertion(() => page.Find("input[placeholder=SearchAgentName]:not([disabled])").Input("João"), Wait);
+        page.WaitForAssertion(() => page.Find(".blazored-typeahead__result").MouseDown(), Wait);
+        var file = """[ { "property": { "fullAddress": "Rua Augusta 10, Lisboa", "totalBedrooms": 2 }, "price": 310000, "idExternal": "EXT-77" } ]""";
+        page.FindComponent<InputFile>().UploadFiles(InputFileContent.CreateFromText(file, "imovel.json"));
+        page.FindAll("button").First(b => b.TextContent.Contains("ProcessButton")).Click();
+
+        page.WaitForAssertion(() => Assert.Contains("Imported with prospect", page.Markup), Wait);
+        var imported = ctx.Store.Read(d => d.MarketplaceProspects.Single(p => p.Origin == "GenericImporter"));
+        Assert.Equal((101, CrmTestContext.Agent), (imported.AgencyId, imported.AgentId));
+        Assert.Equal("Rua Augusta 10, Lisboa", imported.Imported.Property.FullAddress);
+        Assert.Contains($"Imported with prospect {imported.Id}", page.Markup);
+    }
+
+    [Theory]
+    [InlineData(CrmTestContext.Admin, true)]
+    [InlineData(CrmTestContext.Agent, false)]
+    public void MarketplaceShowsThePortalAndListGloballyTilesOnlyWithTheirPermissionCodes(string user, bool portals)
+    {
+        using var ctx = new CrmTestContext(user);
+        // the page reads the signed-in user's name (CrmTestContext's SetRoles after SetClaims leaves the principal without its claims)
+        var (name, email, master) = ctx.Store.Read(d => (d.User(user).Name, d.User(user).Email, d.User(user).MasterId));
+        ctx.AddAuthorization().SetClaims(new Claim("sub", user), new Claim("name", name), new Claim("email", email), new Claim("master_id", master.ToString()));
+        var page = ctx.RenderPage<MarketplaceList>();
+        page.WaitForAssertion(() => Assert.Contains("Signaturit", page.Markup), Wait);
+
+        Assert.Equal(portals, page.Markup.Contains("PortalMLS"));
+        Assert.Equal(portals, page.Markup.Contains("SectionListglobally"));
+        if (portals)
+        {
+            page.WaitForAssertion(() => Assert.Contains("Rightmove", page.Markup), Wait);
+        }
     }
 
     /// <summary>Retries an assertion about what happens outside the render tree (toasts, the store) until it passes or time runs out.</summary>

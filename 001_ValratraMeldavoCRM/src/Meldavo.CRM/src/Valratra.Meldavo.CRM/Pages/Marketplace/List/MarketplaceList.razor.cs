@@ -23,6 +23,7 @@ public partial class MarketplaceList : PageComponentBase
 
     protected override async Task OnInitializedAsync()
     {
+        await base.OnInitializedAsync();
         markeplaceLinkList = await marketplaceService.MarketplaceLinkList();
         isLoaded = true;
     }
