@@ -158,5 +158,6 @@ public class Program
         app.MapClosingReportEndpoints();
         app.MapLeadEndpoints();
         app.MapRankingEndpoints();
+        app.MapMarketplaceEndpoints();
     }
 }
