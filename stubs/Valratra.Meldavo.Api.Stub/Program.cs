@@ -152,5 +152,8 @@ public class Program
         app.MapSocialEndpoints();
         app.MapEventScheduleEndpoints();
         app.MapShortcutEndpoints();
+        app.MapMlsEndpoints();
+        app.MapProspectEndpoints();
+        app.MapReferenceDataEndpoints();
     }
 }

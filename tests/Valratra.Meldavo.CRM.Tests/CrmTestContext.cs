@@ -53,8 +53,9 @@ public class CrmTestContext : BunitContext
         var claims = tokens.UserClaims(userId, TokenService.TestServerOrigin);
         var authorization = AddAuthorization();
         authorization.SetAuthorized((string)claims["name"]);
-        authorization.SetClaims(claims.Where(c => c.Key != "role").Select(c => new Claim(c.Key, c.Value.ToString())).ToArray());
         authorization.SetRoles(claims["role"] is string[] roles ? roles : new[] { claims["role"].ToString() });
+        // after SetRoles, which builds the principal again without the claims
+        authorization.SetClaims(claims.Where(c => c.Key != "role").Select(c => new Claim(c.Key, c.Value.ToString())).ToArray());
         JSInterop.Mode = JSRuntimeMode.Loose;
     }
 

@@ -84,6 +84,21 @@ public class StoreData
     private readonly Dictionary<string, int> _lastIds = new();
 
     #endregion
+
+    // MLS, sellers' prospects and prospect media
+    /// <summary>The lists the MLS filters and the reference-data look-ups offer.</summary>
+    public ListingReferenceData ListingReferenceData { get; set; } = new();
+    /// <summary>The prospects (properties on the market) shared in the MLS; a seller's prospects are those of their agent.</summary>
+    public List<ListingRecord> Listings { get; set; } = new();
+    /// <summary>The listings' photos (served anonymously at /listing-photos/{id}, like the files of /files).</summary>
+    public List<FileRecord> ListingPhotoFiles { get; set; } = new();
+    /// <summary>The buyers' businesses a listing can be associated with or sent to (MLS business search).</summary>
+    public List<Valratra.Meldavo.SharedModel.Operations.BusinessSearch.BusinessSearchResult> BuyerBusinesses { get; set; } = new();
+    public List<ListingFavoriteRecord> ListingFavorites { get; set; } = new();
+    public List<ListingBusinessRecord> ListingBusinessAssociations { get; set; } = new();
+    /// <summary>Listings sent to a buyer (the e-mail the back end would send, recorded).</summary>
+    public List<ListingBusinessRecord> ListingsSentToClients { get; set; } = new();
+    public List<VisibilityChangeRecord> VisibilityChanges { get; set; } = new();
 }
 
 public class MasterRecord
@@ -229,5 +244,101 @@ public class EventClickRecord
 {
     public int EventId { get; set; }
     public string UserId { get; set; }
+    public DateTime At { get; set; }
+}
+
+// MLS, sellers' prospects and prospect media
+
+public class ListingReferenceData
+{
+    public List<Valratra.Meldavo.SharedModel.Models.ReferenceData.BusinessBuyerType> BusinessTypes { get; set; } = new();
+    public List<Valratra.Meldavo.SharedModel.Models.ReferenceData.PropertyType> PropertyTypes { get; set; } = new();
+    public List<Valratra.Meldavo.SharedModel.Models.ReferenceData.PropertySubType> PropertySubTypes { get; set; } = new();
+    public List<Valratra.Meldavo.SharedModel.Models.ReferenceData.OrientationType> OrientationTypes { get; set; } = new();
+    public List<Valratra.Meldavo.SharedModel.Models.ReferenceData.ViewType> ViewTypes { get; set; } = new();
+    public List<Valratra.Meldavo.SharedModel.Models.ReferenceData.MaintenanceStatusType> MaintenanceStatusTypes { get; set; } = new();
+    public List<Valratra.Meldavo.SharedModel.Models.ReferenceData.LifeStyleType> LifeStyleTypes { get; set; } = new();
+    public List<Valratra.Meldavo.SharedModel.Models.ReferenceData.AmenityType> AmenityTypes { get; set; } = new();
+    /// <summary>Prospect states (id = ProspectStatusId).</summary>
+    public List<Valratra.Meldavo.SharedModel.Models.ReferenceData.ProspectStatus> ProspectStatus { get; set; } = new();
+}
+
+public class ListingRecord
+{
+    /// <summary>The prospect id.</summary>
+    public int Id { get; set; }
+    public string ContractNumber { get; set; }
+    public int MasterId { get; set; }
+    public int AgencyId { get; set; }
+    public string AgentId { get; set; }
+    /// <summary>1 rent, 2 sale, 3 business transfer (BusinessBuyerType ids).</summary>
+    public int BusinessTypeId { get; set; }
+    public int PropertyTypeId { get; set; }
+    public int? PropertySubTypeId { get; set; }
+    public int StatusId { get; set; }
+    public decimal Price { get; set; }
+    public decimal CommissionRate { get; set; }
+    public int? Bedrooms { get; set; }
+    public int? Bathrooms { get; set; }
+    public int? ParkingSpaces { get; set; }
+    public decimal? AreaNet { get; set; }
+    public decimal? AreaGross { get; set; }
+    public string TitlePt { get; set; }
+    public string TitleEs { get; set; }
+    public string DescriptionPt { get; set; }
+    public string StreetName { get; set; }
+    public string BuildingNumber { get; set; }
+    public string PostalCode { get; set; }
+    public string Locality { get; set; }
+    public string City { get; set; }
+    /// <summary>Location path, e.g. "Lisboa, Lisboa, Avenidas Novas".</summary>
+    public string AddressLocationFullName { get; set; }
+    public double? Latitude { get; set; }
+    public double? Longitude { get; set; }
+    /// <summary>Days between the contract and the start of the stand-in.</summary>
+    public int ContractDaysAgo { get; set; }
+    public int UpdatedDaysAgo { get; set; }
+    public int? SoldDaysAgo { get; set; }
+    public int? ConstructionYear { get; set; }
+    public int? ViewTypeId { get; set; }
+    public int? OrientationTypeId { get; set; }
+    public int? MaintenanceStatusTypeId { get; set; }
+    public int? LifeStyleTypeId { get; set; }
+    public List<int> AmenityTypeIds { get; set; } = new();
+    public bool Exclusive { get; set; }
+    public bool InTransaction { get; set; }
+    public bool Reserved { get; set; }
+    public bool Sold { get; set; }
+    public bool HidePrice { get; set; }
+    /// <summary>Earlier prices, newest last (a drop shows in the history).</summary>
+    public List<decimal> PreviousPrices { get; set; } = new();
+    public bool? ExceptionVisibilityRule { get; set; }
+    public int ContactId { get; set; }
+    public string ContactName { get; set; }
+    /// <summary>Ids of the photo files, in order.</summary>
+    public List<string> PhotoIds { get; set; } = new();
+}
+
+public class ListingFavoriteRecord
+{
+    public string UserId { get; set; }
+    public int ProspectId { get; set; }
+    public DateTime At { get; set; }
+}
+
+public class ListingBusinessRecord
+{
+    public string UserId { get; set; }
+    public int ProspectId { get; set; }
+    public int ProspectBuyerId { get; set; }
+    public DateTime At { get; set; }
+}
+
+public class VisibilityChangeRecord
+{
+    public string UserId { get; set; }
+    public int ProspectId { get; set; }
+    /// <summary>The new status, or null when the listing got a visibility exception.</summary>
+    public int? StatusId { get; set; }
     public DateTime At { get; set; }
 }

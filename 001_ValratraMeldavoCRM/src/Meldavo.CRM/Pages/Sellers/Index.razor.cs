@@ -4,16 +4,11 @@ using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.JSInterop;
 using Valratra.Meldavo.CRM.Shared;
-using Valratra.Meldavo.CRM.Shared.DataGrid;
 using Valratra.Meldavo.CRM.Services;
-using Valratra.Meldavo.SharedModel.ResponseModels;
-using Valratra.Meldavo.SharedModel.SharedComponentsModel;
 using Syncfusion.Blazor.Grids;
 using System;
 using System.Text.Json;
 using Sellers = Valratra.Meldavo.CRM.Sellers.View.Sellers;
-using Valratra.Meldavo.SharedModel.RequestModels;
-using Valratra.Meldavo.CRM.Parameters;
 using Valratra.Meldavo.CRM.Shared.Menu;
 using Valratra.Meldavo.CRM.Pages.Sellers.Prospect;
 

@@ -7,6 +7,7 @@ using Microsoft.JSInterop;
 using Valratra.Meldavo.SharedModel.Services.Permission.V2;
 using Valratra.Meldavo.SharedModel.Services.Prospects.V2;
 using Valratra.Meldavo.CRM.Shared.Helpers;
+using Valratra.Meldavo.CRM.Helpers;
 using DownloadImagesResources = Valratra.Meldavo.CRM.Resources.Prospect.DownloadImages;
 
 namespace Valratra.Meldavo.CRM.Pages.Prospect

@@ -5,13 +5,11 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.JSInterop;
 using Valratra.Meldavo.CRM.Shared;
 using Valratra.Meldavo.CRM.Services;
-using Valratra.Meldavo.SharedModel.ResponseModels;
 using System;
 using System.Collections.Generic;
 using System.Text.Json;
 using System.Threading.Tasks;
 using Sellers = Valratra.Meldavo.CRM.Sellers.View.Sellers;
-using Valratra.Meldavo.SharedModel.RequestModels;
 using Valratra.Meldavo.CRM.Shared.Menu;
 
 namespace Valratra.Meldavo.CRM.Pages.Sellers.Prospect
