@@ -1,4 +1,5 @@
 using Bunit;
+using Valratra.Meldavo.Api.Stub.Data;
 using Valratra.Meldavo.CRM.Pages.Mls;
 
 namespace Valratra.Meldavo.CRM.Tests;
@@ -19,5 +20,38 @@ public class MlsTests
             Assert.Contains(listing.DescriptionPt, page.Markup);
             Assert.All(listing.PhotoIds, id => Assert.Contains($"/listing-photos/{id}", page.Markup));
         }, TimeSpan.FromSeconds(10));
+    }
+
+    private static List<string> NetworkNewestFirst(CrmTestContext ctx, int masterId) => ctx.Store.Read(d => d.Listings
+        .Where(l => l.MasterId == masterId && !l.Sold).OrderBy(l => l.ContractDaysAgo).ThenByDescending(l => l.Id).Select(l => l.ContractNumber).ToList());
+
+    private static List<string> Shown(IRenderedComponent<Valratra.Meldavo.CRM.Shared.CascadingAppState> page) =>
+        page.FindAll("p.text-muted").Where(p => p.TextContent.StartsWith("Ref:")).Select(p => p.TextContent.Replace("Ref:", "").Trim()).ToList();
+
+    [Fact]
+    public void MlsListSearchesTheNetworkAPageAtATime()
+    {
+        using var ctx = new CrmTestContext();
+        var expected = NetworkNewestFirst(ctx, 1);
+        var page = ctx.RenderPage<List>();
+
+        page.WaitForAssertion(() => Assert.Equal(expected.Take(12), Shown(page)), TimeSpan.FromSeconds(10));
+
+        page.FindAll("li.page-item").Last().Click(); // "Next"
+        page.WaitForAssertion(() => Assert.Equal(expected.Skip(12).Take(12), Shown(page)), TimeSpan.FromSeconds(10));
+    }
+
+    [Fact]
+    public void MlsListFindsAListingByItsReference()
+    {
+        using var ctx = new CrmTestContext();
+        var page = ctx.RenderPage<List>();
+        page.WaitForAssertion(() => Assert.NotEmpty(Shown(page)), TimeSpan.FromSeconds(10));
+
+        var reference = page.FindAll("input").First(i => i.GetAttribute("placeholder") == "FilterContractNumber");
+        reference.Input("MLS-1012");
+        page.FindAll("input").First(i => i.GetAttribute("placeholder") == "FilterContractNumber").Change("MLS-1012");
+
+        page.WaitForAssertion(() => Assert.Equal(new[] { "MLS-1012" }, Shown(page)), TimeSpan.FromSeconds(10));
     }
 }

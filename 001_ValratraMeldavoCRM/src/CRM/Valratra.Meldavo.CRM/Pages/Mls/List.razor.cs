@@ -78,6 +78,7 @@ public partial class List : PageComponentBase
 
     protected override async Task OnInitializedAsync()
     {
+        await base.OnInitializedAsync();
         Loading = true;
         try
         {
