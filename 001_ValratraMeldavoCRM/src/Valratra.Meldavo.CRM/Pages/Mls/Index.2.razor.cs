@@ -5,16 +5,12 @@ using Microsoft.Extensions.Options;
 using Valratra.Meldavo.CRM.Models;
 using Valratra.Meldavo.CRM.Pages.Mls.V2.Components;
 using Valratra.Meldavo.CRM.Pages.Mls.V2.Models;
-using Valratra.Meldavo.CRM.Services.Contract.Api;
 using Valratra.Meldavo.CRM.Shared;
-using Valratra.Meldavo.CRM.Shared.Constants;
 using Valratra.Meldavo.CRM.Shared.Models;
 using Valratra.Meldavo.SharedModel.Models.Listing;
 using Valratra.Meldavo.SharedModel.Operations.AddressLocation;
 using Valratra.Meldavo.SharedModel.Operations.BusinessSearch;
-using Valratra.Meldavo.SharedModel.Operations.EntityRelationship;
 using Valratra.Meldavo.SharedModel.Operations.Listing;
-using Valratra.Meldavo.SharedModel.Operations.Chat;
 using static Valratra.Meldavo.CRM.Models.InfiniteScrollingItemsProviderRequestDelegateClass;
 using Valratra.Meldavo.CRM.Pages.Mls.V2;
 using BlazorPro.BlazorSize;
@@ -22,17 +18,8 @@ using Syncfusion.Blazor.Buttons;
 using Syncfusion.Blazor.DropDowns;
 using Syncfusion.Blazor.Inputs;
 using Syncfusion.Blazor.Lists;
-using Valratra.Meldavo.CRM.Ssr;
 using System.Linq.Expressions;
-using Valratra.Meldavo.CRM.Lib.Shared;
-using EntityFormHelpers.Shared.Gen.Ql;
-using Valratra.Meldavo.CRM.Shared.Models.Type;
-using Valratra.Meldavo.SharedModel.Operations.Datamarts.Type;
-using Valratra.Meldavo.CRM.Lib.Mls;
-using Valratra.Meldavo.CRM.Shared.Mls;
 using Blazored.Typeahead;
-using Valratra.Meldavo.SharedModel.Operations.Persons.MyAgents;
-using Valratra.Meldavo.CRM.Ssr.Mls;
 using Microsoft.AspNetCore.Components.Forms;
 using Valratra.Meldavo.CRM.Components.Mls;
 
@@ -385,7 +372,7 @@ public partial class Index : PageComponentBase
         {
             __builder2.OpenComponent<NumericTextBoxEvents<decimal?>>(199);
             __builder2.AddAttribute(200, "Blur", EventCallback.Factory.Create<Syncfusion.Blazor.Inputs.NumericBlurEventArgs<decimal?>>(this, MinPriceBlurChanges));
-            __builder2.AddAttribute(201, "ValueChange", EventCallback.Factory.Create<ChangeEventArgs<decimal?>>(this, MinPriceChanges));
+            __builder2.AddAttribute(201, "ValueChange", EventCallback.Factory.Create<Syncfusion.Blazor.Inputs.ChangeEventArgs<decimal?>>(this, MinPriceChanges));
             __builder2.CloseComponent();
         }));
         __builder.CloseComponent();
@@ -407,7 +394,7 @@ public partial class Index : PageComponentBase
         {
             __builder2.OpenComponent<NumericTextBoxEvents<decimal?>>(216);
             __builder2.AddAttribute(217, "Blur", EventCallback.Factory.Create<Syncfusion.Blazor.Inputs.NumericBlurEventArgs<decimal?>>(this, MaxPriceBlurChanges));
-            __builder2.AddAttribute(218, "ValueChange", EventCallback.Factory.Create<ChangeEventArgs<decimal?>>(this, MaxPriceChanges));
+            __builder2.AddAttribute(218, "ValueChange", EventCallback.Factory.Create<Syncfusion.Blazor.Inputs.ChangeEventArgs<decimal?>>(this, MaxPriceChanges));
             __builder2.CloseComponent();
         }));
         __builder.CloseComponent();
@@ -434,7 +421,7 @@ public partial class Index : PageComponentBase
         {
             __builder2.OpenComponent<NumericTextBoxEvents<int?>>(233);
             __builder2.AddAttribute(234, "Blur", EventCallback.Factory.Create<NumericBlurEventArgs<int?>>(this, BedroomsChanges));
-            __builder2.AddAttribute(235, "ValueChange", EventCallback.Factory.Create<ChangeEventArgs<int?>>(this, BedroomsChanges));
+            __builder2.AddAttribute(235, "ValueChange", EventCallback.Factory.Create<Syncfusion.Blazor.Inputs.ChangeEventArgs<int?>>(this, BedroomsChanges));
             __builder2.CloseComponent();
         }));
         __builder.CloseComponent();
@@ -567,7 +554,7 @@ public partial class Index : PageComponentBase
             __builder2.CloseComponent();
             __builder2.AddMarkupContent(322, "\r\n                                ");
             __builder2.OpenComponent<DropDownListEvents<int?, Valratra.Meldavo.SharedModel.Models.Common.TypeIdDescriptionModel>>(323);
-            __builder2.AddAttribute(324, "OnValueSelect", EventCallback.Factory.Create<SelectEventArgs<Valratra.Meldavo.SharedModel.Models.Common.TypeIdDescriptionModel>>(this, OnValueSelectedBusinessType));
+            __builder2.AddAttribute(324, "OnValueSelect", EventCallback.Factory.Create<SelectEventArgs<Valratra.Meldavo.SharedModel.Models.Common.TypeIdDescriptionModel>>(this, OnAgencySelected));
             __builder2.CloseComponent();
         }));
         __builder.CloseComponent();

@@ -6,9 +6,7 @@ using Valratra.Meldavo.CRM.Pages.Mls.V2.Models;
 using Valratra.Meldavo.CRM.Resources.Listing;
 using Valratra.Meldavo.CRM.Shared;
 using Valratra.Meldavo.CRM.Shared.Models;
-using Valratra.Meldavo.SharedModel.Models.BusinessSearch;
 using Valratra.Meldavo.SharedModel.Models.Common;
-using Valratra.Meldavo.SharedModel.Models.Convert;
 using Valratra.Meldavo.SharedModel.Models.Listing;
 using Valratra.Meldavo.SharedModel.Models.Mls;
 using Valratra.Meldavo.SharedModel.Operations;
@@ -16,7 +14,6 @@ using Valratra.Meldavo.SharedModel.Operations.BusinessSearch;
 using Valratra.Meldavo.SharedModel.Operations.Listing;
 using Valratra.Meldavo.SharedModel.Operations.Mls;
 using Valratra.Meldavo.SharedModel.Services.Mls.V1;
-using Serilog;
 using Syncfusion.Blazor.Buttons;
 using Syncfusion.Blazor.Data;
 using Syncfusion.Blazor.DropDowns;
@@ -32,8 +29,6 @@ namespace Valratra.Meldavo.CRM.Pages.Mls;
 
 public partial class Index : PageComponentBase
 {
-    private Syncfusion.Blazor.Buttons.SfChip AddressChips;
-    private int selectedListItemCount;
     private int _totalPage = 0;
     private bool isConcluidosSelected = false;
 

@@ -3,7 +3,6 @@ using Blazored.Typeahead;
 using Valratra.Meldavo.CRM.Pages.Mls.V2.Models;
 using Valratra.Meldavo.CRM.Shared;
 using Valratra.Meldavo.CRM.Shared.Configurations;
-using Valratra.Meldavo.CRM.Shared.V1;
 using Valratra.Meldavo.SharedModel.Models.Casafari;
 using Valratra.Meldavo.SharedModel.Models.Common;
 using Valratra.Meldavo.SharedModel.Models.Listing;
@@ -13,12 +12,9 @@ using Valratra.Meldavo.SharedModel.Operations.BusinessSearch;
 using Valratra.Meldavo.SharedModel.Operations.Casafari;
 using Valratra.Meldavo.SharedModel.Operations.Listing;
 using Valratra.Meldavo.SharedModel.Operations.Mls;
-using Valratra.Meldavo.SharedModel.Operations.OpenAIModels;
 using Valratra.Meldavo.SharedModel.Services.Mls.V1;
 using Valratra.Meldavo.SharedModel.Services.OpenAI.V1;
 using Valratra.Meldavo.CRM.Pages.Mls.V2.Services;
-using Valratra.Meldavo.SharedModel.Operations.OpenAIModels.Responses;
-using Valratra.Meldavo.CRM.Pages.Mls.V2.Components.Models;
 
 namespace Valratra.Meldavo.CRM.Pages.Mls.V2.Components
 {

@@ -30,10 +30,10 @@ namespace Valratra.Meldavo.CRM.Pages.Mls.V2.Models
 
         [Get("/Mls/v1/Mls/BusinessSearch")]
         Task<BaseResponse<List<BusinessSearchResult>>> BusinessSearch([Query] string? searchText,
-            [Query] string? propertyType);
+            [Query] string? propertyType = null);
 
         [Get("/Mls/v1/Mls/AddressSearch")]
         Task<BaseResponse<List<AddressSearchResult>>> AddressSearch([Query] string? searchText,
-            [Query] int? levelNum);
+            [Query] int? levelNum = null);
     }
 }
