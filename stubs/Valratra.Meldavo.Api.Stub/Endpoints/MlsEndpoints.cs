@@ -144,7 +144,9 @@ public static class MlsEndpoints
                     .Where(b => me != null && b.MasterId == me.MasterId)
                     .Where(b => string.IsNullOrWhiteSpace(searchText)
                         || Contains(b.TitlePT, searchText) || Contains(b.TitleES, searchText) || Contains(b.ContractNumber, searchText))
-                    .Where(b => string.IsNullOrWhiteSpace(propertyType) || b.PropertyTypeId?.ToString() == propertyType)
+                    // the MLS page passes the kind of business here ("ProspectBuyer"), other callers a property type id
+                    .Where(b => string.IsNullOrWhiteSpace(propertyType) || string.Equals(b.EntityType, propertyType, StringComparison.OrdinalIgnoreCase)
+                        || b.PropertyTypeId?.ToString(CultureInfo.InvariantCulture) == propertyType)
                     .ToList());
             });
         });

@@ -67,6 +67,7 @@ namespace Valratra.Meldavo.CRM
             services.AddBlazoredLocalStorage();
             services.AddLocalization();
             services.AddSingleton(configuration.GetSection("CrmIntegration").Get<CrmIntegrationConfiguration>() ?? new CrmIntegrationConfiguration());
+            services.AddScoped<Valratra.Meldavo.CRM.Pages.Mls.V2.Services.IMlsMockService, Valratra.Meldavo.CRM.Pages.Mls.V2.Services.MlsMockService>();
         }
     }
 }

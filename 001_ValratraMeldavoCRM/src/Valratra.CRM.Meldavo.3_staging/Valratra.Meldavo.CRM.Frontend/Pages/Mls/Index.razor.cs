@@ -77,6 +77,8 @@ namespace Valratra.Meldavo.CRM.Pages.Mls
         
         protected override async Task OnInitializedAsync()
         {
+            await base.OnInitializedAsync();
+
             CollectionOfPropertyNetworkTypes = new List<DropdownItem>();
             CollectionOfPropertyNetworkTypes.Add(new DropdownItem { Id = 1, Text = this.Loc["SearchRangeTypeOption1"] });
             CollectionOfPropertyNetworkTypes.Add(new DropdownItem { Id = 2, Text = this.Loc["SearchRangeTypeOption2"] });

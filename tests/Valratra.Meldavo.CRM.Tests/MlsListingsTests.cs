@@ -1,0 +1,95 @@
+using Bunit;
+using Valratra.Meldavo.CRM.Shared;
+using MlsIndex = Valratra.Meldavo.CRM.Pages.Mls.Index;
+
+namespace Valratra.Meldavo.CRM.Tests;
+
+/// <summary>The MLS v2 page (/mlslist): search, order, more pages, favourites, business association, send to client.</summary>
+public class MlsListingsTests
+{
+    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
+
+    private static List<string> Refs(IRenderedComponent<CascadingAppState> page) =>
+        page.FindAll(".mls-property-card__info-ref span").Select(s => s.TextContent.Trim()).ToList();
+
+    private static IRenderedComponent<CascadingAppState> Open(CrmTestContext ctx)
+    {
+        var page = ctx.RenderPage<MlsIndex>();
+        page.WaitForAssertion(() => Assert.NotEmpty(Refs(page)), Wait);
+        return page;
+    }
+
+    private static void Check(IRenderedComponent<CascadingAppState> page, string contract) =>
+        page.FindAll(".mls-property-card").First(c => c.TextContent.Contains(contract)).QuerySelector("input[type=checkbox]").Click();
+
+    [Fact]
+    public void MlsPageShowsTheNewestListingsAndLoadsMore()
+    {
+        using var ctx = new CrmTestContext();
+        var expected = ctx.Store.Read(d => d.Listings.Where(l => !l.Sold).OrderBy(l => l.ContractDaysAgo).ThenBy(l => l.Id).Select(l => l.ContractNumber).ToList());
+
+        var page = Open(ctx);
+        Assert.Equal(expected.Take(12), Refs(page));
+
+        page.Find(".infinite-scrolling__more button").Click();
+        page.WaitForAssertion(() => Assert.Equal(expected.Take(24), Refs(page)), Wait);
+    }
+
+    [Fact]
+    public void MlsPageOrdersByPrice()
+    {
+        using var ctx = new CrmTestContext();
+        var page = Open(ctx);
+
+        // the page's order option 4 sorts by price, highest first
+        var order = page.FindAll("select").First(s => s.QuerySelectorAll("option").Any(o => o.TextContent == "LowestPriceOrderByLabel"));
+        order.Change(order.QuerySelectorAll("option").First(o => o.TextContent == "LowestPriceOrderByLabel").GetAttribute("value"));
+
+        var expected = ctx.Store.Read(d => d.Listings.Where(l => !l.Sold).OrderByDescending(l => l.Price).ThenBy(l => l.Id).Take(12).Select(l => l.ContractNumber).ToList());
+        page.WaitForAssertion(() => Assert.Equal(expected, Refs(page)), Wait);
+    }
+
+    [Fact]
+    public void AFavouriteIsAddedThenRemoved()
+    {
+        using var ctx = new CrmTestContext(CrmTestContext.AgencyOwner);
+        var page = Open(ctx);
+        var contract = Refs(page)[0];
+        var id = ctx.Store.Read(d => d.Listings.Single(l => l.ContractNumber == contract).Id);
+        bool IsFavourite() => ctx.Store.Read(d => d.ListingFavorites.Any(f => f.UserId == CrmTestContext.AgencyOwner && f.ProspectId == id));
+
+        page.FindAll(".mls-property-card").First(c => c.TextContent.Contains(contract)).QuerySelector("button[title=FavoritesLabel]").Click();
+        page.WaitForAssertion(() => Assert.True(IsFavourite()), Wait);
+
+        page.FindAll(".mls-property-card").First(c => c.TextContent.Contains(contract)).QuerySelector("button[title=FavoritesLabel]").Click();
+        page.WaitForAssertion(() => Assert.False(IsFavourite()), Wait);
+    }
+
+    [Theory]
+    [InlineData("Associar a negócio", "AssociateBusinessPlaceholder")]
+    [InlineData("Enviar para cliente", "SendToClientPlaceholder")]
+    public void SelectedListingsGoToABuyersBusiness(string action, string search)
+    {
+        using var ctx = new CrmTestContext();
+        var page = Open(ctx);
+        var (first, second) = (Refs(page)[0], Refs(page)[1]);
+        Check(page, first);
+        Check(page, second);
+
+        page.WaitForAssertion(() => page.Find($"button[title='{action}']"), Wait);
+        page.Find($"button[title='{action}']").Click();
+        page.WaitForAssertion(() => page.Find($"input.blazored-typeahead__input[placeholder={search}]"), Wait);
+        page.Find($"input.blazored-typeahead__input[placeholder={search}]").Input("Carlos");
+        page.WaitForAssertion(() => page.Find(".blazored-typeahead__result"), Wait);
+        page.Find(".blazored-typeahead__result").MouseDown();
+        // both dialogs confirm with the button labelled AssociateLabel
+        page.FindAll("button").Last(b => b.TextContent.Trim() == "AssociateLabel").Click();
+
+        var ids = ctx.Store.Read(d => d.Listings.Where(l => l.ContractNumber == first || l.ContractNumber == second).Select(l => l.Id).OrderBy(i => i).ToList());
+        page.WaitForAssertion(() =>
+        {
+            var records = ctx.Store.Read(d => (action == "Associar a negócio" ? d.ListingBusinessAssociations : d.ListingsSentToClients).ToList());
+            Assert.Equal(ids, records.Where(r => r.ProspectBuyerId == 7001).Select(r => r.ProspectId).OrderBy(i => i));
+        }, Wait);
+    }
+}
