@@ -92,4 +92,57 @@ public class MlsListingsTests
             Assert.Equal(ids, records.Where(r => r.ProspectBuyerId == 7001).Select(r => r.ProspectId).OrderBy(i => i));
         }, Wait);
     }
+
+    [Fact]
+    public void TheTypedSearchBecomesFilters()
+    {
+        using var ctx = new CrmTestContext();
+        var page = Open(ctx);
+
+        page.Find("button.pulse").Click();
+        page.Find("input[placeholder=AISearchPlaceholder]").Change("T3 em Lisboa até 600 mil");
+        page.FindAll("button").First(b => b.TextContent.Trim() == "AISearchLabel" && !b.ClassList.Contains("pulse")).Click();
+
+        var expected = ctx.Store.Read(d => d.Listings
+            .Where(l => !l.Sold && l.Bedrooms >= 3 && l.Price <= 600000 && (l.City == "Lisboa" || l.AddressLocationFullName.Contains("Lisboa")))
+            .OrderBy(l => l.ContractDaysAgo).ThenBy(l => l.Id).Select(l => l.ContractNumber).ToList());
+        Assert.NotEmpty(expected);
+        page.WaitForAssertion(() => Assert.Equal(expected, Refs(page)), Wait);
+    }
+
+    [Fact]
+    public void MlsPageFiltersByPrice()
+    {
+        using var ctx = new CrmTestContext();
+        var page = Open(ctx);
+
+        page.Find("input[placeholder=MinPriceLabel]").Change("500000");
+
+        var expected = ctx.Store.Read(d => d.Listings.Where(l => !l.Sold && l.Price >= 500000)
+            .OrderBy(l => l.ContractDaysAgo).ThenBy(l => l.Id).Select(l => l.ContractNumber).ToList());
+        page.WaitForAssertion(() => Assert.Equal(expected, Refs(page)), Wait);
+    }
+
+    [Fact]
+    public void TheFiltersBarAppliesOnlyWhenAFilterIsSet()
+    {
+        using var ctx = new CrmTestContext();
+        var applied = new List<Valratra.Meldavo.SharedModel.Operations.Listing.ListMlsRequest>();
+        var model = new Valratra.Meldavo.CRM.Pages.Mls.V2.Models.MlsFiltersModel();
+        var bar = ctx.Render<Valratra.Meldavo.CRM.Pages.Mls.V2.Components.MlsFilters>(p => p
+            .Add(x => x.FiltersModel, model)
+            .Add(x => x.ReferenceData, new Valratra.Meldavo.SharedModel.Models.Mls.MlsReferenceDataResult())
+            .Add(x => x.ApplyFilters, r => applied.Add(r)));
+
+        bar.FindAll("button").First(b => b.TextContent.Trim() == "ApplyFiltersLabel").Click();
+        Assert.Empty(applied);
+
+        model.Bathrooms = 2;
+        model.MinNetArea = 90;
+        bar.FindAll("button").First(b => b.TextContent.Trim() == "ApplyFiltersLabel").Click();
+        var request = Assert.Single(applied);
+        Assert.Equal(2, request.BathroomsFrom);
+        Assert.Equal(90m, request.AreaNetFrom);
+        Assert.Contains("2 AppliedFiltersLabel", bar.Markup);
+    }
 }
