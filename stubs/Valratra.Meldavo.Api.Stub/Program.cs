@@ -155,5 +155,6 @@ public class Program
         app.MapMlsEndpoints();
         app.MapProspectEndpoints();
         app.MapReferenceDataEndpoints();
+        app.MapContactEndpoints();
     }
 }

@@ -2,6 +2,7 @@ using Bunit;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
 using SellerDetail = Valratra.Meldavo.CRM.Pages.Sellers.Prospect.Detail;
+using SellersIndex = Valratra.Meldavo.CRM.Pages.Sellers.Index;
 using SellersList = Valratra.Meldavo.CRM.Pages.Sellers.Prospect.List;
 
 namespace Valratra.Meldavo.CRM.Tests;
@@ -29,5 +30,18 @@ public class SellersTests
         var detail = ctx.RenderPage<SellerDetail>(p => p.Add(x => x.SellerId, id));
         var title = ctx.Store.Read(d => d.Listings.Single(l => l.Id == id).TitlePt);
         detail.WaitForAssertion(() => Assert.Contains(title, detail.Markup), TimeSpan.FromSeconds(10));
+    }
+
+    [Fact]
+    public void SellersPageOffersTheClientsMenu()
+    {
+        using var ctx = new CrmTestContext();
+        var page = ctx.RenderPage<SellersIndex>();
+
+        page.WaitForAssertion(() =>
+        {
+            Assert.Contains("Compradores", page.Markup);
+            Assert.Contains("Vendedores", page.Markup);
+        }, TimeSpan.FromSeconds(10));
     }
 }

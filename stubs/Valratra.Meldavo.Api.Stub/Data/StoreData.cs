@@ -85,7 +85,7 @@ public class StoreData
 
     #endregion
 
-    // MLS, sellers' prospects and prospect media
+    // MLS, sellers' prospects, prospect media and contacts
     /// <summary>The lists the MLS filters and the reference-data look-ups offer.</summary>
     public ListingReferenceData ListingReferenceData { get; set; } = new();
     /// <summary>The prospects (properties on the market) shared in the MLS; a seller's prospects are those of their agent.</summary>
@@ -99,6 +99,8 @@ public class StoreData
     /// <summary>Listings sent to a buyer (the e-mail the back end would send, recorded).</summary>
     public List<ListingBusinessRecord> ListingsSentToClients { get; set; } = new();
     public List<VisibilityChangeRecord> VisibilityChanges { get; set; } = new();
+    /// <summary>The agents' contacts (shared-model class as it is; InetUserId = the owner agent).</summary>
+    public List<Valratra.Meldavo.SharedModel.Operations.Contact.ContactModel> Contacts { get; set; } = new();
 }
 
 public class MasterRecord
