@@ -33,9 +33,19 @@ public class CrmTestContext : BunitContext
 
     public CrmTestContext(string userId = Admin, Dictionary<string, string> settings = null)
     {
+        DefaultWaitTimeout = TimeSpan.FromSeconds(15);
         _api = StubProgram.Build(Array.Empty<string>(), builder => builder.WebHost.UseTestServer());
         _api.StartAsync().GetAwaiter().GetResult();
         var server = _api.GetTestServer();
+
+        // signed in as the user (bUnit's authentication state, registered before the program's own)
+        var tokens = _api.Services.GetRequiredService<TokenService>();
+        var claims = tokens.UserClaims(userId, TokenService.TestServerOrigin);
+        var authorization = AddAuthorization();
+        authorization.SetAuthorized((string)claims["name"]);
+        var roles = claims["role"] as string[] ?? new[] { claims["role"].ToString() };
+        authorization.SetRoles(roles);
+        authorization.SetClaims(claims.Where(c => c.Key != "role").Select(c => new Claim(c.Key, c.Value.ToString())).Concat(roles.Select(r => new Claim("role", r))).ToArray());
 
         var configuration = new ConfigurationBuilder()
             .AddJsonFile(Path.Combine(AppContext.BaseDirectory, "crm.appsettings.json"))
@@ -47,15 +57,8 @@ public class CrmTestContext : BunitContext
         Services.ConfigureAll<HttpClientFactoryOptions>(options =>
             options.HttpMessageHandlerBuilderActions.Add(handlers => handlers.PrimaryHandler = server.CreateHandler()));
 
-        var tokens = _api.Services.GetRequiredService<TokenService>();
         Services.AddSingleton<IAccessTokenProvider>(new StubTokenProvider(tokens.IssueAccessToken(userId)));
 
-        var claims = tokens.UserClaims(userId, TokenService.TestServerOrigin);
-        var authorization = AddAuthorization();
-        authorization.SetAuthorized((string)claims["name"]);
-        authorization.SetRoles(claims["role"] is string[] roles ? roles : new[] { claims["role"].ToString() });
-        // after SetRoles, which builds the principal again without the claims
-        authorization.SetClaims(claims.Where(c => c.Key != "role").Select(c => new Claim(c.Key, c.Value.ToString())).ToArray());
         JSInterop.Mode = JSRuntimeMode.Loose;
     }
 

@@ -15,7 +15,11 @@ public class MlsListingsTests
     private static IRenderedComponent<CascadingAppState> Open(CrmTestContext ctx)
     {
         var page = ctx.RenderPage<MlsIndex>();
-        page.WaitForAssertion(() => Assert.NotEmpty(Refs(page)), Wait);
+        page.WaitForAssertion(() =>
+        {
+            Assert.True(page.FindComponent<MlsIndex>().Instance.Loaded);
+            Assert.NotEmpty(Refs(page));
+        }, Wait);
         return page;
     }
 
@@ -100,6 +104,7 @@ public class MlsListingsTests
         var page = Open(ctx);
 
         page.Find("button.pulse").Click();
+        page.WaitForAssertion(() => page.Find("input[placeholder=AISearchPlaceholder]"), Wait);
         page.Find("input[placeholder=AISearchPlaceholder]").Change("T3 em Lisboa até 600 mil");
         page.FindAll("button").First(b => b.TextContent.Trim() == "AISearchLabel" && !b.ClassList.Contains("pulse")).Click();
 
