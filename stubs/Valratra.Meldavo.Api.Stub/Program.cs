@@ -156,5 +156,6 @@ public class Program
         app.MapProspectEndpoints();
         app.MapReferenceDataEndpoints();
         app.MapContactEndpoints();
+        app.MapMatchEndpoints();
     }
 }

@@ -5,6 +5,7 @@ using Microsoft.Extensions.Localization;
 using Microsoft.JSInterop;
 using Valratra.Meldavo.CRM.Resources.Match;
 using Valratra.Meldavo.CRM.Shared.Components;
+using Valratra.Meldavo.CRM.Pages.Marketplace.Norravex.Components;
 using Valratra.Meldavo.SharedModel.Models.Match;
 using Valratra.Meldavo.SharedModel.Operations.Match;
 using Valratra.Meldavo.SharedModel.Services.Match.V1;
