@@ -37,6 +37,9 @@ public class MlsListingsTests
 
         page.Find(".infinite-scrolling__more button").Click();
         page.WaitForAssertion(() => Assert.Equal(expected.Take(24), Refs(page)), Wait);
+        // the last page is in: nothing more to load
+        Assert.Equal(24, expected.Count);
+        Assert.Empty(page.FindAll(".infinite-scrolling__more"));
     }
 
     [Fact]
@@ -149,5 +152,21 @@ public class MlsListingsTests
         Assert.Equal(2, request.BathroomsFrom);
         Assert.Equal(90m, request.AreaNetFrom);
         Assert.Contains("2 AppliedFiltersLabel", bar.Markup);
+    }
+
+    [Fact]
+    public void TheUsersFavouritesShowAsFavourites()
+    {
+        using var ctx = new CrmTestContext(CrmTestContext.Admin);
+        var favourites = ctx.Store.Read(d => d.ListingFavorites.Where(f => f.UserId == CrmTestContext.Admin)
+            .Select(f => d.Listings.Single(l => l.Id == f.ProspectId).ContractNumber).ToList());
+        var page = Open(ctx);
+
+        foreach (var card in page.FindAll(".mls-property-card"))
+        {
+            var contract = card.QuerySelector(".mls-property-card__info-ref span").TextContent.Trim();
+            Assert.Equal(favourites.Contains(contract), card.InnerHtml.Contains("icon-star-fill"));
+        }
+        Assert.Contains(favourites, f => Refs(page).Contains(f));
     }
 }

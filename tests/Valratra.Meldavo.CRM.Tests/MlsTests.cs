@@ -53,5 +53,6 @@ public class MlsTests
         page.FindAll("input").First(i => i.GetAttribute("placeholder") == "FilterContractNumber").Change("MLS-1012");
 
         page.WaitForAssertion(() => Assert.Equal(new[] { "MLS-1012" }, Shown(page)), TimeSpan.FromSeconds(10));
+        Assert.Contains("ClearFiltersButton (1)", page.Markup);
     }
 }
