@@ -159,5 +159,10 @@ public class Program
         app.MapLeadEndpoints();
         app.MapRankingEndpoints();
         app.MapMarketplaceEndpoints();
+        app.MapMlsEndpoints();
+        app.MapProspectEndpoints();
+        app.MapReferenceDataEndpoints();
+        app.MapContactEndpoints();
+        app.MapMatchEndpoints();
     }
 }
