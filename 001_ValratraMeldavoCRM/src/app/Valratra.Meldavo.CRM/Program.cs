@@ -67,6 +67,9 @@ namespace Valratra.Meldavo.CRM
             services.AddBlazoredLocalStorage();
             services.AddLocalization();
             services.AddSingleton(configuration.GetSection("CrmIntegration").Get<CrmIntegrationConfiguration>() ?? new CrmIntegrationConfiguration());
+            // Mortgage brokers
+            services.AddSingleton<Valratra.Meldavo.CRM.Pages.MortgageBrokers.MortgageBrokersState>();
+            services.AddScoped<Valratra.Meldavo.CRM.MortgageBrokers.SharedModels.IMortgageBrokersBankApiUserState, Valratra.Meldavo.CRM.MortgageBrokers.SharedModels.MortgageBrokersBankApiUserState>();
         }
     }
 }

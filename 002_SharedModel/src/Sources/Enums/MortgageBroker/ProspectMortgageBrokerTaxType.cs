@@ -4,6 +4,8 @@ namespace Valratra.Meldavo.SharedModel.Enums.MortgageBroker
     {
         Fixed = 1,
         Variable = 2,
-        Mixed = 3
+        Mixed = 3,
+        // named by the CRM's feasibility page (a simulation's rate by the Euribor index)
+        Euribor = 4
     }
 }

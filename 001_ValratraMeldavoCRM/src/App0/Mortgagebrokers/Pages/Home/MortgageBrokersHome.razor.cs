@@ -6,8 +6,6 @@ using Valratra.Meldavo.CRM.MortgageBrokers.Components.Card;
 using Valratra.Meldavo.CRM.MortgageBrokers.Components.Menu;
 using Valratra.Meldavo.CRM.Resources.MortgageBrokers;
 using Valratra.Meldavo.CRM.Shared;
-using Valratra.Meldavo.CRM.Shared.Components.Base.Components.Header;
-using Valratra.Meldavo.SharedModel.Constants.Messenger;
 using Valratra.Meldavo.SharedModel.Services.MortgageBroker.V1;
 using Valratra.Meldavo.SharedModel.Services.Task.V2;
 

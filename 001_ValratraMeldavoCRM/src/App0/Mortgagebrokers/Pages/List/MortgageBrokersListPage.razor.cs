@@ -1,14 +1,10 @@
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
-using Valratra.Meldavo.CRM.MortgageBrokers.Components.Body;
 using Valratra.Meldavo.CRM.MortgageBrokers.Components.Card;
 using Valratra.Meldavo.CRM.MortgageBrokers.List;
 using Valratra.Meldavo.CRM.Pages.MortgageBrokers.Components;
 using Valratra.Meldavo.CRM.Shared;
-using Valratra.Meldavo.CRM.Shared.Components.Base.Components.Body;
-using Valratra.Meldavo.CRM.Shared.Components.Base.Components.Header;
-using Valratra.Meldavo.SharedModel.Constants.Messenger;
 using Valratra.Meldavo.SharedModel.Enums;
 using Valratra.Meldavo.SharedModel.Services.MortgageBroker.V1;
 

@@ -426,9 +426,9 @@ public class MortgageBrokersActors : MortgageBrokersPageComponentBase
         var model = new SendProspectMortgageBrokerDocumentNotificationRequest()
         {
             ProspectMortgageBrokerId = request.ProspectMortgageBrokerId,
-            ContactId = request.ContactId,
-            DocumentTypeIdList = request.DocumentTypeIdList,
-            MailToRGPD = request.MailToRGPD
+            ContactId = new[] { request.ContactId },
+            DocumentTypeIdList = request.DocumentTypeIdList?.ToArray(),
+            MailToRGPD = request.MailToRGPD.ToString()
         };
 
         var response = await DocumentService.SendDocumentNotification(model);

@@ -6,12 +6,10 @@ using Valratra.Meldavo.CRM.MortgageBrokers.Components.Card;
 using Valratra.Meldavo.CRM.MortgageBrokers.Detail.Documents;
 using Valratra.Meldavo.CRM.Pages.MortgageBrokers.Components;
 using Valratra.Meldavo.SharedModel.Models.MortgageBroker;
-using Valratra.Meldavo.SharedModel.Models.Regex;
 using Valratra.Meldavo.SharedModel.Models.ReferenceData;
 using AutoMapper;
 using Blazored.Typeahead;
 using FluentValidation;
-using Valratra.Meldavo.CRM.Validators;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Authorization;
@@ -19,19 +17,11 @@ using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.JSInterop;
 using Valratra.Meldavo.CRM.Shared;
-using Valratra.Meldavo.SharedModel.Api.V1.Storage;
-using Valratra.Meldavo.SharedModel.Commands.MortgageBroker.Prospect;
-using Valratra.Meldavo.SharedModel.Extensions;
 using Valratra.Meldavo.SharedModel.Models.Storage;
-using Valratra.Meldavo.SharedModel.Models.ToolKitArea;
-using Valratra.Meldavo.SharedModel.Operations.Bank;
 using Valratra.Meldavo.SharedModel.Operations.MortgageBroker.Document;
 using Valratra.Meldavo.SharedModel.Operations.MortgageBroker.Prospect;
-using Valratra.Meldavo.SharedModel.Operations.ReferenceData.Banks;
-using Valratra.Meldavo.SharedModel.Operations.ReferenceData.Financiers;
 using Valratra.Meldavo.SharedModel.Services.MortgageBroker.V1;
 using Valratra.Meldavo.SharedModel.Services.ReferenceData.V2;
-using Valratra.Meldavo.SharedModel.Services.ToolKitArea.V2;
 using Syncfusion.Blazor.DropDowns;
 using System;
 using System.Collections.Generic;
@@ -237,9 +227,9 @@ public class MortgageBrokersDocuments : MortgageBrokersPageComponentBase
         SendProspectMortgageBrokerDocumentNotificationRequest requets = new()
         {
             ProspectMortgageBrokerId = request.ProspectMortgageBrokerId,
-            ContactId = request.ContactId,
-            DocumentTypeIdList = request.DocumentTypeIdList,
-            MailToRGPD = request.MailToRGPD,
+            ContactId = new[] { request.ContactId },
+            DocumentTypeIdList = request.DocumentTypeIdList?.ToArray(),
+            MailToRGPD = request.MailToRGPD.ToString(),
         };
 
         var response = await DocumentService.SendDocumentNotification(requets);
