@@ -152,5 +152,6 @@ public class Program
         app.MapSocialEndpoints();
         app.MapEventScheduleEndpoints();
         app.MapShortcutEndpoints();
+        app.MapMortgageBrokerEndpoints();
     }
 }

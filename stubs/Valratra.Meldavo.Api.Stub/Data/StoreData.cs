@@ -43,6 +43,30 @@ public class StoreData
     /// <summary>Shortcuts a user chose, by user id; a user without an entry gets the defaults of the role.</summary>
     public Dictionary<string, List<ShortcutDefinition>> UserShortcuts { get; set; } = new();
 
+    // Mortgage brokers
+    /// <summary>Texts of the MB endpoints (e-mail subjects, alerts, failures), by culture, then by key (as Messages).</summary>
+    public Dictionary<string, Dictionary<string, string>> MbMessages { get; set; } = new();
+    /// <summary>Figures the mortgage calculators use (rates, limits, taxes), as a back end would read them from its configuration.</summary>
+    public MbSettings MbSettings { get; set; } = new();
+    /// <summary>The process statuses (ProspectMortgageBrokerStatusType ids) and the names the pages show.</summary>
+    public List<MbNamedItem> MbStatuses { get; set; } = new();
+    /// <summary>Named lists of the MB type pickers: purchaseTypes, loanTypes, propertyLocations, goalTypes, commissionMonthTypes.</summary>
+    public Dictionary<string, List<MbNamedItem>> MbTypes { get; set; } = new();
+    public List<MbBankRecord> MbBanks { get; set; } = new();
+    public List<SharedModel.Models.MortgageBroker.ProspectMortgageBrokerClosingReasonsItem> MbClosingReasons { get; set; } = new();
+    /// <summary>Reference data lists the MB pages load (countries, documentTypes, contactTypes, ...), by list name.</summary>
+    public Dictionary<string, List<MbReferenceItem>> MbReferenceData { get; set; } = new();
+    /// <summary>The clients (general contacts) the MB pages create, search and change.</summary>
+    public List<SharedModel.Operations.Contact.ContactModel> MbContacts { get; set; } = new();
+    public List<MbProcessRecord> MbProcesses { get; set; } = new();
+    public List<MbBankSimulationRecord> MbBankSimulations { get; set; } = new();
+    public List<MbBankResponseRecord> MbBankResponses { get; set; } = new();
+    /// <summary>Quick simulations of the simulator page.</summary>
+    public List<MbQuickSimulationRecord> MbQuickSimulations { get; set; } = new();
+    /// <summary>E-mails the MB actions asked for (recorded, not sent).</summary>
+    public List<MbEmailRecord> MbEmails { get; set; } = new();
+    public List<MbTaskRecord> MbTasks { get; set; } = new();
+
     #region look-ups (call inside Store.Read/Write)
 
     public UserRecord User(string id) =>
@@ -230,4 +254,172 @@ public class EventClickRecord
     public int EventId { get; set; }
     public string UserId { get; set; }
     public DateTime At { get; set; }
+}
+
+// Mortgage brokers
+public class MbSettings
+{
+    public decimal Euribor { get; set; }
+    public int MaxAgeAtLoanEnd { get; set; }
+    public int MaxLoanYears { get; set; }
+    /// <summary>Largest share of the monthly income the installments may take (percent).</summary>
+    public decimal MaxDsti { get; set; }
+    /// <summary>Largest loan as a percent of the property value, by purchase type id.</summary>
+    public Dictionary<string, decimal> MaxFinancingPercentByPurchaseType { get; set; } = new();
+    public decimal StampTaxCreditUsePercent { get; set; }
+    public decimal StampTaxBuySellPercent { get; set; }
+    public decimal MunicipalTaxPercent { get; set; }
+    /// <summary>The broker's commission, percent of the amount the bank approved.</summary>
+    public decimal CommissionPercent { get; set; }
+    /// <summary>Where the e-mails to clients link to (the client's anonymous page).</summary>
+    public string ClientPageUrl { get; set; }
+}
+
+public class MbNamedItem
+{
+    public int Id { get; set; }
+    public string Name { get; set; }
+    public string ResourceKeyName { get; set; }
+}
+
+public class MbReferenceItem
+{
+    public int Id { get; set; }
+    public string Name { get; set; }
+    public string Description { get; set; }
+    public string ResourceKeyName { get; set; }
+    public string ProspectType { get; set; }
+}
+
+public class MbBankRecord
+{
+    public int Id { get; set; }
+    public int MasterId { get; set; }
+    public string Name { get; set; }
+    public int Order { get; set; }
+    public string LogoImage { get; set; }
+    /// <summary>Spread over the Euribor of a variable rate (percent).</summary>
+    public decimal Spread { get; set; }
+    /// <summary>Life and multi-risk insurance, monthly, as a percent of the loan.</summary>
+    public decimal LifeInsurancePercent { get; set; }
+    public decimal MultiriskInsurancePercent { get; set; }
+    public decimal ExpensesStartProcess { get; set; }
+    public decimal ExpensesValuation { get; set; }
+    public decimal ExpensesContracting { get; set; }
+    /// <summary>Largest loan the bank grants as a percent of the property value.</summary>
+    public decimal MaxFinancingPercent { get; set; }
+    public bool SignedContract { get; set; }
+}
+
+public class MbProcessRecord
+{
+    public int Id { get; set; }
+    /// <summary>The client's link to the process (anonymous pages).</summary>
+    public string Guid { get; set; }
+    public string UserId { get; set; }
+    public int MasterId { get; set; }
+    public int? AgencyId { get; set; }
+    public int ContactId { get; set; }
+    public int? SimulationId { get; set; }
+    public int StatusId { get; set; }
+    public string ProcessOwnerId { get; set; }
+    public DateTime CreatedDate { get; set; }
+    public DateTime? UpdatedDate { get; set; }
+    public int? ProspectBuyerId { get; set; }
+    public DateTime? ScheduleDate { get; set; }
+    public string ContractRealizationAddress { get; set; }
+    public DateTime? RealizationDate { get; set; }
+    public string RealizationFileId { get; set; }
+    public int? CloseReasonId { get; set; }
+    public string CloseNotes { get; set; }
+    public DateTime? ClosedDate { get; set; }
+    public int? CommissionMonthsAhead { get; set; }
+    public decimal? TotalMortgageValueApprovedByBank { get; set; }
+    public decimal? CommissionValue { get; set; }
+    public decimal? CommissionPercentage { get; set; }
+    public List<MbProcessContactRecord> Contacts { get; set; } = new();
+    public List<MbDocumentRecord> Documents { get; set; } = new();
+    public SharedModel.Models.MortgageBroker.ProspectMortgageBrokerEvaluation Evaluation { get; set; }
+    public List<SharedModel.Models.MortgageBroker.ProspectMortgageBrokerNotifications> Notifications { get; set; } = new();
+}
+
+public class MbProcessContactRecord
+{
+    public int Id { get; set; }
+    public int ContactId { get; set; }
+    /// <summary>1 holder, 2 guarantor.</summary>
+    public int ContactType { get; set; }
+    public bool IsMain { get; set; }
+    public double? MonthlyIncome { get; set; }
+}
+
+public class MbDocumentRecord
+{
+    public int Id { get; set; }
+    public int? ContactId { get; set; }
+    public int? DocumentTypeId { get; set; }
+    public string FileId { get; set; }
+}
+
+public class MbBankSimulationRecord
+{
+    public int Id { get; set; }
+    public string UserId { get; set; }
+    public int MasterId { get; set; }
+    public DateTime CreatedDate { get; set; }
+    /// <summary>The figures as the feasibility page sent them.</summary>
+    public SharedModel.Operations.MortgageBroker.BankSimulation.UpdateProspectMortgageBrokerBankSimulationRequest Request { get; set; }
+    public List<SharedModel.Models.MortgageBroker.ProspectMortgageBrokerBankComparisonItem> Comparison { get; set; } = new();
+}
+
+public class MbBankResponseRecord
+{
+    public int Id { get; set; }
+    public int SimulationId { get; set; }
+    public int ComparisonId { get; set; }
+    public int BankId { get; set; }
+    public string UserId { get; set; }
+    public DateTime CreatedDate { get; set; }
+    public SharedModel.Models.MortgageBroker.ProspectMortgageBrokerBankSimulationResponseItem Item { get; set; }
+}
+
+public class MbQuickSimulationRecord
+{
+    public int Id { get; set; }
+    public string UserId { get; set; }
+    public int MasterId { get; set; }
+    public int? AgencyId { get; set; }
+    public DateTime CreatedDate { get; set; }
+    public SharedModel.Operations.MortgageBroker.Simulation.UpdateProspectMortgageBrokerSimulationRequest Request { get; set; }
+    public SharedModel.Models.MortgageBroker.ProspectMortgageBrokerSimulationItem Result { get; set; }
+}
+
+public class MbEmailRecord
+{
+    public int Id { get; set; }
+    public int ProspectMortgageBrokerId { get; set; }
+    /// <summary>Kind of e-mail (rgpd, documents, collectDocumentation, evaluation, schedule, deed); its subject text comes from messages.</summary>
+    public string Kind { get; set; }
+    public int? ContactId { get; set; }
+    public string Email { get; set; }
+    public string RecipientType { get; set; }
+    public string Body { get; set; }
+    public List<int> DocumentTypeIds { get; set; } = new();
+    public string SentBy { get; set; }
+    public DateTime SendDate { get; set; }
+    public string Error { get; set; }
+}
+
+public class MbTaskRecord
+{
+    public int Id { get; set; }
+    public int? ProspectMortgageId { get; set; }
+    public int? ContactId { get; set; }
+    public string Task { get; set; }
+    public string Note { get; set; }
+    public DateTime? EstimatedStartDate { get; set; }
+    public DateTime? EstimatedEndDate { get; set; }
+    public DateTime? CompletedDate { get; set; }
+    public int? TypeId { get; set; }
+    public string UserId { get; set; }
 }

@@ -1,0 +1,185 @@
+// Stand-in for the Meldavo back end: routes of other areas (agencies, reference data, contacts, tasks, buyers) as far as the mortgage pages need them.
+using System.Text.Json;
+using Valratra.Meldavo.Api.Stub.Auth;
+using Valratra.Meldavo.Api.Stub.Data;
+using Valratra.Meldavo.Api.Stub.Infrastructure;
+using Valratra.Meldavo.SharedModel.Models.Agency;
+using Valratra.Meldavo.SharedModel.Models.Contact;
+using Valratra.Meldavo.SharedModel.Models.ProspectBuyers;
+using Valratra.Meldavo.SharedModel.Models.ReferenceData;
+using Valratra.Meldavo.SharedModel.Operations;
+using Valratra.Meldavo.SharedModel.Operations.Contact;
+using Valratra.Meldavo.SharedModel.Operations.Tasks;
+
+namespace Valratra.Meldavo.Api.Stub.Endpoints;
+
+public static partial class MortgageBrokerEndpoints
+{
+    /// <summary>
+    /// These routes belong to other areas. They are mapped with a higher route order, so where that area's own file maps the
+    /// same route and verb, its endpoint is the one that answers (no ambiguity).
+    /// </summary>
+    private const int FallbackOrder = 1;
+
+    private static void MapSupport(IEndpointRouteBuilder app)
+    {
+        // IAgencyService: [Get("/Agency/v2/Agency/Detail/{id}")], [Get("/Agency/v2/Agency/List")]
+        app.MapGet("/Agency/v2/Agency/Detail/{id:int}", (int id, HttpContext context, Store store) => store.Read(data =>
+        {
+            var agency = data.Agency(id);
+            return agency == null ? Respond.NotFound<BaseResponse<AgencyListItem>>(Text(context, data, "mb.processNotFound", id)) : Respond.Ok(AgencyItem(agency));
+        })).WithOrder(FallbackOrder);
+        app.MapGet("/Agency/v2/Agency/List", (HttpContext context, Store store) =>
+        {
+            var term = context.Request.Query["Searchterm"].ToString().Trim();
+            var userId = context.UserId();
+            return store.Read(data =>
+            {
+                var me = data.User(userId);
+                return Respond.All(data.Agencies
+                    .Where(a => a.MasterId == me?.MasterId)
+                    .Where(a => term.Length == 0 || a.Name.Contains(term, StringComparison.OrdinalIgnoreCase))
+                    .OrderBy(a => a.Name)
+                    .Select(AgencyItem));
+            });
+        }).WithOrder(FallbackOrder);
+
+        // IReferenceDataService: the lists the mortgage pages load
+        foreach (var (route, list, type) in new (string, string, Type)[]
+        {
+            ("AcademicDegrees", "academicDegrees", typeof(AcademicDegreeModel)),
+            ("ContactTypes", "contactTypes", typeof(Valratra.Meldavo.SharedModel.Models.ReferenceData.ContactType)),
+            ("Countries", "countries", typeof(CountryModel)),
+            ("DocumentTypes", "documentTypes", typeof(DocumentType)),
+            ("EmailTypesList", "emailTypes", typeof(EmailType)),
+            ("GenderTypes", "genderTypes", typeof(GenderTypeModel)),
+            ("MaritalPropertySystems", "maritalPropertySystems", typeof(MaritalPropertySystemModel)),
+            ("MaritalStatus", "maritalStatus", typeof(MaritalStatusModel)),
+            ("Parishes", "parishes", typeof(ParishModel)),
+            ("ProfessionalContractTypes", "professionalContractTypes", typeof(ProfessionalContractTypeModel)),
+            ("ProfessionalRole", "professionalRole", typeof(ProfessionalRoleModel)),
+            ("ProfessionalStatus", "professionalStatus", typeof(ProfessionalStatusModel)),
+            ("Professions", "professions", typeof(ProfessionModel)),
+            ("TelephoneTypesList", "telephoneTypes", typeof(TelephoneType)),
+        })
+        {
+            app.MapGet("/ReferenceData/v2/ReferenceData/" + route, (Store store) =>
+            {
+                // the items as the list's own type (the same JSON shape: id, name, ...)
+                var items = store.Read(data => JsonSerializer.Serialize(data.MbReferenceData.GetValueOrDefault(list) ?? new List<MbReferenceItem>(), StubJson.Options));
+                var listType = typeof(List<>).MakeGenericType(type);
+                var response = Activator.CreateInstance(typeof(BaseListResponse<>).MakeGenericType(type));
+                response.GetType().GetProperty(nameof(BaseListResponse<object>.Items)).SetValue(response, JsonSerializer.Deserialize(items, listType, StubJson.Options));
+                var result = Respond.Init((BaseResponse)response);
+                result.Success();
+                return Results.Json((object)result, StubJson.Options);
+            }).WithOrder(FallbackOrder);
+        }
+
+        // IContactService (V2): [Post("/Contact/v2/Contact/Add")] a new client; [Put("/Contact/v2/Contact/Update")] its details
+        app.MapPost("/Contact/v2/Contact/Add", (AddContactInputModel request, HttpContext context, Store store) =>
+        {
+            var userId = context.UserId();
+            return store.Write(data =>
+            {
+                if (string.IsNullOrWhiteSpace(request?.Name))
+                {
+                    return Respond.Invalid<BaseResponse<int>>(Respond.Validation("Name", Text(context, data, "mb.nameRequired")));
+                }
+                var me = data.User(userId);
+                var contact = new ContactModel
+                {
+                    Id = data.NextId(data.MbContacts, c => c.Id),
+                    AgencyId = me?.AgencyId ?? 0,
+                    InetUserId = me?.Id,
+                    Name = request.Name.Trim(),
+                    FiscalIdNumber = request.FiscalIdNumber,
+                    BirthDate = request.BirthDate,
+                    StreetName = request.StreetName,
+                    BuildingNumber = request.BuildingNumber,
+                    City = request.City,
+                    PostalCode = request.PostalCode,
+                    HasConsentRgpd = request.HasConsentRgpd,
+                    IdentityNumber = request.IdentityNumber,
+                    IdentityExpirationDate = request.IdentityExpirationDate,
+                };
+                SetEmailAndPhone(contact, request.EmailList?.FirstOrDefault(), request.TelephoneList?.FirstOrDefault());
+                data.MbContacts.Add(contact);
+                return Respond.Ok(contact.Id);
+            });
+        }).WithOrder(FallbackOrder);
+        app.MapPut("/Contact/v2/Contact/Update", (ContactModel request, HttpContext context, Store store) =>
+        {
+            var userId = context.UserId();
+            return store.Write(data =>
+            {
+                var index = data.MbContacts.FindIndex(c => c.Id == request?.Id);
+                if (index < 0 || !ClientsOf(data, data.User(userId)).Contains(data.MbContacts[index]))
+                {
+                    return Respond.NotFound<BaseResponse<int>>(Text(context, data, "mb.contactNotFound", request?.Id));
+                }
+                var old = data.MbContacts[index];
+                request.AgencyId = old.AgencyId;
+                request.InetUserId = old.InetUserId;
+                request.Email = request.EmailList?.FirstOrDefault()?.EmailAddress ?? request.Email ?? old.Email;
+                request.Phone = request.TelephoneList?.FirstOrDefault()?.Number ?? request.Phone ?? old.Phone;
+                SetEmailAndPhone(request, new EmailModel { EmailAddress = request.Email }, new TelephoneModel { Number = request.Phone });
+                data.MbContacts[index] = request;
+                return Respond.Ok(request.Id);
+            });
+        }).WithOrder(FallbackOrder);
+
+        // IProspectBuyersService: [Get("/ProspectBuyer/v1/ProspectBuyer/byContactId")] — this stand-in keeps no buyer prospects
+        app.MapGet("/ProspectBuyer/v1/ProspectBuyer/byContactId", () => Respond.All(Enumerable.Empty<ProspectBuyerShortItem>()))
+            .WithOrder(FallbackOrder);
+
+        // ITaskService (V2): [Post("/Task/v2/Task/Add")], [Put("/Task/v2/Task/Update/{id}")] — the tasks of a process
+        app.MapPost("/Task/v2/Task/Add", (CreateTaskRequest request, HttpContext context, Store store) => store.Write(data =>
+        {
+            var task = new MbTaskRecord
+            {
+                Id = data.NextId(data.MbTasks, t => t.Id),
+                ProspectMortgageId = request?.ProspectMortgageId,
+                ContactId = request?.ContactId,
+                Task = request?.Task,
+                Note = request?.Note,
+                EstimatedStartDate = request?.EstimatedStartDate,
+                EstimatedEndDate = request?.EstimatedEndDate,
+                CompletedDate = request?.CompletedDate,
+                TypeId = request?.INetTaskTypeId,
+                UserId = context.UserId(),
+            };
+            data.MbTasks.Add(task);
+            return Respond.Ok(task.Id);
+        })).WithOrder(FallbackOrder);
+        app.MapPut("/Task/v2/Task/Update/{id:int}", (int id, UpdateTaskRequest request, HttpContext context, Store store) => store.Write(data =>
+        {
+            var task = data.MbTasks.FirstOrDefault(t => t.Id == id);
+            if (task == null)
+            {
+                return Respond.NotFound<BaseResponse>(Text(context, data, "mb.processNotFound", id));
+            }
+            task.Task = request?.Task ?? task.Task;
+            task.Note = request?.Note;
+            task.EstimatedStartDate = request?.EstimatedStartDate ?? task.EstimatedStartDate;
+            task.EstimatedEndDate = request?.EstimatedEndDate ?? task.EstimatedEndDate;
+            task.CompletedDate = request?.CompletedDate;
+            task.TypeId = request?.INetTaskTypeId ?? task.TypeId;
+            return Respond.Ok();
+        })).WithOrder(FallbackOrder);
+    }
+
+    private static AgencyListItem AgencyItem(AgencyRecord agency) => new()
+    {
+        Id = agency.Id,
+        MasterId = agency.MasterId,
+        Name = agency.Name,
+        CommercialName = agency.Name,
+        ShortName = agency.Name,
+        Demo = agency.Demo,
+    };
+
+    /// <summary>A deep copy as another type with the same members (a JSON round trip).</summary>
+    internal static T Clone<T>(this object source) =>
+        source == null ? default : JsonSerializer.Deserialize<T>(JsonSerializer.Serialize(source, source.GetType(), StubJson.Options), StubJson.Options);
+}
