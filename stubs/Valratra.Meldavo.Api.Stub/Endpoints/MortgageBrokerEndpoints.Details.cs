@@ -624,7 +624,42 @@ public static partial class MortgageBrokerEndpoints
     private static ProspectMortgageBrokerBankSimulationItem SimulationItem(StoreData data, MbBankSimulationRecord s)
     {
         var r = s.Request;
-        var item = r.Clone<ProspectMortgageBrokerBankSimulationItem>();
+        var item = new ProspectMortgageBrokerBankSimulationItem
+        {
+            Id = s.Id,
+            ProspectMortgageBrokerId = r.ProspectMortgageBrokerId,
+            ContactId = r.ContactId,
+            ContactSpouseId = r.ContactSpouseId,
+            BirthDate = r.BirthDate,
+            MonthlyIncome = r.MonthlyIncome,
+            PropertyPrice = r.PropertyPrice,
+            PropertyValuationPrice = r.PropertyValuationPrice,
+            LoanMonths = r.LoanMonths,
+            MonthlyIncomeSum1 = r.MonthlyIncomeSum1,
+            MonthlyIncomeSum2 = r.MonthlyIncomeSum2,
+            MonthlyIncomeSum3 = r.MonthlyIncomeSum3,
+            MortgageLoans = r.MortgageLoans,
+            ConsumerCredit = r.ConsumerCredit,
+            OtherCredits = r.OtherCredits,
+            Feeding = r.Feeding,
+            DomesticPayments = r.DomesticPayments,
+            DayNursery = r.DayNursery,
+            OtherCharges = r.OtherCharges,
+            OtherExpenses = r.OthersExpenses,
+            TotalMortgageValue = r.TotalMortgageValue,
+            DownPayment = r.DownPayment,
+            IsBankProperty = r.IsBankProperty,
+            HasRequestPropertyValuationPrice = r.HasRequestPropertyValuationPrice,
+            PropertyTipologyId = r.PropertyTipologyId,
+            AnualDeductions = r.AnualDeductions,
+            AnualGrossIncome = r.AnualGrossIncome,
+            GrossMonthlyIncome = r.GrossMonthlyIncome,
+            Parish = r.Parish,
+            GrossBuiltArea = r.GrossBuiltArea,
+            YearBuilt = r.YearBuilt,
+            ContactMonthlySalarayList = r.ContactMonthlySalarayList,
+            MaxInstallmentAmount = r.MaxInstallmentAmount,
+        };
         item.ContactName = ContactOf(data, r.ContactId)?.Name;
         item.LoanType = TypeItem(data, "loanTypes", (int?)r.LoanType);
         item.PurchaseType = TypeItem(data, "purchaseTypes", (int?)r.PurchaseType);

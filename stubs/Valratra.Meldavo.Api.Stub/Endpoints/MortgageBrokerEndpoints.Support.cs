@@ -179,7 +179,9 @@ public static partial class MortgageBrokerEndpoints
         Demo = agency.Demo,
     };
 
-    /// <summary>A deep copy as another type with the same members (a JSON round trip).</summary>
+    private static readonly JsonSerializerOptions CloneOptions = new(StubJson.Options) { DefaultIgnoreCondition = System.Text.Json.Serialization.JsonIgnoreCondition.WhenWritingNull };
+
+    /// <summary>A deep copy as another type with the same members (a JSON round trip; unset members stay unset).</summary>
     internal static T Clone<T>(this object source) =>
-        source == null ? default : JsonSerializer.Deserialize<T>(JsonSerializer.Serialize(source, source.GetType(), StubJson.Options), StubJson.Options);
+        source == null ? default : JsonSerializer.Deserialize<T>(JsonSerializer.Serialize(source, source.GetType(), CloneOptions), CloneOptions);
 }
