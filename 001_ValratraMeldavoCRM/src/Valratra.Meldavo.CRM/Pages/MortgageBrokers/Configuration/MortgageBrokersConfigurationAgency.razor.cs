@@ -9,7 +9,6 @@ using Valratra.Meldavo.SharedModel.Models.Agency;
 using Valratra.Meldavo.SharedModel.Models.MortgageBroker.Externals;
 using Valratra.Meldavo.SharedModel.Operations.Agency;
 using Valratra.Meldavo.SharedModel.Operations.MortgageBroker.Agency;
-using Valratra.Meldavo.SharedModel.Models.User;
 using Valratra.Meldavo.SharedModel.Services.Agency.V2;
 using Valratra.Meldavo.SharedModel.Services.MortgageBroker.V1;
 

@@ -8,9 +8,7 @@ using Valratra.Meldavo.CRM.Shared;
 using Valratra.Meldavo.SharedModel.Models.MortgageBroker.Externals;
 using Valratra.Meldavo.SharedModel.Models.MortgageBroker;
 using Valratra.Meldavo.SharedModel.Operations;
-using Valratra.Meldavo.SharedModel.Operations.Attachment;
 using Valratra.Meldavo.SharedModel.Operations.MortgageBroker.BankReferenceRates;
-using Valratra.Meldavo.SharedModel.Services.Attachments.V2;
 using Valratra.Meldavo.SharedModel.Services.MortgageBroker.V1;
 
 namespace Valratra.Meldavo.CRM.Pages.MortgageBrokers.Configuration

@@ -4,7 +4,6 @@ using Valratra.Meldavo.SharedModel.Services.MortgageBroker.V1;
 using Microsoft.Extensions.Localization;
 using Valratra.Meldavo.CRM.Resources.MortgageBrokers;
 using Microsoft.AspNetCore.Authorization;
-using Valratra.Meldavo.CRM.Infrastructure.Helpers;
 
 namespace Valratra.Meldavo.CRM.Pages.MortgageBrokers.Report
 {

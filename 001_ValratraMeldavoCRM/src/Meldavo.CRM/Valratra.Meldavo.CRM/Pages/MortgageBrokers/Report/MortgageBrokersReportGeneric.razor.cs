@@ -11,7 +11,6 @@ using Valratra.Meldavo.SharedModel.Services.Agency.V2;
 using Valratra.Meldavo.SharedModel.Services.MortgageBroker.V1;
 using Microsoft.Extensions.Localization;
 using Valratra.Meldavo.CRM.MortgageBrokers;
-using Valratra.Meldavo.CRM.Infrastructure.Configuration;
 
 namespace Valratra.Meldavo.CRM.Pages.MortgageBrokers.Report
 {
