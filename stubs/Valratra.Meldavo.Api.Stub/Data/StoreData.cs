@@ -66,6 +66,17 @@ public class StoreData
     /// <summary>E-mails the MB actions asked for (recorded, not sent).</summary>
     public List<MbEmailRecord> MbEmails { get; set; } = new();
     public List<MbTaskRecord> MbTasks { get; set; } = new();
+    /// <summary>The banks a master works with and their reference rates (the comparison uses these).</summary>
+    public List<SharedModel.Models.MortgageBroker.ProspectMortgageBrokerBankReferenceRatesItem> MbBankRates { get; set; } = new();
+    /// <summary>Per master: taxes and limits of the simulations (override mbSettings).</summary>
+    public List<SharedModel.Models.MortgageBroker.ProspectMortgageBrokerConfigItem> MbConfigs { get; set; } = new();
+    public List<SharedModel.Operations.MortgageBroker.Agency.ProspectMortgageBrokerAgencyConfigItem> MbAgencyConfigs { get; set; } = new();
+    public List<SharedModel.Operations.MortgageBroker.Commissions.SaveProspectMortgageBrokerCommissionsRequest> MbCommissions { get; set; } = new();
+    /// <summary>Documents asked at each notification step, and whether each is required.</summary>
+    public List<SharedModel.Operations.MortgageBroker.DocumentTypeForNotification.DocumentTypeForNotificationRequest> MbRequiredDocuments { get; set; } = new();
+    /// <summary>Users who see all their agency's processes.</summary>
+    public List<string> MbAllProspectAccess { get; set; } = new();
+    public List<SharedModel.Operations.MortgageBroker.CreditIntermediary.RegisterProspectMortgageBrokerCreditIntermediaryRequest> MbCreditIntermediaries { get; set; } = new();
 
     #region look-ups (call inside Store.Read/Write)
 

@@ -399,7 +399,7 @@ public static partial class MortgageBrokerEndpoints
             }
             var me = data.User(context.UserId());
             var basedOnDownPayment = bool.TryParse(q["BasedOnDownPayment"], out var b) && b;
-            return Respond.Ok(MortgageBrokerCalculator.Simulate(data.MbSettings, BestSpread(data, me), DateTime.Today, birthDate.Value,
+            return Respond.Ok(MortgageBrokerCalculator.Simulate(SettingsFor(data, me?.MasterId ?? 0), BestSpread(data, me), DateTime.Today, birthDate.Value,
                 Dec(q["MonthlyIncome"]), Dec(q["OtherCredits"]), basedOnDownPayment ? Dec(q["DownPayment"]) : Dec(q["OwnFunds"]) ?? Dec(q["DownPayment"]),
                 Enum<ProspectMortgageBrokerPurchaseType>(q["PurchaseType"]), Enum<ProspectMortgageBrokerLoanType>(q["LoanType"]),
                 Enum<ProspectMortgageBrokerFinancingType>(q["FinancingType"]), Enum<ProspectMortgageBrokerPropertyLocation>(q["PropertyLocation"])));
@@ -530,7 +530,7 @@ public static partial class MortgageBrokerEndpoints
             }
             record.Request = request;
             var funds = request.BasedOnDownPayment ? request.DownPayment : request.OwnFunds ?? request.DownPayment;
-            var result = MortgageBrokerCalculator.Simulate(data.MbSettings, BestSpread(data, me), DateTime.Today, request.BirthDate.Value,
+            var result = MortgageBrokerCalculator.Simulate(SettingsFor(data, me.MasterId), BestSpread(data, me), DateTime.Today, request.BirthDate.Value,
                 request.MonthlyIncome, request.OtherCredits, funds, request.PurchaseType, request.LoanType, request.FinancingType, request.PropertyLocation);
             result.Id = record.Id;
             result.ProspectMortgageBrokerId = request.ProspectMortgageBrokerId;
@@ -541,7 +541,43 @@ public static partial class MortgageBrokerEndpoints
     }
 
     private static decimal BestSpread(StoreData data, UserRecord user) =>
-        data.MbBanks.Where(b => b.MasterId == user?.MasterId).Select(b => b.Spread).DefaultIfEmpty(0).Min();
+        RatedBanks(data, user?.MasterId ?? 0).Select(x => WithRate(x.Bank, x.Rate).Spread).DefaultIfEmpty(0).Min();
+
+    /// <summary>The master's banks that have reference rates, in the rates' order.</summary>
+    internal static IEnumerable<(MbBankRecord Bank, ProspectMortgageBrokerBankReferenceRatesItem Rate)> RatedBanks(StoreData data, int masterId) =>
+        data.MbBankRates
+            .Select(rate => (Bank: data.MbBanks.FirstOrDefault(b => b.Id == rate.Bank?.Id && b.MasterId == masterId), Rate: rate))
+            .Where(x => x.Bank != null)
+            .OrderBy(x => x.Rate.OrderNumber ?? x.Bank.Order).ThenBy(x => x.Bank.Order);
+
+    private static MbBankRecord WithRate(MbBankRecord bank, ProspectMortgageBrokerBankReferenceRatesItem rate)
+    {
+        var copy = bank.Clone<MbBankRecord>();
+        copy.Spread = rate?.Spread is double spread ? (decimal)spread : bank.Spread;
+        return copy;
+    }
+
+    private static MbSettings WithRate(MbSettings settings, ProspectMortgageBrokerBankReferenceRatesItem rate)
+    {
+        var copy = settings.Clone<MbSettings>();
+        copy.Euribor = rate?.EuriborValue ?? settings.Euribor;
+        return copy;
+    }
+
+    /// <summary>The calculators' settings with the master's own taxes and effort limit (configuration / tax page).</summary>
+    internal static MbSettings SettingsFor(StoreData data, int masterId)
+    {
+        var config = data.MbConfigs.FirstOrDefault(c => c.MasterId == masterId);
+        if (config == null)
+        {
+            return data.MbSettings;
+        }
+        var copy = data.MbSettings.Clone<MbSettings>();
+        copy.StampTaxCreditUsePercent = config.StampTaxRateOverCreditUse;
+        copy.StampTaxBuySellPercent = config.StampTaxRateOverBuySell;
+        copy.MaxDsti = config.MaximumEffortPercentage > 0 ? config.MaximumEffortPercentage : copy.MaxDsti;
+        return copy;
+    }
 
     private static IEnumerable<MbBankSimulationRecord> SimulationsOf(StoreData data, UserRecord user)
     {
@@ -554,7 +590,9 @@ public static partial class MortgageBrokerEndpoints
         var r = simulation.Request;
         var loan = r.TotalMortgageValue ?? (r.PropertyPrice - (r.OwnFunds ?? r.DownPayment));
         var income = r.MonthlyIncome ?? (decimal?)r.ContactMonthlySalarayList?.Sum(s => s.MonthlyIncome ?? 0);
-        foreach (var bank in data.MbBanks.Where(b => b.MasterId == simulation.MasterId).OrderBy(b => b.Order))
+        var settings = SettingsFor(data, simulation.MasterId);
+        // the banks the master works with (those with reference rates), at their configured spread and Euribor
+        foreach (var (bank, rate) in RatedBanks(data, simulation.MasterId))
         {
             var row = simulation.Comparison.FirstOrDefault(c => c.BankId == bank.Id);
             if (row == null)
@@ -571,7 +609,7 @@ public static partial class MortgageBrokerEndpoints
             row.Bank = BankDto(bank);
             row.TaxType = r.TaxType ?? ProspectMortgageBrokerTaxType.Variable;
             row.UpdatedDate = DateTime.Now;
-            MortgageBrokerCalculator.Compare(row, data.MbSettings, bank, loan, r.LoanMonths, income, (r.OtherCredits ?? 0) + (r.ConsumerCredit ?? 0) + (r.MortgageLoans ?? 0));
+            MortgageBrokerCalculator.Compare(row, WithRate(settings, rate), WithRate(bank, rate), loan, r.LoanMonths, income, (r.OtherCredits ?? 0) + (r.ConsumerCredit ?? 0) + (r.MortgageLoans ?? 0));
         }
     }
 

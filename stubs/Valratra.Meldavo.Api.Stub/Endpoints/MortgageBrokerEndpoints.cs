@@ -36,6 +36,8 @@ public static partial class MortgageBrokerEndpoints
         MapSimulations(app);
         MapFollowUp(app);
         MapLists(app);
+        MapConfiguration(app);
+        MapReports(app);
         MapSupport(app);
         return app;
     }
