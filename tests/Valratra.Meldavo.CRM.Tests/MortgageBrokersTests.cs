@@ -26,10 +26,10 @@ namespace Valratra.Meldavo.CRM.Tests;
 
 public class MortgageBrokersTests
 {
-    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
+    internal static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
 
     /// <summary>A process made through the API as the signed-in user: a client, a feasibility simulation, the process.</summary>
-    private static (int Process, int Simulation) CreateProcess(CrmTestContext ctx, string client = "Carla Nunes", string email = "carla.nunes@example.pt")
+    internal static (int Process, int Simulation) CreateProcess(CrmTestContext ctx, string client = "Carla Nunes", string email = "carla.nunes@example.pt")
     {
         var contactId = ctx.Services.GetRequiredService<IContactService>().AddContact(new AddContactInputModel
         {
@@ -54,7 +54,7 @@ public class MortgageBrokersTests
     /// SessionUserData), and the policies the pages' AuthorizeViews ask (bUnit's authorization knows only those it is told;
     /// the real policy check is <see cref="ThePagesPoliciesLetTheCreditIntermediaryInAndKeepAgentsOut"/>).
     /// </summary>
-    private static CrmTestContext SignedIn(string userId, params string[] policies)
+    internal static CrmTestContext SignedIn(string userId, params string[] policies)
     {
         var ctx = new CrmTestContext(userId);
         var claims = ctx.Store.Read(d => TokenService.UserClaims(d, d.User(userId), TokenService.TestServerOrigin));
@@ -67,22 +67,22 @@ public class MortgageBrokersTests
     }
 
     // each action waits for the page to have finished loading, then finds and triggers in one renderer turn
-    private static void Change(IRenderedComponent<CascadingAppState> page, string selector, string value, int index = 0)
+    internal static void Change(IRenderedComponent<CascadingAppState> page, string selector, object value, int index = 0)
     {
         Ready(page);
         page.InvokeAsync(() => page.FindAll(selector)[index].Change(value)).Wait();
     }
 
-    private static void Click(IRenderedComponent<CascadingAppState> page, string selector, int index = 0)
+    internal static void Click(IRenderedComponent<CascadingAppState> page, string selector, int index = 0)
     {
         Ready(page);
         page.InvokeAsync(() => page.FindAll(selector)[index].Click()).Wait();
     }
 
-    private static void Ready(IRenderedComponent<CascadingAppState> page) =>
+    internal static void Ready(IRenderedComponent<CascadingAppState> page) =>
         page.WaitForAssertion(() => Assert.Empty(page.FindAll(".card-body > .d-flex .spinner-border")), Wait);
 
-    private static MbProcessRecord Process(CrmTestContext ctx, int id) => ctx.Store.Read(d => d.MbProcesses.Single(p => p.Id == id));
+    internal static MbProcessRecord Process(CrmTestContext ctx, int id) => ctx.Store.Read(d => d.MbProcesses.Single(p => p.Id == id));
 
     [Fact]
     public void FeasibilityCreatesAProcessWithItsClientAndSimulation()
@@ -111,7 +111,8 @@ public class MortgageBrokersTests
         Assert.Equal("Inês Ramos", ctx.Store.Read(d => d.MbContacts.Single(c => c.Id == process.ContactId).Name));
         Assert.Equal(200000m, ctx.Store.Read(d => d.MbBankSimulations.Single(s => s.Id == process.SimulationId).Request.TotalMortgageValue));
         Assert.Equal((int)ProspectMortgageBrokerStatusType.Simulation, process.StatusId);
-        page.WaitForAssertion(() => Assert.Equal(ctx.Store.Read(d => d.MbBanks.Count(b => b.MasterId == 1)), page.FindAll(".mb-comparison tbody tr").Count), Wait);
+        // one row per bank the master works with (the banks with reference rates)
+        page.WaitForAssertion(() => Assert.Equal(ctx.Store.Read(d => d.MbBankRates.Count(r => d.MbBanks.Single(b => b.Id == r.Bank.Id).MasterId == 1)), page.FindAll(".mb-comparison tbody tr").Count), Wait);
     }
 
     [Fact]

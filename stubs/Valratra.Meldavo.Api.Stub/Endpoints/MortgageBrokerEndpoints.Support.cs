@@ -31,7 +31,7 @@ public static partial class MortgageBrokerEndpoints
         })).WithOrder(FallbackOrder);
         app.MapGet("/Agency/v2/Agency/List", (HttpContext context, Store store) =>
         {
-            var term = context.Request.Query["Searchterm"].ToString().Trim();
+            var term = (context.Request.Query["Text"].FirstOrDefault() ?? context.Request.Query["Searchterm"].FirstOrDefault() ?? "").Trim();
             var userId = context.UserId();
             return store.Read(data =>
             {
