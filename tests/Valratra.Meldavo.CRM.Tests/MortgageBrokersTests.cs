@@ -194,6 +194,21 @@ public class MortgageBrokersTests
     }
 
     [Fact]
+    public void AskingForTheDocumentationIsRecordedAndShownInTheEmails()
+    {
+        using var ctx = SignedIn(CrmTestContext.CreditIntermediary, "MBCreditIntermediary");
+        var (id, _) = CreateProcess(ctx);
+
+        var documents = ctx.RenderPage<MortgageBrokersDocuments>(p => p.Add(x => x.Id, id));
+        documents.WaitForElement(".mb-upload", Wait);
+        Click(documents, ".mb-collect");
+        documents.WaitForAssertion(() => Assert.Single(ctx.Store.Read(d => d.MbEmails.Where(e => e.ProspectMortgageBrokerId == id).ToList())), Wait);
+
+        var emails = ctx.RenderPage<MortgageBrokersEmails>(p => p.Add(x => x.Id, id));
+        emails.WaitForAssertion(() => Assert.Contains("carla.nunes@example.pt", emails.Find(".mb-emails tbody").TextContent), Wait);
+    }
+
+    [Fact]
     public void EvaluationAndContractDatesAreSaved()
     {
         using var ctx = SignedIn(CrmTestContext.CreditIntermediary, "MBCreditIntermediary");
