@@ -164,5 +164,6 @@ public class Program
         app.MapReferenceDataEndpoints();
         app.MapContactEndpoints();
         app.MapMatchEndpoints();
+        app.MapMortgageBrokerEndpoints();
     }
 }

@@ -72,6 +72,9 @@ namespace Valratra.Meldavo.CRM
             services.AddLocalization();
             services.AddSingleton(configuration.GetSection("CrmIntegration").Get<CrmIntegrationConfiguration>() ?? new CrmIntegrationConfiguration());
             services.AddScoped<Valratra.Meldavo.CRM.Pages.Mls.V2.Services.IMlsMockService, Valratra.Meldavo.CRM.Pages.Mls.V2.Services.MlsMockService>();
+            // Mortgage brokers
+            services.AddSingleton<Valratra.Meldavo.CRM.Pages.MortgageBrokers.MortgageBrokersState>();
+            services.AddScoped<Valratra.Meldavo.CRM.MortgageBrokers.SharedModels.IMortgageBrokersBankApiUserState, Valratra.Meldavo.CRM.MortgageBrokers.SharedModels.MortgageBrokersBankApiUserState>();
         }
     }
 }
