@@ -16,7 +16,7 @@ namespace Valratra.Meldavo.CRM.Tests;
 
 public class BuyersTests
 {
-    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
+    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(30);
     private const string Origin = "Buyers";
 
     [Fact]

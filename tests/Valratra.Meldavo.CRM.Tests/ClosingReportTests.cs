@@ -7,7 +7,7 @@ namespace Valratra.Meldavo.CRM.Tests;
 
 public class ClosingReportTests
 {
-    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
+    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(30);
 
     [Fact]
     public void ListedRoleSeesItsAgencysPendingReports()

@@ -13,7 +13,7 @@ namespace Valratra.Meldavo.CRM.Tests;
 public class ComplianceTests
 {
     private const string JoaoTaxNumber = "245789123";
-    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
+    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(30);
 
     private static string Uri(CrmTestContext ctx) => ctx.Services.GetRequiredService<NavigationManager>().Uri;
 

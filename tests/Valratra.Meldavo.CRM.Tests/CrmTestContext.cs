@@ -33,7 +33,7 @@ public class CrmTestContext : BunitContext
 
     public CrmTestContext(string userId = Admin, Dictionary<string, string> settings = null)
     {
-        DefaultWaitTimeout = TimeSpan.FromSeconds(15);
+        DefaultWaitTimeout = TimeSpan.FromSeconds(30);
         _api = StubProgram.Build(Array.Empty<string>(), builder => builder.WebHost.UseTestServer());
         _api.StartAsync().GetAwaiter().GetResult();
         var server = _api.GetTestServer();

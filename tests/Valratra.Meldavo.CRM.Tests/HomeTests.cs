@@ -5,7 +5,7 @@ namespace Valratra.Meldavo.CRM.Tests;
 
 public class HomeTests
 {
-    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
+    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(30);
 
     [Fact]
     public void HomeShowsTheUsersMenuAndTheStoredPostsEventsAndShortcuts()

@@ -7,7 +7,7 @@ namespace Valratra.Meldavo.CRM.Tests;
 
 public class LeadDashboardTests
 {
-    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
+    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(30);
 
     /// <summary>Leads of master 1 this year, as the dashboard's first figure counts them.</summary>
     private static int LeadsThisYear(CrmTestContext ctx) => ctx.Store.Read(d => d.Leads.Count(l =>

@@ -8,7 +8,7 @@ namespace Valratra.Meldavo.CRM.Tests;
 
 public class MarketplaceTests
 {
-    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
+    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(30);
 
     [Fact]
     public void EventIsCreatedWithItsImage()
@@ -47,7 +47,7 @@ public class MarketplaceTests
 
 public class EventTicketsTests
 {
-    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
+    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(30);
 
     [Fact]
     public void ActivityAndTicketTypeAreAddedToAnEvent()

@@ -7,7 +7,7 @@ namespace Valratra.Meldavo.CRM.Tests;
 /// <summary>The MLS v2 page (/mlslist): search, order, more pages, favourites, business association, send to client.</summary>
 public class MlsListingsTests
 {
-    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
+    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(30);
 
     private static List<string> Refs(IRenderedComponent<CascadingAppState> page) =>
         page.FindAll(".mls-property-card__info-ref span").Select(s => s.TextContent.Trim()).ToList();

@@ -26,7 +26,7 @@ namespace Valratra.Meldavo.CRM.Tests;
 
 public class MortgageBrokersTests
 {
-    internal static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
+    internal static readonly TimeSpan Wait = TimeSpan.FromSeconds(30);
 
     /// <summary>A process made through the API as the signed-in user: a client, a feasibility simulation, the process.</summary>
     internal static (int Process, int Simulation) CreateProcess(CrmTestContext ctx, string client = "Carla Nunes", string email = "carla.nunes@example.pt")

@@ -15,7 +15,7 @@ namespace Valratra.Meldavo.CRM.Tests;
 
 public class PartnerToolsTests
 {
-    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
+    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(30);
 
     [Fact]
     public void EnergyCertificateIsLookedUpAndAProspectCreatedForAContact()

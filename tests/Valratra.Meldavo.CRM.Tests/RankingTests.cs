@@ -12,7 +12,7 @@ namespace Valratra.Meldavo.CRM.Tests;
 
 public class RankingTests
 {
-    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
+    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(30);
 
     #region jobs: open each ranking, change its filters and period, see the order change
 

@@ -198,7 +198,6 @@ public class StoreData
 
     /// <summary>Business and property types the partner tools offer for a new prospect.</summary>
     public List<Valratra.Meldavo.SharedModel.Models.ReferenceData.BusinessType> MarketplaceBusinessTypes { get; set; } = new();
-    public List<Valratra.Meldavo.SharedModel.Models.ReferenceData.PropertyType> MarketplacePropertyTypes { get; set; } = new();
 
     /// <summary>Prospects created by the partner tools and by the generic importer.</summary>
     public List<MarketplaceProspectRecord> MarketplaceProspects { get; set; } = new();

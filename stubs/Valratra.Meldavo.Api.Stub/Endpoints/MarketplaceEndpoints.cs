@@ -926,19 +926,16 @@ public static class MarketplaceEndpoints
     // prospects. These answers come after (Order 1) the owning area's own routes, which win when both are mapped.
     private static void MapOtherAreasTheseCall(IEndpointRouteBuilder app)
     {
-        // [Get("/ReferenceData/v2/ReferenceData/BusinessTypes")] and [Get(".../PropertyTypes")]
+        // [Get("/ReferenceData/v2/ReferenceData/BusinessTypes")] (PropertyTypes: the MLS area's reference data)
         app.MapGet("/ReferenceData/v2/ReferenceData/BusinessTypes", (Store store) =>
             store.Read(data => Respond.All(data.MarketplaceBusinessTypes.ToList()))).Add(Later);
-        app.MapGet("/ReferenceData/v2/ReferenceData/PropertyTypes", (Store store) =>
-            store.Read(data => Respond.All(data.MarketplacePropertyTypes.ToList()))).Add(Later);
 
         // [Get("/Agency/v2/Agency/GetAll")] GetAll([Query] int MasterId)
         app.MapGet("/Agency/v2/Agency/GetAll", (int masterId, Store store) =>
             store.Read(data => Respond.All(data.Agencies.Where(a => a.MasterId == masterId)
                 .Select(a => new AgencyModel { Id = a.Id, Name = a.Name, Visible = !a.Demo }).ToList()))).Add(Later);
 
-        // [Get("/Agent/v2/Agent/ListByFilter")] and [Get("/Agent/v2/Agent")] (ListAgentsRequest): the users of the caller's master
-        app.MapGet("/Agent/v2/Agent/ListByFilter", (HttpContext context, Store store) => Agents(context, store)).Add(Later);
+        // [Get("/Agent/v2/Agent")] (ListAgentsRequest): the users of the caller's master (ListByFilter: the MLS area's)
         app.MapGet("/Agent/v2/Agent", (HttpContext context, Store store) => Agents(context, store)).Add(Later);
 
         // [Post("/Prospect/v2/Prospect/CreateByContact")] CreateByContact([Body] CreateByContactModel): a prospect for a Norravex contact
