@@ -927,6 +927,7 @@ public class ListingRecord
     public string TitlePt { get; set; }
     public string TitleEs { get; set; }
     public string DescriptionPt { get; set; }
+    public string DescriptionEs { get; set; }
     public string StreetName { get; set; }
     public string BuildingNumber { get; set; }
     public string PostalCode { get; set; }

@@ -468,7 +468,7 @@ public static class MlsEndpoints
                 CommissionAmount = Math.Round(l.Price * l.CommissionRate / 100m, 2),
             },
             Title = new ListingDetailLanguageModel { PT = l.TitlePt, ES = l.TitleEs },
-            Description = new ListingDetailLanguageModel { PT = l.DescriptionPt },
+            Description = new ListingDetailLanguageModel { PT = l.DescriptionPt ?? string.Empty, ES = l.DescriptionEs ?? string.Empty },
             Address = new ListingDetailAddressModel
             {
                 StreetName = l.StreetName,
