@@ -166,14 +166,10 @@ public static class BuyersEndpoints
 
             var result = store.Write(data =>
             {
-                var buyer = Buyer(data, request.ProspectBuyerId ?? 0, userId);
-                if (buyer == null)
+                var (buyer, error) = BuyerAndProperty(data, context, request.ProspectBuyerId, request.ProspectId, userId);
+                if (error != null)
                 {
-                    return (Error: context.Text("buyers.buyerNotFound", request.ProspectBuyerId), Id: 0);
-                }
-                if (!data.BuyerProperties.Any(p => p.Id == request.ProspectId && p.MasterId == buyer.MasterId))
-                {
-                    return (Error: context.Text("buyers.propertyNotFound", request.ProspectId), Id: 0);
+                    return (Error: error, Id: 0);
                 }
                 var visit = new VisitRecord
                 {
@@ -271,14 +267,10 @@ public static class BuyersEndpoints
 
             var result = store.Write(data =>
             {
-                var buyer = Buyer(data, request.ProspectBuyerId, userId);
-                if (buyer == null)
+                var (buyer, error) = BuyerAndProperty(data, context, request.ProspectBuyerId, request.ProspectId, userId);
+                if (error != null)
                 {
-                    return (Error: context.Text("buyers.buyerNotFound", request.ProspectBuyerId), Id: 0);
-                }
-                if (!data.BuyerProperties.Any(p => p.Id == request.ProspectId && p.MasterId == buyer.MasterId))
-                {
-                    return (Error: context.Text("buyers.propertyNotFound", request.ProspectId), Id: 0);
+                    return (Error: error, Id: 0);
                 }
                 var proposal = new ProposalRecord
                 {
@@ -541,6 +533,19 @@ public static class BuyersEndpoints
     {
         var me = data.User(userId);
         return data.ProspectBuyers.FirstOrDefault(b => b.Id == id && me != null && b.MasterId == me.MasterId);
+    }
+
+    /// <summary>The user's buyer and a property of the buyer's master, or the message saying which is missing.</summary>
+    private static (ProspectBuyerRecord Buyer, string Error) BuyerAndProperty(StoreData data, HttpContext context, int? buyerId, int? propertyId, string userId)
+    {
+        var buyer = Buyer(data, buyerId ?? 0, userId);
+        if (buyer == null)
+        {
+            return (null, context.Text("buyers.buyerNotFound", buyerId));
+        }
+        return data.BuyerProperties.Any(p => p.Id == propertyId && p.MasterId == buyer.MasterId)
+            ? (buyer, null)
+            : (null, context.Text("buyers.propertyNotFound", propertyId));
     }
 
     private static string StateName(List<BuyersStateRecord> states, int id) => states.FirstOrDefault(s => s.Id == id)?.Name;
