@@ -1,4 +1,4 @@
-// Stand-in for the Meldavo back end: the buyers area — a prospect buyer's visits, proposals and transaction (IProspectBuyersService, IVisitsService, IProposalsService, ITransactionsService).
+// Stand-in for the Meldavo back end: the buyers area — the prospect buyers (list, detail) and a buyer's visits, proposals and transaction (IProspectBuyersService, IVisitsService, IProposalsService, ITransactionsService).
 using System.Globalization;
 using System.Text;
 using Valratra.Meldavo.Api.Stub.Auth;
@@ -37,6 +37,28 @@ public static class BuyersEndpoints
 
     private static void MapProspectBuyer(RouteGroupBuilder group)
     {
+        // [Get("/ProspectBuyer/v1/ProspectBuyer")] Task<BaseListResponse<ProspectBuyerItem>> List(ListProspectBuyersRequest request);
+        // The buyers the caller may open (those of the caller's network), by contact name.
+        group.MapGet("", (HttpContext context, Store store) =>
+        {
+            if (!PageRequest.TryRead(context, out var page, out var problems))
+            {
+                return Respond.Invalid<BaseListResponse<ProspectBuyerItem>>(problems);
+            }
+            var userId = context.UserId();
+            var origin = OidcEndpoints.Origin(context.Request);
+            return store.Read(data => Respond.Page(data.ProspectBuyers.Where(b => Buyer(data, b.Id, userId) != null)
+                .OrderBy(b => b.ContactName).Select(b => ToBuyerItem(data, b, origin)), page));
+        });
+
+        // [Get("/ProspectBuyer/v1/ProspectBuyer/{id}")] Task<BaseResponse<ProspectBuyerDetail>> Detail(int id);
+        group.MapGet("/{id:int}", (int id, HttpContext context, Store store) =>
+        {
+            var origin = OidcEndpoints.Origin(context.Request);
+            var detail = store.Read(data => Buyer(data, id, context.UserId()) is { } buyer ? ToBuyerDetail(data, buyer, origin) : null);
+            return detail == null ? Respond.NotFound<BaseResponse<ProspectBuyerDetail>>(context.Text("buyers.buyerNotFound", id)) : Respond.Ok(detail);
+        });
+
         // [Get("/ProspectBuyer/v1/ProspectBuyer/{id}/Visits")] Task<BaseListResponse<ProspectBuyerVisit>> Visits(int id);
         group.MapGet("/{id:int}/Visits", (int id, HttpContext context, Store store) =>
         {
@@ -559,6 +581,36 @@ public static class BuyersEndpoints
         City = p.City,
         FullAddress = string.Join(", ", new[] { $"{p.StreetName} {p.BuildingNumber}".Trim(), $"{p.PostalCode} {p.Locality}".Trim(), p.City }.Where(x => !string.IsNullOrWhiteSpace(x))),
     };
+
+    private static ProspectBuyerItem ToBuyerItem(StoreData data, ProspectBuyerRecord b, string origin)
+    {
+        var agent = data.User(b.AgentId);
+        return new ProspectBuyerItem
+        {
+            Id = b.Id,
+            ContactName = b.ContactName,
+            AgencyName = data.Agency(b.AgencyId)?.Name,
+            AgentId = b.AgentId,
+            AgentName = agent?.Name,
+            AgentPhotoUrl = TokenService.AbsoluteUrl(agent?.Picture, origin),
+        };
+    }
+
+    private static ProspectBuyerDetail ToBuyerDetail(StoreData data, ProspectBuyerRecord b, string origin)
+    {
+        var agent = data.User(b.AgentId);
+        return new ProspectBuyerDetail
+        {
+            Id = b.Id,
+            ContactName = b.ContactName,
+            AgencyId = b.AgencyId ?? 0,
+            AgencyName = data.Agency(b.AgencyId)?.Name,
+            AgentId = b.AgentId,
+            AgentName = agent?.Name,
+            AgentEmail = agent?.Email,
+            AgentPhotoUrl = TokenService.AbsoluteUrl(agent?.Picture, origin),
+        };
+    }
 
     private static ProspectBuyerVisit ToBuyerVisit(StoreData data, VisitRecord v, string origin)
     {
