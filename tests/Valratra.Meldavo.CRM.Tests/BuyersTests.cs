@@ -1,5 +1,6 @@
 using Bunit;
 using Microsoft.AspNetCore.Components;
+using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Localization;
 using Valratra.Meldavo.CRM.Buyers.View.Buyers.Tools.Proposal;
@@ -8,6 +9,8 @@ using Valratra.Meldavo.CRM.Pages.Proposal;
 using Valratra.Meldavo.CRM.Pages.Transaction.Models;
 using Valratra.Meldavo.CRM.Resources.Transactions;
 using Valratra.Meldavo.CRM.Shared;
+using BuyerDetail = Valratra.Meldavo.CRM.Pages.Buyers.Detail;
+using BuyersList = Valratra.Meldavo.CRM.Pages.Buyers.List;
 using ProposalPages = Valratra.Meldavo.CRM.Pages.Buyers.Tools.Proposal;
 using TransactionPage = Valratra.Meldavo.CRM.Pages.Buyers.Tools.Transaction.Transaction;
 using VisitPages = Valratra.Meldavo.CRM.Pages.Buyers.Tools.Visit;
@@ -18,6 +21,43 @@ public class BuyersTests
 {
     private static readonly TimeSpan Wait = TimeSpan.FromSeconds(30);
     private const string Origin = "Buyers";
+
+    [Fact]
+    public void BuyerListOpensABuyerWhoseDetailLinksToItsVisitsProposalsAndTransaction()
+    {
+        using var ctx = new CrmTestContext(CrmTestContext.AgencyOwner);
+        var nav = ctx.Services.GetRequiredService<NavigationManager>();
+
+        var list = Open<BuyersList>(ctx, p => p.Add(x => x.Origin, Origin));
+        list.WaitForAssertion(() => Assert.Equal(new[] { "1", "2" }, list.FindAll("tr.buyer").Select(r => r.GetAttribute("data-id"))), Wait);
+        list.Find("tr.buyer[data-id='2']").Click();
+        Assert.EndsWith("/Buyers/Buyers/2/Detail", nav.Uri);
+
+        var detail = Open<BuyerDetail>(ctx, p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 2));
+        detail.WaitForAssertion(() => Assert.Contains("Inês Rocha", detail.Find("h4").TextContent), Wait);
+        Assert.Equal(new[] { "/Buyers/Buyers/2/Visit/", "/Buyers/Buyers/2/Proposal/", "/Buyers/Buyers/2/Transaction" },
+            detail.FindAll(".buyer-tools a").Select(a => a.GetAttribute("href")));
+    }
+
+    [Fact]
+    public void AGoodDeedReportClearsTheKeysOfTheRefusedOne()
+    {
+        using var ctx = new CrmTestContext(CrmTestContext.AgencyOwner);
+
+        var page = Open<TransactionPage>(ctx, p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 2));
+        page.WaitForElement("#notary-new-date", Wait).Change("on");
+        page.Find("#report-notary").Click();
+        Assert.NotEmpty(page.FindAll(".validation-message"));
+
+        // a new date that has passed too: the deed stays pending and its form on screen
+        var yesterday = DateTime.Today.AddDays(-1);
+        page.Find("#notary-reschedule").Change(yesterday.ToString("yyyy-MM-dd"));
+        page.Find("#notary-motive").Change("Falta a licença.");
+        page.FindComponent<InputFile>().UploadFiles(InputFileContent.CreateFromText("comprovativo", "prova.txt"));
+        page.Find("#report-notary").Click();
+        page.WaitForAssertion(() => Assert.Contains(yesterday.ToString("dd/MM/yyyy"), page.Find(".pending-transaction h5").TextContent), Wait);
+        Assert.Empty(page.FindAll(".validation-message"));
+    }
 
     [Fact]
     public void AgentSchedulesAVisitSeesItInListAndCalendarAndGivesFeedback()
