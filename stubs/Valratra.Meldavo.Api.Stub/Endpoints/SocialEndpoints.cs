@@ -1,4 +1,4 @@
-// Stand-in for the Meldavo back end: ISocialService (V1) — the home feed: posts, images, likes, flags, roles, social permissions.
+// Stand-in for the Meldavo back end: ISocialService (V1) — the home feed: posts, images, likes, comments, flags, roles, social permissions.
 using System.Text.RegularExpressions;
 using Valratra.Meldavo.Api.Stub.Auth;
 using Valratra.Meldavo.Api.Stub.Data;
@@ -186,6 +186,93 @@ public static class SocialEndpoints
         group.MapPost("/{postId:int}/Like", (int postId, HttpContext context, Store store) => SetLike(context, store, postId, like: true));
         group.MapPost("/{postId:int}/UnLike", (int postId, HttpContext context, Store store) => SetLike(context, store, postId, like: false));
 
+        // [Get("/Social/v1/Social/{PostId}/Likes")] Task<BaseListResponse<SocialLike>> GetLikes(int postId);
+        group.MapGet("/{postId:int}/Likes", (int postId, HttpContext context, Store store) =>
+        {
+            var userId = context.UserId();
+            var origin = OidcEndpoints.Origin(context.Request);
+            var likes = store.Read(data =>
+            {
+                var post = data.Posts.FirstOrDefault(p => p.Id == postId);
+                return post == null || !CanSee(data, data.User(userId), post) ? null : post.LikedBy
+                    .Select((id, index) => new SocialLike { Id = index + 1, FeedId = post.Id, Author = Author(data, id, origin) })
+                    .ToList();
+            });
+            return likes == null ? Respond.NotFound<BaseListResponse<SocialLike>>(context.Text("social.postNotFound", postId)) : Respond.All(likes);
+        });
+
+        // [Get("/Social/v1/Social/{PostId}/Comment")] Task<BaseListResponse<SocialComment>> GetComments(int postId);
+        // Newest first.
+        group.MapGet("/{postId:int}/Comment", (int postId, HttpContext context, Store store) =>
+        {
+            var userId = context.UserId();
+            var origin = OidcEndpoints.Origin(context.Request);
+            var comments = store.Read(data =>
+            {
+                var post = data.Posts.FirstOrDefault(p => p.Id == postId);
+                return post == null || !CanSee(data, data.User(userId), post) ? null : data.Comments
+                    .Where(c => c.PostId == post.Id)
+                    .OrderByDescending(c => c.Date).ThenByDescending(c => c.Id)
+                    .Select(c => new SocialComment
+                    {
+                        CommentId = c.Id,
+                        InetUserId = c.AuthorId,
+                        Date = c.Date ?? default,
+                        Comment = c.Text,
+                        Moderated = c.Moderated,
+                        Author = Author(data, c.AuthorId, origin),
+                    })
+                    .ToList();
+            });
+            return comments == null ? Respond.NotFound<BaseListResponse<SocialComment>>(context.Text("social.postNotFound", postId)) : Respond.All(comments);
+        });
+
+        // [Post("/Social/v1/Social/Comment")] Task<BaseResponse> Comment([Body] PostCommentRequest request);
+        group.MapPost("/Comment", (PostCommentRequest request, HttpContext context, Store store) =>
+        {
+            var userId = context.UserId();
+            if (string.IsNullOrWhiteSpace(request?.Comment))
+            {
+                return Respond.Invalid<BaseResponse>(Respond.Validation(nameof(PostCommentRequest.Comment), context.Text("social.commentRequired")));
+            }
+            var result = store.Write(data =>
+            {
+                var me = data.User(userId);
+                var post = data.Posts.FirstOrDefault(p => p.Id == request.FeedId);
+                if (post == null || !CanSee(data, me, post))
+                {
+                    return "notFound";
+                }
+                if (!post.CommentsEnabled)
+                {
+                    return "disabled";
+                }
+                data.Comments.Add(new CommentRecord
+                {
+                    Id = data.NextId(data.Comments, c => c.Id),
+                    PostId = post.Id,
+                    AuthorId = me.Id,
+                    Text = request.Comment.Trim(),
+                    Date = DateTime.SpecifyKind(DateTime.Now, DateTimeKind.Unspecified),
+                });
+                return "ok";
+            });
+            return result switch
+            {
+                "notFound" => Respond.NotFound<BaseResponse>(context.Text("social.postNotFound", request.FeedId)),
+                "disabled" => Respond.Invalid<BaseResponse>(Respond.Validation(nameof(SocialPost.CommentsEnabled), context.Text("social.commentsDisabled"))),
+                _ => Respond.Ok(),
+            };
+        });
+
+        // [Post("/Social/v1/Social/{CommentId}/Moderate")] Task<BaseResponse> ModerateComment(int commentId);
+        group.MapPost("/{commentId:int}/Moderate", (int commentId, HttpContext context, Store store) =>
+            AdminCommentChange(context, store, commentId, (_, comment) => comment.Moderated = true));
+
+        // [Delete("/Social/v1/Social/{CommentId}/Comment")] Task<BaseResponse> DeleteComment(int commentId);
+        group.MapDelete("/{commentId:int}/Comment", (int commentId, HttpContext context, Store store) =>
+            AdminCommentChange(context, store, commentId, (data, comment) => data.Comments.Remove(comment)));
+
         // [Get("/Social/v1/Social/Roles")] Task<BaseResponse<List<SocialRole>>> GetRoles();
         group.MapGet("/Roles", (Store store) => Respond.Ok(store.Read(data => data.Roles
             .Select(r => new SocialRole { Id = r.Id, Name = r.DisplayName ?? r.Name })
@@ -287,6 +374,39 @@ public static class SocialEndpoints
         {
             "forbidden" => Respond.Forbidden<BaseResponse>(context.Text("social.notAdmin")),
             "notFound" => Respond.NotFound<BaseResponse>(context.Text("social.postNotFound", postId)),
+            _ => Respond.Ok(),
+        };
+    }
+
+    private static SocialUser Author(StoreData data, string userId, string origin)
+    {
+        var user = data.User(userId);
+        return user == null ? null : new SocialUser { InetUserId = user.Id, Name = user.Name, Photo = TokenService.AbsoluteUrl(user.Picture, origin) };
+    }
+
+    /// <summary>A feed admin's change to a comment on a post of the admin's master.</summary>
+    private static BaseResponse AdminCommentChange(HttpContext context, Store store, int commentId, Action<StoreData, CommentRecord> change)
+    {
+        var userId = context.UserId();
+        var result = store.Write(data =>
+        {
+            var me = data.User(userId);
+            if (!data.IsSocialAdmin(me))
+            {
+                return "forbidden";
+            }
+            var comment = data.Comments.FirstOrDefault(c => c.Id == commentId && data.Posts.Any(p => p.Id == c.PostId && p.MasterId == me.MasterId));
+            if (comment == null)
+            {
+                return "notFound";
+            }
+            change(data, comment);
+            return "ok";
+        });
+        return result switch
+        {
+            "forbidden" => Respond.Forbidden<BaseResponse>(context.Text("social.notAdmin")),
+            "notFound" => Respond.NotFound<BaseResponse>(context.Text("social.commentNotFound", commentId)),
             _ => Respond.Ok(),
         };
     }
