@@ -50,6 +50,7 @@ namespace Valratra.Meldavo.CRM.Infrastructure.Session
             {
                 MasterId = impersonated.MasterId ?? MasterId;
                 AgencyId = impersonated.AgencyId ?? AgencyId;
+                AgencyList = impersonated.AgencyId.HasValue ? new List<UserAttributeAgency> { new UserAttributeAgency { Id = impersonated.AgencyId.Value, Name = impersonated.AgencyName } } : AgencyList;
                 RoleId = impersonated.RoleId ?? RoleId;
             }
             return this;
