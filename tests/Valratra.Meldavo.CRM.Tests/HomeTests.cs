@@ -42,6 +42,40 @@ public class HomeTests
     }
 
     [Fact]
+    public void UserLikesAndCommentsAPostAndSeesOthersComments()
+    {
+        using var ctx = new CrmTestContext(CrmTestContext.Agent);
+        var other = ctx.Store.Read(d => d.Comments.First(c => c.PostId == 2 && c.AuthorId != CrmTestContext.Agent).Text);
+        var page = ctx.RenderPage<HomePage>();
+
+        page.WaitForElement("#post-2 .post-like", Wait).Click();
+        page.WaitForAssertion(() => Assert.Contains(CrmTestContext.Agent, ctx.Store.Read(d => d.Posts.First(p => p.Id == 2).LikedBy)), Wait);
+        page.Find("#post-2 .post-comments").Click();
+        page.WaitForElement("#post-2 .post-comment-text", Wait).Change("Muitos parabéns!");
+        page.Find("#post-2 .post-comment-send").Click();
+
+        page.WaitForAssertion(() => Assert.Contains("Muitos parabéns!", page.Find("#post-2").TextContent), Wait);
+        Assert.Contains(other, page.Find("#post-2").TextContent);
+        Assert.Contains(ctx.Store.Read(d => d.Comments.Where(c => c.PostId == 2 && c.AuthorId == CrmTestContext.Agent).Select(c => c.Text).ToList()), t => t == "Muitos parabéns!");
+    }
+
+    [Fact]
+    public void FeedAdminModeratesAndDeletesAComment()
+    {
+        using var ctx = new CrmTestContext();
+        var comment = ctx.Store.Read(d => d.Comments.First(c => !c.Moderated));
+        var page = ctx.RenderPage<HomePage>();
+
+        page.WaitForElement($"#post-{comment.PostId} .post-comments", Wait).Click();
+        page.WaitForElement($"#comment-{comment.Id} .post-comment-moderate", Wait).Click();
+        page.WaitForAssertion(() => Assert.True(ctx.Store.Read(d => d.Comments.First(c => c.Id == comment.Id).Moderated)), Wait);
+        page.WaitForElement($"#comment-{comment.Id} .post-comment-delete", Wait).Click();
+
+        page.WaitForAssertion(() => Assert.Empty(page.FindAll($"#comment-{comment.Id}")), Wait);
+        Assert.DoesNotContain(ctx.Store.Read(d => d.Comments.Select(c => c.Id).ToList()), id => id == comment.Id);
+    }
+
+    [Fact]
     public void CalendarCreatesAnEvent()
     {
         using var ctx = new CrmTestContext();
