@@ -116,6 +116,23 @@ public class PartnerToolsTests
         }
     }
 
+    [Fact]
+    public void TileThatOpensANewTabAsksTheBrowserForNoResult()
+    {
+        using var ctx = new CrmTestContext();
+        var (name, email, master) = ctx.Store.Read(d => (d.User(CrmTestContext.Admin).Name, d.User(CrmTestContext.Admin).Email, d.User(CrmTestContext.Admin).MasterId));
+        ctx.AddAuthorization().SetClaims(new Claim("sub", CrmTestContext.Admin), new Claim("name", name), new Claim("email", email), new Claim("master_id", master.ToString()));
+        var page = ctx.RenderPage<MarketplaceList>();
+        page.WaitForAssertion(() => Assert.Contains("LongTimeAgoDescription", page.Markup), Wait);
+
+        page.FindAll(".card-btn").First(t => t.TextContent.Contains("LongTimeAgoDescription")).QuerySelector("button").Click();
+
+        // window.open's window can't be sent back to .NET: a call that asks for it ends the runtime
+        var open = Assert.Single(ctx.JSInterop.Invocations["open"]);
+        Assert.True(open.IsVoidResultInvocation);
+        Assert.Equal("_blank", open.Arguments[1]);
+    }
+
     /// <summary>Retries an assertion about what happens outside the render tree (toasts, the store) until it passes or time runs out.</summary>
     internal static void Eventually(Action assertion)
     {

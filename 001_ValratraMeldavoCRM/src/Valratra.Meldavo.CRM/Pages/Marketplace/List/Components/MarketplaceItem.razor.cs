@@ -92,7 +92,7 @@ public class MarketplaceItem : ComponentBase
         if (TargetBlank != null)
             if ((bool)TargetBlank)
             {
-                await JSRuntime.InvokeAsync<object>("open", LinkUrl, "_blank");
+                await JSRuntime.InvokeVoidAsync("open", LinkUrl, "_blank");
                 return;
             }
 
