@@ -142,6 +142,8 @@ public partial class EventsList : PageComponentBase
                 NewEvent = new EventEditModel();
                 NewEvent.StartDate = DateTime.Now.AddDays(1);
                 NewEvent.EndDate = DateTime.Now.AddDays(8);
+                PreviewImageUrl = "";
+                PreviewLogoImageUrl = "";
                 IsCreateModalVisible = false;
                 ListOfEvents = await GetEventsList(PageIndex);
             }
