@@ -29,6 +29,27 @@ public class MarketplaceTests
     }
 
     [Fact]
+    public void SecondEventIsCreatedWithItsOwnImage()
+    {
+        using var ctx = new CrmTestContext();
+        var page = ctx.RenderPage<EventsList>();
+        page.WaitForAssertion(() => Assert.Contains("Convenção Anual 2027", page.Markup), Wait);
+
+        foreach (var (name, image) in new[] { ("Encontro Norte", (byte)1), ("Encontro Sul", (byte)2) })
+        {
+            page.FindAll("button").First(b => b.TextContent.Contains("CreateEventButtonText")).Click();
+            page.Find("#name").Change(name);
+            page.Find("#address").Change("Hotel Tivoli, Porto");
+            page.FindComponents<InputFile>().First().UploadFiles(InputFileContent.CreateFromBinary(new[] { image }, "cartaz.png", contentType: "image/png"));
+            page.Find("form").Submit();
+            page.WaitForAssertion(() => Assert.Contains(page.FindAll(".card-title"), t => t.TextContent.Contains(name)), Wait);
+        }
+
+        var images = ctx.Store.Read(d => d.MasterEvents.Where(e => e.Name.StartsWith("Encontro")).OrderBy(e => e.Id).Select(e => d.Files.Single(f => f.Id == e.ImageFileId).Content[0]).ToList());
+        Assert.Equal(new byte[] { 1, 2 }, images);
+    }
+
+    [Fact]
     public void EventWithoutANameIsRefusedWithTheValidatorsMessage()
     {
         using var ctx = new CrmTestContext();
@@ -76,6 +97,25 @@ public class EventTicketsTests
         var ticket = ctx.Store.Read(d => d.MasterEvents.Single(e => e.Id == 1).Tickets.Single(t => t.Name == "Estudante"));
         Assert.Equal(40, ticket.Price);
         Assert.Equal(DateTime.Today.AddDays(20), ticket.EndDate);
+    }
+
+    [Fact]
+    public void ActivityIsEditedAndAnotherDeletedFromTheGrid()
+    {
+        using var ctx = new CrmTestContext();
+        var page = ctx.RenderPage<EventDetail>(p => p.Add(x => x.EventId, 1));
+        page.WaitForAssertion(() => Assert.Contains("Workshop de angariação", page.Markup), Wait);
+
+        page.FindAll("tr").First(r => r.TextContent.Contains("Sessão de abertura")).QuerySelector("a:has(.bi-pencil-square)").Click();
+        page.Find("input[placeholder=ActivityNamePlaceHolder]").Change("Sessão de boas-vindas");
+        page.Find("form").Submit();
+        page.WaitForAssertion(() => Assert.Contains("Sessão de boas-vindas", page.Markup), Wait);
+
+        page.FindAll("tr").First(r => r.TextContent.Contains("Workshop de angariação")).QuerySelector("a:has(.bi-trash)").Click();
+        page.FindAll("dialog button").First(b => b.TextContent == "ModalConfirmationOk").Click();
+        page.WaitForAssertion(() => Assert.DoesNotContain("Workshop de angariação", page.Markup), Wait);
+
+        Assert.Equal(new[] { "Sessão de boas-vindas" }, ctx.Store.Read(d => d.MasterEvents.Single(e => e.Id == 1).Activities.Select(a => a.Name).ToList()));
     }
 
     [Fact]

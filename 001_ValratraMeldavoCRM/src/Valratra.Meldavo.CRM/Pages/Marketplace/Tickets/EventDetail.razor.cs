@@ -294,10 +294,30 @@ namespace Valratra.Meldavo.CRM.Pages.Marketplace.Tickets
                             builder3.AddMarkupContent(172, "\r\n                            ");
                             builder3.OpenComponent<GridColumn>(173);
                             builder3.AddAttribute(174, "Width", "20");
+                            builder3.AddAttribute(175, "Template", (RenderFragment<object>)(context => builder4 =>
+                            {
+                                var activity = (MasterEventTicketActivity)context;
+                                builder4.OpenElement(176, "a");
+                                builder4.AddAttribute(177, "href", "");
+                                builder4.AddEventPreventDefaultAttribute(178, "onclick", true);
+                                builder4.AddAttribute(179, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => { EditActivity(activity); }));
+                                builder4.AddMarkupContent(180, "<svg xmlns=\"http://www.w3.org/2000/svg\" width=\"16\" height=\"16\" fill=\"currentColor\" class=\"bi bi-pencil-square\" viewBox=\"0 0 16 16\"><path d=\"M15.502 1.94a.5.5 0 0 1 0 .706L14.459 3.69l-2-2L13.502.646a.5.5 0 0 1 .707 0l1.293 1.293zm-1.75 2.456-2-2L4.939 9.21a.5.5 0 0 0-.121.196l-.805 2.414a.25.25 0 0 0 .316.316l2.414-.805a.5.5 0 0 0 .196-.12l6.813-6.814z\"></path>\r\n                                        <path fill-rule=\"evenodd\" d=\"M1 13.5A1.5 1.5 0 0 0 2.5 15h11a1.5 1.5 0 0 0 1.5-1.5v-6a.5.5 0 0 0-1 0v6a.5.5 0 0 1-.5.5h-11a.5.5 0 0 1-.5-.5v-11a.5.5 0 0 1 .5-.5H9a.5.5 0 0 0 0-1H2.5A1.5 1.5 0 0 0 1 2.5v11z\"></path></svg>");
+                                builder4.CloseElement();
+                            }));
                             builder3.CloseComponent();
                             builder3.AddMarkupContent(183, "\r\n                            ");
                             builder3.OpenComponent<GridColumn>(184);
                             builder3.AddAttribute(185, "Width", "20");
+                            builder3.AddAttribute(186, "Template", (RenderFragment<object>)(context => builder4 =>
+                            {
+                                var activity = (MasterEventTicketActivity)context;
+                                builder4.OpenElement(187, "a");
+                                builder4.AddAttribute(188, "href", "");
+                                builder4.AddEventPreventDefaultAttribute(189, "onclick", true);
+                                builder4.AddAttribute(190, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => { DeleteActivity(EventId, activity.Id); }));
+                                builder4.AddMarkupContent(191, "<svg xmlns=\"http://www.w3.org/2000/svg\" width=\"16\" height=\"16\" fill=\"currentColor\" class=\"bi bi-trash\" viewBox=\"0 0 16 16\"><path d=\"M5.5 5.5A.5.5 0 0 1 6 6v6a.5.5 0 0 1-1 0V6a.5.5 0 0 1 .5-.5zm2.5 0a.5.5 0 0 1 .5.5v6a.5.5 0 0 1-1 0V6a.5.5 0 0 1 .5-.5zm3 .5a.5.5 0 0 0-1 0v6a.5.5 0 0 0 1 0V6z\"></path>\r\n                                        <path fill-rule=\"evenodd\" d=\"M14.5 3a1 1 0 0 1-1 1H13v9a2 2 0 0 1-2 2H5a2 2 0 0 1-2-2V4h-.5a1 1 0 0 1-1-1V2a1 1 0 0 1 1-1H6a1 1 0 0 1 1-1h2a1 1 0 0 1 1 1h3.5a1 1 0 0 1 1 1v1zM4.118 4 4 4.059V13a1 1 0 0 0 1 1h6a1 1 0 0 0 1-1V4.059L11.882 4H4.118zM2.5 3V2h11v1h-11z\"></path></svg>");
+                                builder4.CloseElement();
+                            }));
                             builder3.CloseComponent();
                         }));
                         builder2.CloseComponent();
