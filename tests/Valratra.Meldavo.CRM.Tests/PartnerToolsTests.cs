@@ -123,7 +123,8 @@ public class PartnerToolsTests
         var (name, email, master) = ctx.Store.Read(d => (d.User(CrmTestContext.Admin).Name, d.User(CrmTestContext.Admin).Email, d.User(CrmTestContext.Admin).MasterId));
         ctx.AddAuthorization().SetClaims(new Claim("sub", CrmTestContext.Admin), new Claim("name", name), new Claim("email", email), new Claim("master_id", master.ToString()));
         var page = ctx.RenderPage<MarketplaceList>();
-        page.WaitForAssertion(() => Assert.Contains("LongTimeAgoDescription", page.Markup), Wait);
+        // the tile's button shows once its link is loaded
+        page.WaitForAssertion(() => Assert.NotNull(page.FindAll(".card-btn").First(t => t.TextContent.Contains("LongTimeAgoDescription")).QuerySelector("button")), Wait);
 
         page.FindAll(".card-btn").First(t => t.TextContent.Contains("LongTimeAgoDescription")).QuerySelector("button").Click();
 
