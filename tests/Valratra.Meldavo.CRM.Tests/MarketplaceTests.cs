@@ -37,8 +37,8 @@ public class MarketplaceTests
 
         foreach (var (name, image) in new[] { ("Encontro Norte", (byte)1), ("Encontro Sul", (byte)2) })
         {
-            page.FindAll("button").First(b => b.TextContent.Contains("CreateEventButtonText")).Click();
-            page.Find("#name").Change(name);
+            page.WaitForAssertion(() => page.FindAll("button").First(b => b.TextContent.Contains("CreateEventButtonText")).Click(), Wait);
+            page.WaitForAssertion(() => page.Find("#name").Change(name), Wait);
             page.Find("#address").Change("Hotel Tivoli, Porto");
             page.FindComponents<InputFile>().First().UploadFiles(InputFileContent.CreateFromBinary(new[] { image }, "cartaz.png", contentType: "image/png"));
             page.Find("form").Submit();
@@ -106,13 +106,13 @@ public class EventTicketsTests
         var page = ctx.RenderPage<EventDetail>(p => p.Add(x => x.EventId, 1));
         page.WaitForAssertion(() => Assert.Contains("Workshop de angariação", page.Markup), Wait);
 
-        page.FindAll("tr").First(r => r.TextContent.Contains("Sessão de abertura")).QuerySelector("a:has(.bi-pencil-square)").Click();
-        page.Find("input[placeholder=ActivityNamePlaceHolder]").Change("Sessão de boas-vindas");
+        page.WaitForAssertion(() => page.FindAll("tr").First(r => r.TextContent.Contains("Sessão de abertura")).QuerySelector("a:has(.bi-pencil-square)").Click(), Wait);
+        page.WaitForAssertion(() => page.Find("input[placeholder=ActivityNamePlaceHolder]").Change("Sessão de boas-vindas"), Wait);
         page.Find("form").Submit();
         page.WaitForAssertion(() => Assert.Contains("Sessão de boas-vindas", page.Markup), Wait);
 
-        page.FindAll("tr").First(r => r.TextContent.Contains("Workshop de angariação")).QuerySelector("a:has(.bi-trash)").Click();
-        page.FindAll("dialog button").First(b => b.TextContent == "ModalConfirmationOk").Click();
+        page.WaitForAssertion(() => page.FindAll("tr").First(r => r.TextContent.Contains("Workshop de angariação")).QuerySelector("a:has(.bi-trash)").Click(), Wait);
+        page.WaitForAssertion(() => page.FindAll("dialog button").First(b => b.TextContent == "ModalConfirmationOk").Click(), Wait);
         page.WaitForAssertion(() => Assert.DoesNotContain("Workshop de angariação", page.Markup), Wait);
 
         Assert.Equal(new[] { "Sessão de boas-vindas" }, ctx.Store.Read(d => d.MasterEvents.Single(e => e.Id == 1).Activities.Select(a => a.Name).ToList()));

@@ -124,11 +124,10 @@ public class PartnerToolsTests
         ctx.AddAuthorization().SetClaims(new Claim("sub", CrmTestContext.Admin), new Claim("name", name), new Claim("email", email), new Claim("master_id", master.ToString()));
         var page = ctx.RenderPage<MarketplaceList>();
         // the tile's button shows once its link is loaded
-        page.WaitForAssertion(() => Assert.NotNull(page.FindAll(".card-btn").First(t => t.TextContent.Contains("LongTimeAgoDescription")).QuerySelector("button")), Wait);
-
-        page.FindAll(".card-btn").First(t => t.TextContent.Contains("LongTimeAgoDescription")).QuerySelector("button").Click();
+        page.WaitForAssertion(() => page.FindAll(".card-btn").First(t => t.TextContent.Contains("LongTimeAgoDescription")).QuerySelector("button").Click(), Wait);
 
         // window.open's window can't be sent back to .NET: a call that asks for it ends the runtime
+        Eventually(() => Assert.NotEmpty(ctx.JSInterop.Invocations["open"]));
         var open = Assert.Single(ctx.JSInterop.Invocations["open"]);
         Assert.True(open.IsVoidResultInvocation);
         Assert.Equal("_blank", open.Arguments[1]);
