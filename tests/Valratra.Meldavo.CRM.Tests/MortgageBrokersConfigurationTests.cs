@@ -1,4 +1,6 @@
+using System.Reflection;
 using Bunit;
+using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
 using Valratra.Meldavo.CRM.Pages.MortgageBrokers.Configuration;
 using Valratra.Meldavo.CRM.Pages.MortgageBrokers.Report;
@@ -10,6 +12,19 @@ namespace Valratra.Meldavo.CRM.Tests;
 
 public class MortgageBrokersConfigurationTests
 {
+    [Fact]
+    public void EveryConfigurationPageLinksToAllSeven()
+    {
+        using var ctx = SignedIn(CrmTestContext.MasterOwner, "MBMasters");
+        var page = ctx.RenderPage<MortgageBrokersConfigurationTax>();
+        page.WaitForElement(".mb-configuration-menu", Wait);
+
+        var routes = typeof(MortgageBrokersConfigurationTax).Assembly.GetTypes()
+            .Where(t => t.Namespace == typeof(MortgageBrokersConfigurationTax).Namespace)
+            .SelectMany(t => t.GetCustomAttributes<RouteAttribute>()).Select(r => r.Template).Order();
+        Assert.Equal(routes, page.FindAll(".mb-configuration-menu a").Select(a => a.GetAttribute("href")).Order());
+    }
+
     [Fact]
     public void BankReferenceRateIsAddedChangedAndDeleted()
     {

@@ -17,4 +17,15 @@ public static class RouteNames
         public static string GetFromPage(string fromPage) =>
             string.IsNullOrEmpty(fromPage) ? Home : Home + fromPage;
     }
+
+    public static class MortgagebrokersConfigurationMenu
+    {
+        public const string Bank = "/mortgagebrokers/configuration";
+        public const string Agency = "/mortgagebrokers/configuration/agency";
+        public const string BankApi = "/mortgagebrokers/configuration/bank/api";
+        public const string Commission = "/mortgagebrokers/configuration/commission";
+        public const string RequiredDocuments = "/mortgagebrokers/configuration/required/documents";
+        public const string Tax = "/mortgagebrokers/configuration/tax";
+        public const string Agents = "/mortgagebrokers/configurationagents";
+    }
 }
