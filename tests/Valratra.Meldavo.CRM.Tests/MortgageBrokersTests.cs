@@ -160,6 +160,18 @@ public class MortgageBrokersTests
     }
 
     [Fact]
+    public void ContactsLinkTheRgpdReportTheFinanceRequestAndAddingAGuarantor()
+    {
+        using var ctx = SignedIn(CrmTestContext.CreditIntermediary, "MBCreditIntermediary");
+        var (id, _) = CreateProcess(ctx);
+
+        var page = ctx.RenderPage<MortgageBrokersActors>(p => p.Add(x => x.Id, id).Add(x => x.FromPage, "list"));
+        page.WaitForAssertion(() => Assert.Equal($"/mortgagebrokers/list/rgpdreport/{id}/{Process(ctx, id).ContactId}", page.Find(".mb-rgpd").GetAttribute("href")), Wait);
+        Assert.Equal($"/mortgagebrokers/list/financeRequestReport/{id}", page.Find(".mb-finance-request-link").GetAttribute("href"));
+        Assert.Contains($"/mortgagebrokers/list/contact/add/{id}/{(int)ProspectMortgageBrokerContactType.Guarantor}", page.FindAll(".mb-add-contact").Select(a => a.GetAttribute("href")));
+    }
+
+    [Fact]
     public void AskingForDocumentsIsRefusedWhileAHolderHasNoEmail()
     {
         using var ctx = SignedIn(CrmTestContext.CreditIntermediary, "MBCreditIntermediary");
