@@ -83,6 +83,34 @@ public class MortgageBrokersConfigurationTests
     }
 
     [Fact]
+    public void ACommissionBandSavedForOneAgencyShowsForItAndNotForAnother()
+    {
+        using var ctx = SignedIn(CrmTestContext.MasterOwner, "MBMasters");
+        var page = ctx.RenderPage<MortgageBrokersConfigurationCommission>();
+        page.WaitForElement(".mb-bank option[value='1']", Wait);
+        Change(page, ".mb-bank", "1");
+        void Pick(string agency)
+        {
+            Change(page, ".mb-agency-search", agency);
+            Click(page, ".mb-agency-find");
+            page.WaitForElement(".mb-agency", Wait);
+            Click(page, ".mb-agency");
+            page.WaitForAssertion(() => Assert.Contains(agency, page.Find(".mb-agency-picked").TextContent), Wait);
+            page.WaitForElement(".mb-add", Wait);
+        }
+        Pick("Porto");
+        Click(page, ".mb-add");
+        Change(page, ".mb-commission", "0.75");
+        Click(page, ".mb-save");
+        page.WaitForAssertion(() => Assert.Equal(102, ctx.Store.Read(d => d.MbCommissions.Single(c => c.BankId == 1)).AgencyId), Wait);
+
+        Pick("Braga");
+        page.WaitForAssertion(() => Assert.Empty(page.FindAll(".mb-commission")), Wait);
+        Pick("Porto");
+        page.WaitForAssertion(() => Assert.Equal("0.75", page.Find(".mb-commission").GetAttribute("value")), Wait);
+    }
+
+    [Fact]
     public void RequiredDocumentIsTurnedOnForAStep()
     {
         using var ctx = SignedIn(CrmTestContext.MasterOwner, "MBMasters");
