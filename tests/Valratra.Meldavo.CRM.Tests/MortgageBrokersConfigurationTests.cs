@@ -111,6 +111,30 @@ public class MortgageBrokersConfigurationTests
     }
 
     [Fact]
+    public void BankApiCredentialsSavedForAnAgentShowWhenThatAgentIsPickedAgain()
+    {
+        using var ctx = SignedIn(CrmTestContext.MasterOwner, "MBMasters");
+        var page = ctx.RenderPage<MortgageBrokersConfigurationBankApi>();
+        page.WaitForElement(".mb-bank option[value='1']", Wait);
+        Change(page, ".mb-bank", "1");
+        Change(page, ".mb-agency-search", "Lisboa");
+        Click(page, ".mb-search");
+        page.WaitForElement(".mb-agency", Wait);
+        Click(page, ".mb-agency");
+        page.WaitForElement($".mb-agent option[value='{CrmTestContext.Agent}']", Wait);
+        Change(page, ".mb-agent", CrmTestContext.Agent);
+        page.WaitForElement(".mb-number", Wait);
+        Change(page, ".mb-number", "IC-0451");
+        Click(page, ".mb-save");
+        page.WaitForAssertion(() => Assert.Equal(CrmTestContext.Agent, ctx.Store.Read(d => d.MbCreditIntermediaries.Single()).AgentId), Wait);
+
+        Change(page, ".mb-agent", "");
+        page.WaitForAssertion(() => Assert.Equal("", page.Find(".mb-number").GetAttribute("value") ?? ""), Wait);
+        Change(page, ".mb-agent", CrmTestContext.Agent);
+        page.WaitForAssertion(() => Assert.Equal("IC-0451", page.Find(".mb-number").GetAttribute("value")), Wait);
+    }
+
+    [Fact]
     public void RequiredDocumentIsTurnedOnForAStep()
     {
         using var ctx = SignedIn(CrmTestContext.MasterOwner, "MBMasters");
