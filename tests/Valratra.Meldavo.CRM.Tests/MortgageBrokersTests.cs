@@ -29,9 +29,9 @@ public class MortgageBrokersTests
     internal static readonly TimeSpan Wait = TimeSpan.FromSeconds(30);
 
     /// <summary>A process made through the API as the signed-in user: a client, a feasibility simulation, the process.</summary>
-    internal static (int Process, int Simulation) CreateProcess(CrmTestContext ctx, string client = "Carla Nunes", string email = "carla.nunes@example.pt")
+    internal static (int Process, int Simulation) CreateProcess(CrmTestContext ctx, string client = "Carla Nunes", string email = "carla.nunes@example.pt", int? existingContactId = null)
     {
-        var contactId = ctx.Services.GetRequiredService<IContactService>().AddContact(new AddContactInputModel
+        var contactId = existingContactId ?? ctx.Services.GetRequiredService<IContactService>().AddContact(new AddContactInputModel
         {
             Name = client,
             EmailList = email == null ? new() : new() { new EmailModel { EmailAddress = email } },
@@ -169,6 +169,21 @@ public class MortgageBrokersTests
         page.WaitForAssertion(() => Assert.Equal($"/mortgagebrokers/list/rgpdreport/{id}/{Process(ctx, id).ContactId}", page.Find(".mb-rgpd").GetAttribute("href")), Wait);
         Assert.Equal($"/mortgagebrokers/list/financeRequestReport/{id}", page.Find(".mb-finance-request-link").GetAttribute("href"));
         Assert.Contains($"/mortgagebrokers/list/contact/add/{id}/{(int)ProspectMortgageBrokerContactType.Guarantor}", page.FindAll(".mb-add-contact").Select(a => a.GetAttribute("href")));
+    }
+
+    [Fact]
+    public void AHoldersBuyerIsPickedAndSavedAsTheAssociatedBusiness()
+    {
+        using var ctx = SignedIn(CrmTestContext.Admin, "MBCreditIntermediary");
+        var buyer = ctx.Store.Read(d => d.ProspectBuyers.First(b => b.ContactId != null && b.MasterId == 1));
+        var (id, _) = CreateProcess(ctx, existingContactId: buyer.ContactId);
+
+        var page = ctx.RenderPage<MortgageBrokersAssociatedBusiness>(p => p.Add(x => x.Id, id));
+        page.WaitForElement($"fieldset option[value='{buyer.Id}']", Wait);
+        Change(page, "fieldset select", buyer.Id.ToString());
+        Click(page, "fieldset .btn-primary");
+
+        page.WaitForAssertion(() => Assert.Equal(buyer.Id, Process(ctx, id).ProspectBuyerId), Wait);
     }
 
     [Fact]

@@ -419,6 +419,8 @@ public class ProspectBuyerRecord
     /// <summary>The buyer's agent (user id).</summary>
     public string AgentId { get; set; }
     public string ContactName { get; set; }
+    /// <summary>The buyer's contact (mortgage processes find their holder's buyers by it).</summary>
+    public int? ContactId { get; set; }
 }
 
 public class BuyerPropertyRecord

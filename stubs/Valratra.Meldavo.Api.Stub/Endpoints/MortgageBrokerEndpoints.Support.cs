@@ -76,9 +76,15 @@ public static partial class MortgageBrokerEndpoints
             }).WithOrder(FallbackOrder);
         }
 
-        // IProspectBuyersService: [Get("/ProspectBuyer/v1/ProspectBuyer/byContactId")] — this stand-in keeps no buyer prospects
-        app.MapGet("/ProspectBuyer/v1/ProspectBuyer/byContactId", () => Respond.All(Enumerable.Empty<ProspectBuyerShortItem>()))
-            .WithOrder(FallbackOrder);
+        // IProspectBuyersService: [Get("/ProspectBuyer/v1/ProspectBuyer/byContactId")] — the buyer prospects of a contact, in the caller's master
+        app.MapGet("/ProspectBuyer/v1/ProspectBuyer/byContactId", (HttpContext context, Store store) =>
+        {
+            var contactId = Int(context.Request.Query["ContactId"]);
+            var userId = context.UserId();
+            return store.Read(data => Respond.All(data.ProspectBuyers
+                .Where(b => b.ContactId != null && b.ContactId == contactId && b.MasterId == data.User(userId)?.MasterId)
+                .Select(b => new ProspectBuyerShortItem { Id = b.Id, ContactId = b.ContactId.Value, AgencyId = b.AgencyId ?? 0 })));
+        }).WithOrder(FallbackOrder);
 
         // ITaskService (V2): [Post("/Task/v2/Task/Add")], [Put("/Task/v2/Task/Update/{id}")] — the tasks of a process
         app.MapPost("/Task/v2/Task/Add", (CreateTaskRequest request, HttpContext context, Store store) => store.Write(data =>
