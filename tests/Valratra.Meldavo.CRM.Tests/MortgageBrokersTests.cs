@@ -302,6 +302,23 @@ public class MortgageBrokersTests
     }
 
     [Fact]
+    public void CheckOnlineAsksTheBankWithAnOnlineApiTheUserIsRegisteredAt()
+    {
+        using var ctx = SignedIn(CrmTestContext.CreditIntermediary, "MBCreditIntermediary");
+        var (_, simulationId) = CreateProcess(ctx);
+        var bank = ctx.Store.Read(d => d.MbBanks.Single(b => b.MasterId == 1 && b.ApiConfig != null));
+        ctx.Services.GetRequiredService<IProspectMortgageBrokerCreditIntermediaryService>()
+            .Save(new() { BankId = bank.Id, SelectedAgencyId = ctx.Store.Read(d => d.User(CrmTestContext.CreditIntermediary).AgencyId), Number = "IC-1" }).Wait();
+
+        var page = ctx.RenderPage<MortgageBrokersPreApproval>(p => p.Add(x => x.Id, simulationId).Add(x => x.Phase, 2));
+        page.WaitForElement(".mb-comparison tbody tr", Wait);
+        Click(page, ".mb-check-online");
+
+        page.WaitForAssertion(() => Assert.Single(page.FindAll(".mb-external")), Wait);
+        Assert.Equal(bank.Id, ctx.Store.Read(d => d.MbBankResponses.Single()).BankId);
+    }
+
+    [Fact]
     public void ClosingEndsTheProcessOnceWithItsCommission()
     {
         using var ctx = SignedIn(CrmTestContext.CreditIntermediary, "MBCreditIntermediary");

@@ -1039,6 +1039,9 @@ public class MbBankRecord
     /// <summary>Largest loan the bank grants as a percent of the property value.</summary>
     public decimal MaxFinancingPercent { get; set; }
     public bool SignedContract { get; set; }
+    /// <summary>Set when the bank answers simulations online (its API); the rate types it simulates there.</summary>
+    public string ApiConfig { get; set; }
+    public SharedModel.Enums.MortgageBroker.ProspectMortgageBrokerTaxType[] CanSimulateTaxType { get; set; }
 }
 
 public class MbProcessRecord

@@ -448,10 +448,20 @@ public static partial class MortgageBrokerEndpoints
         // [Get("/{id}")] BaseResponse<ProspectMortgageBrokerBankSimulationItem>
         bank.MapGet("/{id:int}", (int id, HttpContext context, Store store) => store.Read(data =>
         {
-            var simulation = SimulationsOf(data, data.User(context.UserId())).FirstOrDefault(s => s.Id == id);
-            return simulation == null
-                ? Respond.NotFound<BaseResponse<ProspectMortgageBrokerBankSimulationItem>>(Text(context, data, "mb.simulationNotFound", id))
-                : Respond.Ok(SimulationItem(data, simulation));
+            var me = data.User(context.UserId());
+            var simulation = SimulationsOf(data, me).FirstOrDefault(s => s.Id == id);
+            if (simulation == null)
+            {
+                return Respond.NotFound<BaseResponse<ProspectMortgageBrokerBankSimulationItem>>(Text(context, data, "mb.simulationNotFound", id));
+            }
+            var item = SimulationItem(data, simulation);
+            // the user may ask a bank online when the bank API configuration registers them (or their agency) there
+            foreach (var row in item.BankComparison.Where(c => c.Bank != null))
+            {
+                row.Bank.UserCanUseExternalApi = data.MbCreditIntermediaries.Any(c => c.BankId == row.BankId && !c.Disabled
+                    && (c.AgentId == me?.Id || (string.IsNullOrEmpty(c.AgentId) && c.SelectedAgencyId == me?.AgencyId)));
+            }
+            return Respond.Ok(item);
         }));
 
         var comparison = app.MapGroup(Root + "/ProspectMortgageBrokerBankComparison");

@@ -414,6 +414,8 @@ public static partial class MortgageBrokerEndpoints
         Order = bank.Order,
         OrderNumber = bank.Order,
         LogoImage = bank.LogoImage,
+        ApiConfig = bank.ApiConfig,
+        CanSimulateTaxType = bank.CanSimulateTaxType,
     };
 
     private static ProspectMortgageBrokerFullItem Full(StoreData data, MbProcessRecord p)

@@ -683,7 +683,7 @@ namespace Valratra.Meldavo.CRM.Pages.MortgageBrokers.PreApproval
                         bc.IsLoading = false;
                     }
 
-                    StateHasChanged();
+                    await InvokeAsync(StateHasChanged);
                 }).WaitAsync(TimeSpan.FromMinutes(5));
 
                 StateHasChanged();
