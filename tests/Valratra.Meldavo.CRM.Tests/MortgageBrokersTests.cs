@@ -371,6 +371,28 @@ public class MortgageBrokersTests
     }
 
     [Fact]
+    public void TheClientsPageOpensForAVisitorWhoIsNotSignedIn()
+    {
+        using var ctx = new CrmTestContext();
+        ctx.AddAuthorization().SetNotAuthorized();
+        ctx.Services.AddSingleton<Microsoft.AspNetCore.Components.WebAssembly.Authentication.IAccessTokenProvider>(new NoToken());
+
+        var page = ctx.RenderPage<Valratra.Meldavo.CRM.Pages.MortgageBrokers.Anonymous.MortgageBrokersContactUploadDocument>(p => p.Add(x => x.Guid, "b3d1c2e4"));
+
+        page.WaitForAssertion(() => Assert.Contains("upload dos ficheiros", page.Markup), Wait);
+        Assert.EndsWith("/", ctx.Services.GetRequiredService<Microsoft.AspNetCore.Components.NavigationManager>().Uri);
+    }
+
+    /// <summary>What the sign-in library answers while no one is signed in: no token, go and sign in.</summary>
+    private sealed class NoToken : Microsoft.AspNetCore.Components.WebAssembly.Authentication.IAccessTokenProvider
+    {
+        private static readonly Microsoft.AspNetCore.Components.WebAssembly.Authentication.AccessTokenResult Result =
+            new(Microsoft.AspNetCore.Components.WebAssembly.Authentication.AccessTokenResultStatus.RequiresRedirect, null, "authentication/login", null);
+        public ValueTask<Microsoft.AspNetCore.Components.WebAssembly.Authentication.AccessTokenResult> RequestAccessToken() => ValueTask.FromResult(Result);
+        public ValueTask<Microsoft.AspNetCore.Components.WebAssembly.Authentication.AccessTokenResult> RequestAccessToken(Microsoft.AspNetCore.Components.WebAssembly.Authentication.AccessTokenRequestOptions options) => ValueTask.FromResult(Result);
+    }
+
+    [Fact]
     public void ThePagesPoliciesLetTheCreditIntermediaryInAndKeepAgentsOut()
     {
         var pages = typeof(MortgageBrokersPreApproval).Assembly.GetTypes()

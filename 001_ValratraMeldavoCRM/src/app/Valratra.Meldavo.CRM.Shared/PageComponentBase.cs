@@ -47,6 +47,13 @@ namespace Valratra.Meldavo.CRM.Shared
                     await LoadUser();
                 }
 
+                // a visitor who isn't signed in (anonymous pages): no menu, permissions or settings to ask for
+                if (string.IsNullOrEmpty(AppState?.User?.Id))
+                {
+                    GenericLoaded = true;
+                    return;
+                }
+
                 // menu
                 if (AppState.Menu == null || AppState.Menu.Count < 1)
                 {

@@ -43,6 +43,10 @@ namespace Valratra.Meldavo.CRM.Infrastructure.Session
 
         public async Task<SessionUserData> Initialize(IPermissionService permissionService)
         {
+            if (string.IsNullOrEmpty(Id))
+            {
+                return this;
+            }
             var response = await permissionService.ImpersonateDetail();
             var impersonated = response is { IsSuccess: true } ? response.Value : null;
             ImpersonateAllowed = impersonated != null;
