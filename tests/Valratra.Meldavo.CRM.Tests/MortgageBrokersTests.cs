@@ -187,6 +187,20 @@ public class MortgageBrokersTests
     }
 
     [Fact]
+    public void AContactWithoutANameIsRefusedWithTheStandInsText()
+    {
+        using var ctx = SignedIn(CrmTestContext.CreditIntermediary, "MBCreditIntermediary");
+        var (id, _) = CreateProcess(ctx);
+
+        var page = ctx.RenderPage<MortgageBrokersContactAdd>(p => p.Add(x => x.Id, id).Add(x => x.ContactType, 2));
+        page.WaitForElement(".mb-new-contact", Wait);
+        Change(page, ".mb-email", "sem.nome@example.pt");
+        Click(page, ".mb-save");
+
+        page.WaitForAssertion(() => Assert.Contains("Indique o nome do contacto.", page.Markup), Wait);
+    }
+
+    [Fact]
     public void AskingForDocumentsIsRefusedWhileAHolderHasNoEmail()
     {
         using var ctx = SignedIn(CrmTestContext.CreditIntermediary, "MBCreditIntermediary");
