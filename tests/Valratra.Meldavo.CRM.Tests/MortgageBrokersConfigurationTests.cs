@@ -1,4 +1,6 @@
+using System.Reflection;
 using Bunit;
+using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
 using Valratra.Meldavo.CRM.Pages.MortgageBrokers.Configuration;
 using Valratra.Meldavo.CRM.Pages.MortgageBrokers.Report;
@@ -10,6 +12,19 @@ namespace Valratra.Meldavo.CRM.Tests;
 
 public class MortgageBrokersConfigurationTests
 {
+    [Fact]
+    public void EveryConfigurationPageLinksToAllSeven()
+    {
+        using var ctx = SignedIn(CrmTestContext.MasterOwner, "MBMasters");
+        var page = ctx.RenderPage<MortgageBrokersConfigurationTax>();
+        page.WaitForElement(".mb-configuration-menu", Wait);
+
+        var routes = typeof(MortgageBrokersConfigurationTax).Assembly.GetTypes()
+            .Where(t => t.Namespace == typeof(MortgageBrokersConfigurationTax).Namespace)
+            .SelectMany(t => t.GetCustomAttributes<RouteAttribute>()).Select(r => r.Template).Order();
+        Assert.Equal(routes, page.FindAll(".mb-configuration-menu a").Select(a => a.GetAttribute("href")).Order());
+    }
+
     [Fact]
     public void BankReferenceRateIsAddedChangedAndDeleted()
     {
@@ -65,6 +80,58 @@ public class MortgageBrokersConfigurationTests
         Click(page, ".mb-save");
 
         page.WaitForAssertion(() => Assert.Equal(0.75m, ctx.Store.Read(d => d.MbCommissions.Single(c => c.BankId == 1 && c.Year == DateTime.Today.Year).Values.Single().Commission)), Wait);
+    }
+
+    [Fact]
+    public void ACommissionBandSavedForOneAgencyShowsForItAndNotForAnother()
+    {
+        using var ctx = SignedIn(CrmTestContext.MasterOwner, "MBMasters");
+        var page = ctx.RenderPage<MortgageBrokersConfigurationCommission>();
+        page.WaitForElement(".mb-bank option[value='1']", Wait);
+        Change(page, ".mb-bank", "1");
+        void Pick(string agency)
+        {
+            Change(page, ".mb-agency-search", agency);
+            Click(page, ".mb-agency-find");
+            page.WaitForElement(".mb-agency", Wait);
+            Click(page, ".mb-agency");
+            page.WaitForAssertion(() => Assert.Contains(agency, page.Find(".mb-agency-picked").TextContent), Wait);
+            page.WaitForElement(".mb-add", Wait);
+        }
+        Pick("Porto");
+        Click(page, ".mb-add");
+        Change(page, ".mb-commission", "0.75");
+        Click(page, ".mb-save");
+        page.WaitForAssertion(() => Assert.Equal(102, ctx.Store.Read(d => d.MbCommissions.Single(c => c.BankId == 1)).AgencyId), Wait);
+
+        Pick("Braga");
+        page.WaitForAssertion(() => Assert.Empty(page.FindAll(".mb-commission")), Wait);
+        Pick("Porto");
+        page.WaitForAssertion(() => Assert.Equal("0.75", page.Find(".mb-commission").GetAttribute("value")), Wait);
+    }
+
+    [Fact]
+    public void BankApiCredentialsSavedForAnAgentShowWhenThatAgentIsPickedAgain()
+    {
+        using var ctx = SignedIn(CrmTestContext.MasterOwner, "MBMasters");
+        var page = ctx.RenderPage<MortgageBrokersConfigurationBankApi>();
+        page.WaitForElement(".mb-bank option[value='1']", Wait);
+        Change(page, ".mb-bank", "1");
+        Change(page, ".mb-agency-search", "Lisboa");
+        Click(page, ".mb-search");
+        page.WaitForElement(".mb-agency", Wait);
+        Click(page, ".mb-agency");
+        page.WaitForElement($".mb-agent option[value='{CrmTestContext.Agent}']", Wait);
+        Change(page, ".mb-agent", CrmTestContext.Agent);
+        page.WaitForElement(".mb-number", Wait);
+        Change(page, ".mb-number", "IC-0451");
+        Click(page, ".mb-save");
+        page.WaitForAssertion(() => Assert.Equal(CrmTestContext.Agent, ctx.Store.Read(d => d.MbCreditIntermediaries.Single()).AgentId), Wait);
+
+        Change(page, ".mb-agent", "");
+        page.WaitForAssertion(() => Assert.Equal("", page.Find(".mb-number").GetAttribute("value") ?? ""), Wait);
+        Change(page, ".mb-agent", CrmTestContext.Agent);
+        page.WaitForAssertion(() => Assert.Equal("IC-0451", page.Find(".mb-number").GetAttribute("value")), Wait);
     }
 
     [Fact]

@@ -29,9 +29,9 @@ public class MortgageBrokersTests
     internal static readonly TimeSpan Wait = TimeSpan.FromSeconds(30);
 
     /// <summary>A process made through the API as the signed-in user: a client, a feasibility simulation, the process.</summary>
-    internal static (int Process, int Simulation) CreateProcess(CrmTestContext ctx, string client = "Carla Nunes", string email = "carla.nunes@example.pt")
+    internal static (int Process, int Simulation) CreateProcess(CrmTestContext ctx, string client = "Carla Nunes", string email = "carla.nunes@example.pt", int? existingContactId = null)
     {
-        var contactId = ctx.Services.GetRequiredService<IContactService>().AddContact(new AddContactInputModel
+        var contactId = existingContactId ?? ctx.Services.GetRequiredService<IContactService>().AddContact(new AddContactInputModel
         {
             Name = client,
             EmailList = email == null ? new() : new() { new EmailModel { EmailAddress = email } },
@@ -160,6 +160,47 @@ public class MortgageBrokersTests
     }
 
     [Fact]
+    public void ContactsLinkTheRgpdReportTheFinanceRequestAndAddingAGuarantor()
+    {
+        using var ctx = SignedIn(CrmTestContext.CreditIntermediary, "MBCreditIntermediary");
+        var (id, _) = CreateProcess(ctx);
+
+        var page = ctx.RenderPage<MortgageBrokersActors>(p => p.Add(x => x.Id, id).Add(x => x.FromPage, "list"));
+        page.WaitForAssertion(() => Assert.Equal($"/mortgagebrokers/list/rgpdreport/{id}/{Process(ctx, id).ContactId}", page.Find(".mb-rgpd").GetAttribute("href")), Wait);
+        Assert.Equal($"/mortgagebrokers/list/financeRequestReport/{id}", page.Find(".mb-finance-request-link").GetAttribute("href"));
+        Assert.Contains($"/mortgagebrokers/list/contact/add/{id}/{(int)ProspectMortgageBrokerContactType.Guarantor}", page.FindAll(".mb-add-contact").Select(a => a.GetAttribute("href")));
+    }
+
+    [Fact]
+    public void AHoldersBuyerIsPickedAndSavedAsTheAssociatedBusiness()
+    {
+        using var ctx = SignedIn(CrmTestContext.Admin, "MBCreditIntermediary");
+        var buyer = ctx.Store.Read(d => d.ProspectBuyers.First(b => b.ContactId != null && b.MasterId == 1));
+        var (id, _) = CreateProcess(ctx, existingContactId: buyer.ContactId);
+
+        var page = ctx.RenderPage<MortgageBrokersAssociatedBusiness>(p => p.Add(x => x.Id, id));
+        page.WaitForElement($"fieldset option[value='{buyer.Id}']", Wait);
+        Change(page, "fieldset select", buyer.Id.ToString());
+        Click(page, "fieldset .btn-primary");
+
+        page.WaitForAssertion(() => Assert.Equal(buyer.Id, Process(ctx, id).ProspectBuyerId), Wait);
+    }
+
+    [Fact]
+    public void AContactWithoutANameIsRefusedWithTheStandInsText()
+    {
+        using var ctx = SignedIn(CrmTestContext.CreditIntermediary, "MBCreditIntermediary");
+        var (id, _) = CreateProcess(ctx);
+
+        var page = ctx.RenderPage<MortgageBrokersContactAdd>(p => p.Add(x => x.Id, id).Add(x => x.ContactType, 2));
+        page.WaitForElement(".mb-new-contact", Wait);
+        Change(page, ".mb-email", "sem.nome@example.pt");
+        Click(page, ".mb-save");
+
+        page.WaitForAssertion(() => Assert.Contains("Indique o nome do contacto.", page.Markup), Wait);
+    }
+
+    [Fact]
     public void AskingForDocumentsIsRefusedWhileAHolderHasNoEmail()
     {
         using var ctx = SignedIn(CrmTestContext.CreditIntermediary, "MBCreditIntermediary");
@@ -275,6 +316,23 @@ public class MortgageBrokersTests
     }
 
     [Fact]
+    public void CheckOnlineAsksTheBankWithAnOnlineApiTheUserIsRegisteredAt()
+    {
+        using var ctx = SignedIn(CrmTestContext.CreditIntermediary, "MBCreditIntermediary");
+        var (_, simulationId) = CreateProcess(ctx);
+        var bank = ctx.Store.Read(d => d.MbBanks.Single(b => b.MasterId == 1 && b.ApiConfig != null));
+        ctx.Services.GetRequiredService<IProspectMortgageBrokerCreditIntermediaryService>()
+            .Save(new() { BankId = bank.Id, SelectedAgencyId = ctx.Store.Read(d => d.User(CrmTestContext.CreditIntermediary).AgencyId), Number = "IC-1" }).Wait();
+
+        var page = ctx.RenderPage<MortgageBrokersPreApproval>(p => p.Add(x => x.Id, simulationId).Add(x => x.Phase, 2));
+        page.WaitForElement(".mb-comparison tbody tr", Wait);
+        Click(page, ".mb-check-online");
+
+        page.WaitForAssertion(() => Assert.Single(page.FindAll(".mb-external")), Wait);
+        Assert.Equal(bank.Id, ctx.Store.Read(d => d.MbBankResponses.Single()).BankId);
+    }
+
+    [Fact]
     public void ClosingEndsTheProcessOnceWithItsCommission()
     {
         using var ctx = SignedIn(CrmTestContext.CreditIntermediary, "MBCreditIntermediary");
@@ -324,6 +382,28 @@ public class MortgageBrokersTests
         Assert.Equal((int)ProspectMortgageBrokerStatusType.Contract, Process(ctx, id).StatusId);
         evaluation.Post(new() { ProspectMortgageBrokerId = id, RatedValue = 1 }).Wait();
         Assert.Equal((int)ProspectMortgageBrokerStatusType.Contract, Process(ctx, id).StatusId);
+    }
+
+    [Fact]
+    public void TheClientsPageOpensForAVisitorWhoIsNotSignedIn()
+    {
+        using var ctx = new CrmTestContext();
+        ctx.AddAuthorization().SetNotAuthorized();
+        ctx.Services.AddSingleton<Microsoft.AspNetCore.Components.WebAssembly.Authentication.IAccessTokenProvider>(new NoToken());
+
+        var page = ctx.RenderPage<Valratra.Meldavo.CRM.Pages.MortgageBrokers.Anonymous.MortgageBrokersContactUploadDocument>(p => p.Add(x => x.Guid, "b3d1c2e4"));
+
+        page.WaitForAssertion(() => Assert.Contains("upload dos ficheiros", page.Markup), Wait);
+        Assert.EndsWith("/", ctx.Services.GetRequiredService<Microsoft.AspNetCore.Components.NavigationManager>().Uri);
+    }
+
+    /// <summary>What the sign-in library answers while no one is signed in: no token, go and sign in.</summary>
+    private sealed class NoToken : Microsoft.AspNetCore.Components.WebAssembly.Authentication.IAccessTokenProvider
+    {
+        private static readonly Microsoft.AspNetCore.Components.WebAssembly.Authentication.AccessTokenResult Result =
+            new(Microsoft.AspNetCore.Components.WebAssembly.Authentication.AccessTokenResultStatus.RequiresRedirect, null, "authentication/login", null);
+        public ValueTask<Microsoft.AspNetCore.Components.WebAssembly.Authentication.AccessTokenResult> RequestAccessToken() => ValueTask.FromResult(Result);
+        public ValueTask<Microsoft.AspNetCore.Components.WebAssembly.Authentication.AccessTokenResult> RequestAccessToken(Microsoft.AspNetCore.Components.WebAssembly.Authentication.AccessTokenRequestOptions options) => ValueTask.FromResult(Result);
     }
 
     [Fact]
