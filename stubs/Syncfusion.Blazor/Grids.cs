@@ -198,8 +198,9 @@ public class SfGrid<TValue> : SfBaseComponent, IGrid, IDataBound
                     {
                         builder.AddContent(33, column.Template(row));
                     }
-                    else
+                    else if (!string.IsNullOrEmpty(column.Field))
                     {
+                        // a column without a field or template (e.g. one holding a spinner) shows an empty cell
                         builder.AddContent(34, Values.Text(Values.Read(row, column.Field)));
                     }
                     builder.CloseElement();
