@@ -55,4 +55,21 @@ public class MlsTests
         page.WaitForAssertion(() => Assert.Equal(new[] { "MLS-1012" }, Shown(page)), TimeSpan.FromSeconds(10));
         Assert.Contains("ClearFiltersButton (1)", page.Markup);
     }
+
+    [Fact]
+    public void MlsFiltersShowTheirNamesAndNarrowTheList()
+    {
+        using var ctx = new CrmTestContext();
+        var expected = ctx.Store.Read(d => d.Listings.Where(l => l.MasterId == 1 && !l.Sold && l.PropertyTypeId == 2)
+            .OrderBy(l => l.ContractDaysAgo).ThenByDescending(l => l.Id).Select(l => l.ContractNumber).ToList());
+        var page = ctx.RenderPage<List>();
+        page.WaitForAssertion(() => Assert.NotEmpty(Shown(page)), TimeSpan.FromSeconds(10));
+
+        var types = page.FindAll("select").First(s => s.QuerySelectorAll("option").Any(o => o.TextContent == "Moradia"));
+        Assert.Contains("Apartamento", types.TextContent);
+        types.Change(types.QuerySelectorAll("option").First(o => o.TextContent == "Moradia").GetAttribute("value"));
+        page.FindAll("button").First(b => b.TextContent == "SearchButton").Click();
+
+        page.WaitForAssertion(() => Assert.Equal(expected, Shown(page)), TimeSpan.FromSeconds(10));
+    }
 }
