@@ -119,6 +119,23 @@ public class MlsListingsTests
     }
 
     [Fact]
+    public void APickedLocalityNarrowsTheList()
+    {
+        using var ctx = new CrmTestContext();
+        var page = Open(ctx);
+
+        page.Find("input.blazored-typeahead__input[placeholder=Localidade]").Input("Porto");
+        page.WaitForAssertion(() => Assert.Equal(new[] { "Porto Distrito", "Porto Concelho" },
+            page.FindAll(".blazored-typeahead__result").Select(r => string.Join(" ", r.TextContent.Split((char[])null, StringSplitOptions.RemoveEmptyEntries)))), Wait);
+        page.Find(".blazored-typeahead__result").MouseDown();
+
+        var expected = ctx.Store.Read(d => d.Listings.Where(l => !l.Sold && l.AddressLocationFullName.StartsWith("Porto,"))
+            .OrderBy(l => l.ContractDaysAgo).ThenBy(l => l.Id).Select(l => l.ContractNumber).ToList());
+        Assert.NotEmpty(expected);
+        page.WaitForAssertion(() => Assert.Equal(expected, Refs(page)), Wait);
+    }
+
+    [Fact]
     public void MlsPageFiltersByPrice()
     {
         using var ctx = new CrmTestContext();

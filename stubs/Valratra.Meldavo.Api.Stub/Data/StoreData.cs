@@ -902,6 +902,8 @@ public class ListingReferenceData
     public List<Valratra.Meldavo.SharedModel.Models.ReferenceData.AmenityType> AmenityTypes { get; set; } = new();
     /// <summary>Prospect states (id = ProspectStatusId).</summary>
     public List<Valratra.Meldavo.SharedModel.Models.ReferenceData.ProspectStatus> ProspectStatus { get; set; } = new();
+    /// <summary>Names of the levels of a listing's location path, outermost first (AddressSearchResult.LevelName).</summary>
+    public List<string> LocationLevels { get; set; } = new();
 }
 
 public class ListingRecord

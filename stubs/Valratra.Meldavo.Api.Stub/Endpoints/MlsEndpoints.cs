@@ -1,4 +1,4 @@
-// Stand-in for the Meldavo back end: the MLS (IMlsService, IMlsTemporaryService, IOpenAIService): search with filters, paging and ordering, favourites, detail, business association, send to client.
+// Stand-in for the Meldavo back end: the MLS (IMlsService, IMlsTemporaryService, IOpenAIService): search with filters, paging and ordering, favourites, detail, locality search, business association, send to client.
 using System.Globalization;
 using System.Text.RegularExpressions;
 using Valratra.Meldavo.Api.Stub.Auth;
@@ -7,6 +7,7 @@ using Valratra.Meldavo.SharedModel.Models.Common;
 using Valratra.Meldavo.SharedModel.Models.Listing;
 using Valratra.Meldavo.SharedModel.Models.Mls;
 using Valratra.Meldavo.SharedModel.Operations;
+using Valratra.Meldavo.SharedModel.Operations.AddressLocation;
 using Valratra.Meldavo.SharedModel.Operations.BusinessSearch;
 using Valratra.Meldavo.SharedModel.Operations.Listing;
 using Valratra.Meldavo.SharedModel.Operations.Mls;
@@ -150,6 +151,27 @@ public static class MlsEndpoints
                     .ToList());
             });
         });
+
+        // [Get("/Mls/v1/Mls/AddressSearch")] Task<BaseResponse<List<AddressSearchResult>>> AddressSearch([Query] string searchText, [Query] int? levelNum);
+        // The places on the listings' location paths (each level of "district, municipality, parish") whose name holds the text.
+        group.MapGet("/AddressSearch", (string searchText, int? levelNum, Store store) => store.Read(data =>
+        {
+            var levels = data.ListingReferenceData.LocationLevels;
+            return Respond.Ok(data.Listings
+                .Select(l => (l.AddressLocationFullName ?? string.Empty).Split(", "))
+                .SelectMany(parts => parts.Select((name, i) => new AddressSearchResult
+                {
+                    Id = string.Join(", ", parts.Take(i + 1)),
+                    Name = name,
+                    LevelNum = i + 1,
+                    LevelName = levels.ElementAtOrDefault(i),
+                    FullName = string.Join(", ", parts.Take(i + 1)),
+                }))
+                .Where(p => Contains(p.Name, searchText ?? string.Empty) && (levelNum == null || p.LevelNum == levelNum))
+                .DistinctBy(p => p.FullName)
+                .OrderBy(p => p.LevelNum).ThenBy(p => p.FullName)
+                .ToList());
+        }));
 
         // [Post("/Mls/v1/Mls/AssociateBusiness")] Task<BaseResponse<Dictionary<int, string>>> AssociateBusiness([Body] MlsAssociateBusinessRequest request);
         // Per listing: "success" (associated), "warning" (it already was), "error" (no such listing).
