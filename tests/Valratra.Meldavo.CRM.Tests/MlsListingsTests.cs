@@ -136,6 +136,23 @@ public class MlsListingsTests
     }
 
     [Fact]
+    public void AppliedAgencyFilterShowsItsListingsOnce()
+    {
+        using var ctx = new CrmTestContext();
+        var page = Open(ctx);
+
+        var agency = page.FindAll(".filter-sidebar select").First(s => s.QuerySelectorAll("option").Any(o => o.TextContent == "Meldavo Lisboa Centro"));
+        agency.Change(agency.QuerySelectorAll("option").First(o => o.TextContent == "Meldavo Lisboa Centro").GetAttribute("value"));
+        page.FindAll(".filter-sidebar button").First(b => b.TextContent.Trim() == "ApplyFiltersLabel").Click();
+
+        var expected = ctx.Store.Read(d => d.Listings.Where(l => !l.Sold && l.AgencyId == 101)
+            .OrderBy(l => l.ContractDaysAgo).ThenBy(l => l.Id).Select(l => l.ContractNumber).ToList());
+        page.WaitForAssertion(() => Assert.Equal(expected, Refs(page)), Wait);
+        Thread.Sleep(1000); // no later load appends to the list
+        Assert.Equal(expected, Refs(page));
+    }
+
+    [Fact]
     public void MlsPageFiltersByPrice()
     {
         using var ctx = new CrmTestContext();

@@ -485,11 +485,10 @@ namespace Valratra.Meldavo.CRM.Pages.Mls
             SidebarFilterToggle = false;
         }
         
-        private async Task CloseSidebarAndUpdateFiltersCount(int activefilters) {
+        private void CloseSidebarAndUpdateFiltersCount(int activefilters) {
             NumberActiveFilters = activefilters;
             SidebarToggle = false;
             SidebarFilterToggle = false;
-            await LoadData();
         }
 
         /** Bulk Actions **/
