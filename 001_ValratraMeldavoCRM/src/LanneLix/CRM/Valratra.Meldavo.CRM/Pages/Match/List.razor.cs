@@ -1,4 +1,5 @@
 using Blazored.Toast.Services;
+using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.Extensions.Localization;
@@ -18,6 +19,8 @@ using System.Threading.Tasks;
 
 namespace Valratra.Meldavo.CRM.Pages.Match
 {
+    [Authorize]
+    [Route("/match/list")]
     public class List : ComponentBase
     {
         [Inject]
