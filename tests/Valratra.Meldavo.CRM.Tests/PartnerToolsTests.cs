@@ -10,6 +10,7 @@ using Valratra.Meldavo.CRM.Pages.Marketplace.List;
 using AdeneList = Valratra.Meldavo.CRM.Pages.Marketplace.Adene.Components.List;
 using CatastroList = Valratra.Meldavo.CRM.Pages.Marketplace.Catastro.Components.List;
 using GenericImporterPage = Valratra.Meldavo.CRM.Pages.GenericImporter.Index;
+using SellersOfAgent = Valratra.Meldavo.CRM.Sellers.View.Sellers.Prospect.List;
 
 namespace Valratra.Meldavo.CRM.Tests;
 
@@ -85,15 +86,16 @@ public class PartnerToolsTests
         page.WaitForAssertion(() => page.Find(".blazored-typeahead__result").MouseDown(), Wait);
         page.WaitForAssertion(() => page.Find("input[placeholder=SearchAgentName]:not([disabled])").Input("João"), Wait);
         page.WaitForAssertion(() => page.Find(".blazored-typeahead__result").MouseDown(), Wait);
-        var file = """[ { "property": { "fullAddress": "Rua Augusta 10, Lisboa", "totalBedrooms": 2 }, "price": 310000, "idExternal": "EXT-77" } ]""";
-        page.FindComponent<InputFile>().UploadFiles(InputFileContent.CreateFromText(file, "imovel.json"));
+        var file = """
+            [ { "property": { "fullAddress": "Rua Augusta 10, Lisboa", "totalBedrooms": 2 }, "price": 310000, "idExternal": "EXT-77" },
+              { "property": { "fullAddress": "Rua do Ouro 5, Lisboa", "totalBedrooms": 3 }, "price": 420000, "idExternal": "EXT-78" } ]
+            """;
+        page.FindComponent<InputFile>().UploadFiles(InputFileContent.CreateFromText(file, "imoveis.json"));
         page.FindAll("button").First(b => b.TextContent.Contains("ProcessButton")).Click();
 
-        page.WaitForAssertion(() => Assert.Contains("Imported with prospect", page.Markup), Wait);
-        var imported = ctx.Store.Read(d => d.MarketplaceProspects.Single(p => p.Origin == "GenericImporter"));
-        Assert.Equal((101, CrmTestContext.Agent), (imported.AgencyId, imported.AgentId));
-        Assert.Equal("Rua Augusta 10, Lisboa", imported.Imported.Property.FullAddress);
-        Assert.Contains($"Imported with prospect {imported.Id}", page.Markup);
+        page.WaitForAssertion(() => Assert.Equal(2, page.Markup.Split("Imported with prospect").Length - 1), Wait);
+        var sellers = ctx.RenderPage<SellersOfAgent>(p => p.Add(x => x.UserId, CrmTestContext.Agent).Add(x => x.MasterId, 1));
+        sellers.WaitForAssertion(() => Assert.Equal(new[] { "EXT-77", "EXT-78" }, sellers.FindAll("tr.seller-prospect td:first-child").Select(td => td.TextContent).Where(n => n.StartsWith("EXT"))), Wait);
     }
 
     [Theory]

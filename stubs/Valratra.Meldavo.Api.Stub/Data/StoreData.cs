@@ -832,14 +832,13 @@ public class CasafariContactRecord
 public class MarketplaceProspectRecord
 {
     public int Id { get; set; }
-    /// <summary>What made it: "CreateByContact" or "GenericImporter".</summary>
+    /// <summary>What made it: "CreateByContact" (the generic importer makes listings).</summary>
     public string Origin { get; set; }
     public string CreatedBy { get; set; }
     public DateTime CreatedAt { get; set; }
     public int? AgencyId { get; set; }
     public string AgentId { get; set; }
     public Valratra.Meldavo.SharedModel.Operations.Prospect.CreateByContactModel ByContact { get; set; }
-    public Valratra.Meldavo.SharedModel.Operations.GenericImporter.GenericImporterRequest Imported { get; set; }
 }
 
 /// <summary>Turns the marketplace seed's relative dates into dates and joins its texts to the messages.</summary>

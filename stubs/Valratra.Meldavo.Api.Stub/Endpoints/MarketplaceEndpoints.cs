@@ -764,7 +764,7 @@ public static class MarketplaceEndpoints
             return contact == null ? Respond.NotFound<BaseResponse<ContactItem>>(context.Text("norravex.notFound", id)) : Respond.Ok(Copy(contact));
         });
 
-        // [Post("/GenericImporter/v1/GenericImporter/CreateFullProperty")] CreateFullProperty([Body] GenericImporterRequest): the property becomes a prospect of the agent
+        // [Post("/GenericImporter/v1/GenericImporter/CreateFullProperty")] CreateFullProperty([Body] GenericImporterRequest): the property becomes a listing (prospect) of the agent
         app.MapPost("/GenericImporter/v1/GenericImporter/CreateFullProperty", (GenericImporterRequest request, HttpContext context, Store store) =>
         {
             var userId = context.UserId();
@@ -784,18 +784,38 @@ public static class MarketplaceEndpoints
                 {
                     return (0, Respond.Validation(nameof(request.Property), context.Text("importer.propertyRequired")));
                 }
-                var prospect = new MarketplaceProspectRecord
+                var property = request.Property;
+                var texts = request.Descriptions?.FirstOrDefault(d => d.Key.StartsWith("pt", StringComparison.OrdinalIgnoreCase)).Value;
+                var business = data.MarketplaceBusinessTypes.FirstOrDefault(b => string.Equals(b.Name, request.BusinessType, StringComparison.OrdinalIgnoreCase))?.Description;
+                var listing = new ListingRecord
                 {
-                    Id = data.NextId(data.MarketplaceProspects, p => p.Id),
-                    Origin = "GenericImporter",
-                    CreatedBy = userId,
-                    CreatedAt = Now,
+                    Id = data.NextId(data.Listings, l => l.Id),
+                    ContractNumber = request.ContractNumber ?? request.IdExternal,
+                    MasterId = agency.MasterId,
                     AgencyId = agency.Id,
                     AgentId = agent.Id,
-                    Imported = request,
+                    BusinessTypeId = data.ListingReferenceData.BusinessTypes.FirstOrDefault(t => t.Name == business)?.Id ?? 0,
+                    PropertyTypeId = property.PropertyTypeId ?? 0,
+                    PropertySubTypeId = property.PropertySubTypeId,
+                    Price = request.Price,
+                    Bedrooms = property.TotalBedrooms,
+                    Bathrooms = property.TotalWc,
+                    ParkingSpaces = property.TotalParkingPlaces,
+                    AreaNet = property.NetArea,
+                    AreaGross = property.GrossArea,
+                    TitlePt = texts?.Title,
+                    DescriptionPt = texts?.Description,
+                    StreetName = property.StreetName ?? property.FullAddress,
+                    BuildingNumber = property.BuildingNumber,
+                    PostalCode = property.PostalCode,
+                    Locality = property.Locality,
+                    City = property.Locality,
+                    AddressLocationFullName = string.Join(", ", new[] { property.Level2, property.Level3, property.Level4 }.Where(l => !string.IsNullOrEmpty(l))),
+                    Exclusive = request.ContractType == "exclusive",
+                    ContactName = request.Contact?.Name,
                 };
-                data.MarketplaceProspects.Add(prospect);
-                return (prospect.Id, (ValidationMessage)null);
+                data.Listings.Add(listing);
+                return (listing.Id, (ValidationMessage)null);
             });
             return outcome.Problem == null ? Respond.Ok(outcome.Id) : Respond.Invalid<BaseResponse<int>>(outcome.Problem);
         });
