@@ -119,6 +119,40 @@ public class MlsListingsTests
     }
 
     [Fact]
+    public void APickedLocalityNarrowsTheList()
+    {
+        using var ctx = new CrmTestContext();
+        var page = Open(ctx);
+
+        page.Find("input.blazored-typeahead__input[placeholder=Localidade]").Input("Porto");
+        page.WaitForAssertion(() => Assert.Equal(new[] { "Porto Distrito", "Porto Concelho" },
+            page.FindAll(".blazored-typeahead__result").Select(r => string.Join(" ", r.TextContent.Split((char[])null, StringSplitOptions.RemoveEmptyEntries)))), Wait);
+        page.Find(".blazored-typeahead__result").MouseDown();
+
+        var expected = ctx.Store.Read(d => d.Listings.Where(l => !l.Sold && l.AddressLocationFullName.StartsWith("Porto,"))
+            .OrderBy(l => l.ContractDaysAgo).ThenBy(l => l.Id).Select(l => l.ContractNumber).ToList());
+        Assert.NotEmpty(expected);
+        page.WaitForAssertion(() => Assert.Equal(expected, Refs(page)), Wait);
+    }
+
+    [Fact]
+    public void AppliedAgencyFilterShowsItsListingsOnce()
+    {
+        using var ctx = new CrmTestContext();
+        var page = Open(ctx);
+
+        var agency = page.FindAll(".filter-sidebar select").First(s => s.QuerySelectorAll("option").Any(o => o.TextContent == "Meldavo Lisboa Centro"));
+        agency.Change(agency.QuerySelectorAll("option").First(o => o.TextContent == "Meldavo Lisboa Centro").GetAttribute("value"));
+        page.FindAll(".filter-sidebar button").First(b => b.TextContent.Trim() == "ApplyFiltersLabel").Click();
+
+        var expected = ctx.Store.Read(d => d.Listings.Where(l => !l.Sold && l.AgencyId == 101)
+            .OrderBy(l => l.ContractDaysAgo).ThenBy(l => l.Id).Select(l => l.ContractNumber).ToList());
+        page.WaitForAssertion(() => Assert.Equal(expected, Refs(page)), Wait);
+        Thread.Sleep(1000); // no later load appends to the list
+        Assert.Equal(expected, Refs(page));
+    }
+
+    [Fact]
     public void MlsPageFiltersByPrice()
     {
         using var ctx = new CrmTestContext();
