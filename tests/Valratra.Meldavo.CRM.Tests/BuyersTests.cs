@@ -47,7 +47,7 @@ public class BuyersTests
         var page = Open<TransactionPage>(ctx, p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 2));
         page.WaitForElement("#notary-new-date", Wait).Change("on");
         page.Find("#report-notary").Click();
-        Assert.NotEmpty(page.FindAll(".validation-message"));
+        page.WaitForAssertion(() => Assert.NotEmpty(page.FindAll(".validation-message")), Wait);
 
         // a new date that has passed too: the deed stays pending and its form on screen
         var yesterday = DateTime.Today.AddDays(-1);
