@@ -323,7 +323,6 @@ public static class SocialEndpoints
 
     private static SocialPost ToModel(StoreData data, PostRecord post, UserRecord me, string origin)
     {
-        var author = data.User(post.AuthorId);
         return new SocialPost
         {
             Id = post.Id,
@@ -342,41 +341,14 @@ public static class SocialEndpoints
             Disabled = post.Disabled,
             Liked = me != null && post.LikedBy.Contains(me.Id, StringComparer.OrdinalIgnoreCase),
             Images = post.ImageIds.Select(id => new SocialImage { Url = FileEndpoints.Url(origin, id) }).ToList(),
-            Author = author == null ? null : new SocialUser
-            {
-                InetUserId = author.Id,
-                Name = author.Name,
-                Photo = TokenService.AbsoluteUrl(author.Picture, origin),
-            },
+            Author = Author(data, post.AuthorId, origin),
             Roles = post.Roles.ToList(),
         };
     }
 
-    private static BaseResponse AdminChange(HttpContext context, Store store, int postId, Action<StoreData, PostRecord> change)
-    {
-        var userId = context.UserId();
-        var result = store.Write(data =>
-        {
-            var me = data.User(userId);
-            if (!data.IsSocialAdmin(me))
-            {
-                return "forbidden";
-            }
-            var post = data.Posts.FirstOrDefault(p => p.Id == postId && p.MasterId == me.MasterId);
-            if (post == null)
-            {
-                return "notFound";
-            }
-            change(data, post);
-            return "ok";
-        });
-        return result switch
-        {
-            "forbidden" => Respond.Forbidden<BaseResponse>(context.Text("social.notAdmin")),
-            "notFound" => Respond.NotFound<BaseResponse>(context.Text("social.postNotFound", postId)),
-            _ => Respond.Ok(),
-        };
-    }
+    private static BaseResponse AdminChange(HttpContext context, Store store, int postId, Action<StoreData, PostRecord> change) =>
+        AdminChange(context, store, (data, me) => data.Posts.FirstOrDefault(p => p.Id == postId && p.MasterId == me.MasterId),
+            change, context.Text("social.postNotFound", postId));
 
     private static SocialUser Author(StoreData data, string userId, string origin)
     {
@@ -385,7 +357,12 @@ public static class SocialEndpoints
     }
 
     /// <summary>A feed admin's change to a comment on a post of the admin's master.</summary>
-    private static BaseResponse AdminCommentChange(HttpContext context, Store store, int commentId, Action<StoreData, CommentRecord> change)
+    private static BaseResponse AdminCommentChange(HttpContext context, Store store, int commentId, Action<StoreData, CommentRecord> change) =>
+        AdminChange(context, store, (data, me) => data.Comments.FirstOrDefault(c => c.Id == commentId && data.Posts.Any(p => p.Id == c.PostId && p.MasterId == me.MasterId)),
+            change, context.Text("social.commentNotFound", commentId));
+
+    /// <summary>A feed admin's change to a post or comment (found in the admin's master).</summary>
+    private static BaseResponse AdminChange<T>(HttpContext context, Store store, Func<StoreData, UserRecord, T> find, Action<StoreData, T> change, string notFound) where T : class
     {
         var userId = context.UserId();
         var result = store.Write(data =>
@@ -395,18 +372,18 @@ public static class SocialEndpoints
             {
                 return "forbidden";
             }
-            var comment = data.Comments.FirstOrDefault(c => c.Id == commentId && data.Posts.Any(p => p.Id == c.PostId && p.MasterId == me.MasterId));
-            if (comment == null)
+            var item = find(data, me);
+            if (item == null)
             {
                 return "notFound";
             }
-            change(data, comment);
+            change(data, item);
             return "ok";
         });
         return result switch
         {
             "forbidden" => Respond.Forbidden<BaseResponse>(context.Text("social.notAdmin")),
-            "notFound" => Respond.NotFound<BaseResponse>(context.Text("social.commentNotFound", commentId)),
+            "notFound" => Respond.NotFound<BaseResponse>(notFound),
             _ => Respond.Ok(),
         };
     }
