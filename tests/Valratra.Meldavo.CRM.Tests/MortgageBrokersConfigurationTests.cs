@@ -116,17 +116,23 @@ public class MortgageBrokersConfigurationTests
         using var ctx = SignedIn(CrmTestContext.MasterOwner, "MBMasters");
         var page = ctx.RenderPage<MortgageBrokersConfigurationBankApi>();
         page.WaitForElement(".mb-bank option[value='1']", Wait);
-        Change(page, ".mb-bank", "1");
         Change(page, ".mb-agency-search", "Lisboa");
         Click(page, ".mb-search");
         page.WaitForElement(".mb-agency", Wait);
         Click(page, ".mb-agency");
         page.WaitForElement($".mb-agent option[value='{CrmTestContext.Agent}']", Wait);
         Change(page, ".mb-agent", CrmTestContext.Agent);
-        page.WaitForElement(".mb-number", Wait);
+        // the agent's own registration is in once the select shows the agent
+        page.WaitForElement($".mb-agent[value='{CrmTestContext.Agent}']", Wait);
+        // the bank picked after the agency and agent: its registration loads before the credentials are typed
+        page.InvokeAsync(() => page.Find(".mb-bank").ChangeAsync(new ChangeEventArgs { Value = "1" })).Wait();
         Change(page, ".mb-number", "IC-0451");
         Click(page, ".mb-save");
-        page.WaitForAssertion(() => Assert.Equal(CrmTestContext.Agent, ctx.Store.Read(d => d.MbCreditIntermediaries.Single()).AgentId), Wait);
+        page.WaitForAssertion(() =>
+        {
+            var saved = ctx.Store.Read(d => d.MbCreditIntermediaries.Single());
+            Assert.Equal((1, CrmTestContext.Agent, "IC-0451"), (saved.BankId, saved.AgentId, saved.Number));
+        }, Wait);
 
         Change(page, ".mb-agent", "");
         page.WaitForAssertion(() => Assert.Equal("", page.Find(".mb-number").GetAttribute("value") ?? ""), Wait);
