@@ -17,6 +17,7 @@ public class ClosingReportTests
 
         page.WaitForAssertion(() => Assert.Single(page.FindAll(".closing-report-item")), Wait);
         Assert.Contains("Meldavo Lisboa Centro", page.Find(".closing-report-item").TextContent);
+        Assert.Equal("FillInReport", page.Find(".closing-report-item a").TextContent);
         Assert.DoesNotContain("/home", ctx.Services.GetRequiredService<NavigationManager>().Uri);
     }
 
