@@ -43,5 +43,9 @@ public class SellersTests
             Assert.Contains("Compradores", page.Markup);
             Assert.Contains("Vendedores", page.Markup);
         }, TimeSpan.FromSeconds(10));
+
+        // the proposals waiting for a decision
+        page.FindAll("button").Single(b => b.TextContent.Contains("Propostas")).Click();
+        PartnerToolsTests.Eventually(() => Assert.EndsWith("/DecideProposal", ctx.Services.GetRequiredService<NavigationManager>().Uri));
     }
 }
