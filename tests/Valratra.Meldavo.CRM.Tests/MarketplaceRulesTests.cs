@@ -8,7 +8,6 @@ using Valratra.Meldavo.CRM.Pages.Marketplace.Tickets.Validator;
 using Valratra.Meldavo.CRM.Resources.Marketplace.Tickets;
 using Valratra.Meldavo.CRM.Shared.Helpers;
 using Valratra.Meldavo.SharedModel.Operations.MasterEvents;
-using NorravexList = Valratra.Meldavo.CRM.Pages.Marketplace.Norravex.Components.List;
 
 namespace Valratra.Meldavo.CRM.Tests;
 
@@ -121,19 +120,5 @@ public class MarketplaceRulesTests
         page.FindAll(".page-link").First(l => l.TextContent == "2").Click();
 
         page.WaitForAssertion(() => Assert.Equal(new[] { "Convenção Anual 2027", "Gala de Prémios 2026" }, page.FindAll(".card-title").Select(t => t.TextContent.Trim())), TimeSpan.FromSeconds(10));
-    }
-
-    [Fact]
-    public void NorravexContactsAreSearchedThroughTheGridsDataManager()
-    {
-        using var ctx = new CrmTestContext();
-        var page = ctx.Render<NorravexList>();
-        page.WaitForAssertion(() => Assert.Equal(5, page.FindAll("tbody tr").Count), TimeSpan.FromSeconds(10));
-
-        var filter = page.Find("input[placeholder=FilterContactNameLabel]");
-        filter.Input("costa");
-        page.Find("input[placeholder=FilterContactNameLabel]").KeyDown(new Microsoft.AspNetCore.Components.Web.KeyboardEventArgs { Code = "Enter" });
-
-        page.WaitForAssertion(() => Assert.Contains("Beatriz Costa", Assert.Single(page.FindAll("tbody tr")).TextContent), TimeSpan.FromSeconds(10));
     }
 }

@@ -7,8 +7,11 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
 using Valratra.Meldavo.CRM.Pages.Casafari;
 using Valratra.Meldavo.CRM.Pages.Marketplace.List;
-using AdeneList = Valratra.Meldavo.CRM.Pages.Marketplace.Adene.Components.List;
-using CatastroList = Valratra.Meldavo.CRM.Pages.Marketplace.Catastro.Components.List;
+using Microsoft.AspNetCore.Components.Web;
+using Valratra.Meldavo.Api.Stub.Data;
+using AdenePage = Valratra.Meldavo.CRM.Pages.Marketplace.Adene.Index;
+using CatastroPage = Valratra.Meldavo.CRM.Pages.Marketplace.Catastro.Index;
+using NorravexPage = Valratra.Meldavo.CRM.Pages.Marketplace.Norravex.Index;
 using GenericImporterPage = Valratra.Meldavo.CRM.Pages.GenericImporter.Index;
 using SellersOfAgent = Valratra.Meldavo.CRM.Sellers.View.Sellers.Prospect.List;
 
@@ -19,40 +22,87 @@ public class PartnerToolsTests
     private static readonly TimeSpan Wait = TimeSpan.FromSeconds(30);
 
     [Fact]
-    public void EnergyCertificateIsLookedUpAndAProspectCreatedForAContact()
+    public void EnergyCertificateIsLookedUpAndAListingCreatedForAContact()
     {
         using var ctx = new CrmTestContext(CrmTestContext.AgencyOwner);
-        var prospectId = 0;
-        var page = ctx.Render<AdeneList>(p => p.Add(x => x.NavigateToProspectDetail, EventCallback.Factory.Create<int>(this, id => prospectId = id)));
+        var page = ctx.RenderPage<AdenePage>();
         page.WaitForAssertion(() => page.Find("input[placeholder=ReferencePlaceholder]"), Wait);
 
         page.Find("input[placeholder=ReferencePlaceholder]").Change("SCE0000123456789");
         page.FindAll("button").First(b => b.TextContent == "SearchButton").Click();
         page.WaitForAssertion(() => Assert.Contains("Edifício Castilho", page.Markup), Wait);
-        page.Find("select").Change(page.FindAll("option").First(o => o.TextContent == "Venda").GetAttribute("value"));
-        page.WaitForAssertion(() => page.FindAll("tr").First(r => r.TextContent.Contains("Beatriz Costa")).QuerySelector("a").Click(), Wait);
-        page.FindAll("button").First(b => b.TextContent == "CreateButtonLabel").Click();
+        var listing = CreateForContact(ctx, page, "Sara Lopes");
 
-        page.WaitForAssertion(() => Assert.NotEqual(0, prospectId), Wait);
-        var prospect = ctx.Store.Read(d => d.MarketplaceProspects.Single(p => p.Id == prospectId).ByContact);
-        Assert.Equal(2, prospect.Prospect.ContactId);
-        Assert.Equal(1, prospect.Prospect.BusinessTypeId);
-        Assert.Equal("SCE0000123456789", prospect.Property.EnergyCertificateNumber);
-        Assert.Equal("B", prospect.Property.EnergyCertificateRating);
+        Assert.Equal((505, "Sara Lopes", CrmTestContext.AgencyOwner), (listing.ContactId, listing.ContactName, listing.AgentId));
+        Assert.Equal(2, listing.BusinessTypeId); // Venda
+        Assert.Equal(("Rua Castilho, 50, 3.º Esq.", 3, 1998), (listing.StreetName, listing.Bedrooms, listing.ConstructionYear));
     }
 
     [Fact]
-    public void ParcelIsLookedUpInTheCatastro()
+    public void EmptyCertificateNumberIsRefused()
     {
         using var ctx = new CrmTestContext(CrmTestContext.AgencyOwner);
-        var page = ctx.Render<CatastroList>();
+        var toasts = Toasts(ctx);
+        var page = ctx.RenderPage<AdenePage>();
+        page.WaitForAssertion(() => page.FindAll("button").First(b => b.TextContent == "SearchButton").Click(), Wait);
+
+        Eventually(() => Assert.Contains("certificado", ctx.Render(Assert.Single(toasts)).Markup));
+        Assert.DoesNotContain("BusinessTypeMessage", page.Markup);
+    }
+
+    [Fact]
+    public void ParcelIsLookedUpInTheCatastroAndAListingCreatedForAContact()
+    {
+        using var ctx = new CrmTestContext(CrmTestContext.AgencyOwner);
+        var page = ctx.RenderPage<CatastroPage>();
         page.WaitForAssertion(() => Assert.NotEmpty(page.FindAll("input[type=text]")), Wait);
 
         page.FindAll("input[type=text]").First().Change("9872023VH5797S0001WX");
         page.FindAll("button").First(b => b.TextContent == "SearchButton").Click();
-
         page.WaitForAssertion(() => Assert.Contains("Calle de Serrano 45, 28001 Madrid", page.Markup), Wait);
         Assert.Contains("1965", page.Markup);
+        var listing = CreateForContact(ctx, page, "Rita Fonseca");
+
+        Assert.Equal((506, "Calle de Serrano", 1965, 1), (listing.ContactId, listing.StreetName, listing.ConstructionYear, listing.PropertyTypeId));
+    }
+
+    [Fact]
+    public void NorravexContactIsFoundByNameAndOpensTheAdeneToolWhereItsListingIsCreated()
+    {
+        using var ctx = new CrmTestContext(CrmTestContext.AgencyOwner);
+        var page = ctx.RenderPage<NorravexPage>();
+        // the contacts of the user's agency
+        page.WaitForAssertion(() => Assert.Equal(3, page.FindAll("tbody tr").Count), Wait);
+
+        page.Find("input[placeholder=FilterContactNameLabel]").Input("lopes");
+        page.Find("input[placeholder=FilterContactNameLabel]").KeyDown(new KeyboardEventArgs { Code = "Enter" });
+        page.WaitForAssertion(() => Assert.Contains("Sara Lopes", Assert.Single(page.FindAll("tbody tr")).TextContent), Wait);
+        page.InvokeAsync(() => page.Find("tbody tr a").Click()).Wait();
+        Eventually(() => Assert.EndsWith("/Marketplace/Adene/505", ctx.Services.GetRequiredService<NavigationManager>().Uri));
+
+        var adene = ctx.RenderPage<AdenePage>(p => p.Add(x => x.ContactId, 505));
+        adene.WaitForAssertion(() => Assert.Contains("Sara Lopes", adene.Markup), Wait);
+        adene.Find("input[placeholder=ReferencePlaceholder]").Change("SCE0000987654321");
+        adene.FindAll("button").First(b => b.TextContent == "SearchButton").Click();
+        adene.WaitForAssertion(() => Assert.Contains("Boavista Prime", adene.Markup), Wait);
+        adene.Find("select").Change(adene.FindAll("option").First(o => o.TextContent == "Venda").GetAttribute("value"));
+        adene.WaitForAssertion(() => adene.FindAll("a").First(a => a.TextContent == "CreateProspectionButtonLabel").Click(), Wait);
+        adene.FindAll("button").First(b => b.TextContent == "CreateButtonLabel").Click();
+
+        Eventually(() => Assert.Equal(505, ctx.Store.Read(d => d.Listings.Single(l => l.StreetName == "Avenida da Boavista, 1200, 5.º")).ContactId));
+    }
+
+    /// <summary>Picks Venda, the contact's row and confirms: the new listing opens on its detail page.</summary>
+    private static ListingRecord CreateForContact(CrmTestContext ctx, IRenderedComponent<CascadingAppState> page, string contact)
+    {
+        page.Find("select").Change(page.FindAll("option").First(o => o.TextContent == "Venda").GetAttribute("value"));
+        page.WaitForAssertion(() => page.FindAll("tr").First(r => r.TextContent.Contains(contact)).QuerySelector("a").Click(), Wait);
+        page.FindAll("button").First(b => b.TextContent == "CreateButtonLabel").Click();
+
+        var nav = ctx.Services.GetRequiredService<NavigationManager>();
+        Eventually(() => Assert.Matches("/Sellers/List/[0-9]+/Detail$", nav.Uri));
+        var id = int.Parse(nav.Uri.Split('/')[^2]);
+        return ctx.Store.Read(d => d.Listings.Single(l => l.Id == id));
     }
 
     [Fact]
@@ -66,8 +116,7 @@ public class PartnerToolsTests
         page.WaitForAssertion(() => Assert.Contains("917 444 555", Lead(page, "Rua das Flores 3").TextContent), Wait);
         Assert.Equal(CrmTestContext.Agent, ctx.Store.Read(d => d.CasafariLeads.Single(l => l.Id == 2).InetUserId));
 
-        var toasts = new List<RenderFragment>();
-        ctx.Services.GetRequiredService<IToastService>().OnShow += (_, message, _) => toasts.Add(message);
+        var toasts = Toasts(ctx);
         page.WaitForAssertion(() => Lead(page, "Estrada da Malveira").QuerySelector("button").Click(), Wait);
         Eventually(() => Assert.Single(toasts));
         Assert.Contains("DuplicatedData", ctx.Render(toasts[0]).Markup);
@@ -133,6 +182,13 @@ public class PartnerToolsTests
         var open = Assert.Single(ctx.JSInterop.Invocations["open"]);
         Assert.True(open.IsVoidResultInvocation);
         Assert.Equal("_blank", open.Arguments[1]);
+    }
+
+    private static List<RenderFragment> Toasts(CrmTestContext ctx)
+    {
+        var toasts = new List<RenderFragment>();
+        ctx.Services.GetRequiredService<IToastService>().OnShow += (_, message, _) => toasts.Add(message);
+        return toasts;
     }
 
     /// <summary>Retries an assertion about what happens outside the render tree (toasts, the store) until it passes or time runs out.</summary>

@@ -186,8 +186,6 @@ public class StoreData
     /// <summary>Parcels the Catastro look-up finds, by cadastral reference.</summary>
     public List<CatastroParcelRecord> CatastroParcels { get; set; } = new();
 
-    public List<Valratra.Meldavo.SharedModel.Models.Norravex.ContactItem> NorravexContacts { get; set; } = new();
-
     public List<CasafariLeadRecord> CasafariLeads { get; set; } = new();
 
     /// <summary>How many FSBO leads a user may take a day.</summary>
@@ -198,9 +196,6 @@ public class StoreData
 
     /// <summary>Business and property types the partner tools offer for a new prospect.</summary>
     public List<Valratra.Meldavo.SharedModel.Models.ReferenceData.BusinessType> MarketplaceBusinessTypes { get; set; } = new();
-
-    /// <summary>Prospects created by the partner tools and by the generic importer.</summary>
-    public List<MarketplaceProspectRecord> MarketplaceProspects { get; set; } = new();
 
     // MLS, sellers' prospects, prospect media and contacts
     /// <summary>The lists the MLS filters and the reference-data look-ups offer.</summary>
@@ -829,18 +824,6 @@ public class CasafariContactRecord
     public string AgentId { get; set; }
     public DateTime CreatedAt { get; set; }
     public Valratra.Meldavo.SharedModel.Models.Contact.AddContactInputModel Contact { get; set; }
-}
-
-public class MarketplaceProspectRecord
-{
-    public int Id { get; set; }
-    /// <summary>What made it: "CreateByContact" (the generic importer makes listings).</summary>
-    public string Origin { get; set; }
-    public string CreatedBy { get; set; }
-    public DateTime CreatedAt { get; set; }
-    public int? AgencyId { get; set; }
-    public string AgentId { get; set; }
-    public Valratra.Meldavo.SharedModel.Operations.Prospect.CreateByContactModel ByContact { get; set; }
 }
 
 /// <summary>Turns the marketplace seed's relative dates into dates and joins its texts to the messages.</summary>

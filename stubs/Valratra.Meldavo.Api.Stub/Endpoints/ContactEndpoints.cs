@@ -110,7 +110,7 @@ public static class ContactEndpoints
     }
 
     /// <summary>Contacts the user may see: those of the user's agency, or of every agency of the master for a master role.</summary>
-    private static IEnumerable<ContactModel> Mine(StoreData data, UserRecord me)
+    internal static IEnumerable<ContactModel> Mine(StoreData data, UserRecord me)
     {
         if (me == null)
         {

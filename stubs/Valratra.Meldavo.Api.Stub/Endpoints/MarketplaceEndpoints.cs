@@ -20,6 +20,7 @@ using Valratra.Meldavo.SharedModel.Operations.Catastro;
 using Valratra.Meldavo.SharedModel.Operations.GenericImporter;
 using Valratra.Meldavo.SharedModel.Operations.MasterEvents;
 using Valratra.Meldavo.SharedModel.Operations.Prospect;
+using Valratra.Meldavo.SharedModel.Operations.ProspectProperty;
 
 namespace Valratra.Meldavo.Api.Stub.Endpoints;
 
@@ -739,7 +740,7 @@ public static class MarketplaceEndpoints
                 : Respond.Ok(Copy<RegisterResult>(parcel));
         });
 
-        // [Get("/Norravex/V1/Contacts/List")] List(ListContactRequest): search by name, e-mail and telephone, paged
+        // [Get("/Norravex/V1/Contacts/List")] List(ListContactRequest): the contacts the user may see, by name, e-mail and telephone, paged
         app.MapGet("/Norravex/V1/Contacts/List", (HttpContext context, Store store) =>
         {
             if (!PageRequest.TryRead(context, out var page, out var problems))
@@ -749,19 +750,21 @@ public static class MarketplaceEndpoints
             var name = Query(context, "ContactName");
             var email = Query(context, "Email");
             var telephone = Query(context, "Telephone");
-            return store.Read(data => Respond.Page(data.NorravexContacts
+            var userId = context.UserId();
+            return store.Read(data => Respond.Page(ContactEndpoints.Mine(data, data.User(userId))
                 .Where(c => string.IsNullOrWhiteSpace(name) || Contains(c.Name, name))
                 .Where(c => string.IsNullOrWhiteSpace(email) || Contains(c.Email, email))
-                .Where(c => string.IsNullOrWhiteSpace(telephone) || Contains(Digits(c.Telephone), Digits(telephone)))
+                .Where(c => string.IsNullOrWhiteSpace(telephone) || Contains(Digits(c.Phone), Digits(telephone)))
                 .OrderBy(c => c.Name)
-                .Select(c => Copy(c)), page));
+                .Select(NorravexContact), page));
         });
 
         // [Get("/Norravex/V1/Contacts/{id}")] GetById(int id)
         app.MapGet("/Norravex/V1/Contacts/{id:int}", (int id, HttpContext context, Store store) =>
         {
-            var contact = store.Read(data => data.NorravexContacts.FirstOrDefault(c => c.Id == id));
-            return contact == null ? Respond.NotFound<BaseResponse<ContactItem>>(context.Text("norravex.notFound", id)) : Respond.Ok(Copy(contact));
+            var userId = context.UserId();
+            var contact = store.Read(data => ContactEndpoints.Mine(data, data.User(userId)).FirstOrDefault(c => c.Id == id));
+            return contact == null ? Respond.NotFound<BaseResponse<ContactItem>>(context.Text("norravex.notFound", id)) : Respond.Ok(NorravexContact(contact));
         });
 
         // [Post("/GenericImporter/v1/GenericImporter/CreateFullProperty")] CreateFullProperty([Body] GenericImporterRequest): the property becomes a listing (prospect) of the agent
@@ -787,33 +790,13 @@ public static class MarketplaceEndpoints
                 var property = request.Property;
                 var texts = request.Descriptions?.FirstOrDefault(d => d.Key.StartsWith("pt", StringComparison.OrdinalIgnoreCase)).Value;
                 var business = data.MarketplaceBusinessTypes.FirstOrDefault(b => string.Equals(b.Name, request.BusinessType, StringComparison.OrdinalIgnoreCase))?.Description;
-                var listing = new ListingRecord
-                {
-                    Id = data.NextId(data.Listings, l => l.Id),
-                    ContractNumber = request.ContractNumber ?? request.IdExternal,
-                    MasterId = agency.MasterId,
-                    AgencyId = agency.Id,
-                    AgentId = agent.Id,
-                    BusinessTypeId = data.ListingReferenceData.BusinessTypes.FirstOrDefault(t => t.Name == business)?.Id ?? 0,
-                    PropertyTypeId = property.PropertyTypeId ?? 0,
-                    PropertySubTypeId = property.PropertySubTypeId,
-                    Price = request.Price,
-                    Bedrooms = property.TotalBedrooms,
-                    Bathrooms = property.TotalWc,
-                    ParkingSpaces = property.TotalParkingPlaces,
-                    AreaNet = property.NetArea,
-                    AreaGross = property.GrossArea,
-                    TitlePt = texts?.Title,
-                    DescriptionPt = texts?.Description,
-                    StreetName = property.StreetName ?? property.FullAddress,
-                    BuildingNumber = property.BuildingNumber,
-                    PostalCode = property.PostalCode,
-                    Locality = property.Locality,
-                    City = property.Locality,
-                    AddressLocationFullName = string.Join(", ", new[] { property.Level2, property.Level3, property.Level4 }.Where(l => !string.IsNullOrEmpty(l))),
-                    Exclusive = request.ContractType == "exclusive",
-                    ContactName = request.Contact?.Name,
-                };
+                var listing = Listing(data, agent, property, business);
+                listing.ContractNumber = request.ContractNumber ?? request.IdExternal;
+                listing.Price = request.Price;
+                listing.TitlePt = texts?.Title;
+                listing.DescriptionPt = texts?.Description;
+                listing.Exclusive = request.ContractType == "exclusive";
+                listing.ContactName = request.Contact?.Name;
                 data.Listings.Add(listing);
                 return (listing.Id, (ValidationMessage)null);
             });
@@ -958,7 +941,7 @@ public static class MarketplaceEndpoints
         // [Get("/Agent/v2/Agent")] (ListAgentsRequest): the users of the caller's master (ListByFilter: the MLS area's)
         app.MapGet("/Agent/v2/Agent", (HttpContext context, Store store) => Agents(context, store)).Add(Later);
 
-        // [Post("/Prospect/v2/Prospect/CreateByContact")] CreateByContact([Body] CreateByContactModel): a prospect for a Norravex contact
+        // [Post("/Prospect/v2/Prospect/CreateByContact")] CreateByContact([Body] CreateByContactModel): a listing of the user for one of their contacts (Adene, Catastro)
         app.MapPost("/Prospect/v2/Prospect/CreateByContact", (CreateByContactModel request, HttpContext context, Store store) =>
         {
             var userId = context.UserId();
@@ -968,31 +951,56 @@ public static class MarketplaceEndpoints
                 {
                     return (0, Respond.Validation(nameof(request.Prospect), context.Text("prospect.dataRequired")));
                 }
-                if (data.NorravexContacts.All(c => c.Id != request.Prospect.ContactId))
+                var me = data.User(userId);
+                var contact = ContactEndpoints.Mine(data, me).FirstOrDefault(c => c.Id == request.Prospect.ContactId);
+                if (contact == null)
                 {
                     return (0, Respond.Validation(nameof(request.Prospect.ContactId), context.Text("norravex.notFound", request.Prospect.ContactId)));
                 }
-                if (data.MarketplaceBusinessTypes.All(b => b.Id != request.Prospect.BusinessTypeId))
+                var business = data.MarketplaceBusinessTypes.FirstOrDefault(b => b.Id == request.Prospect.BusinessTypeId);
+                if (business == null)
                 {
                     return (0, Respond.Validation(nameof(request.Prospect.BusinessTypeId), context.Text("prospect.businessTypeRequired")));
                 }
-                var me = data.User(userId);
-                var prospect = new MarketplaceProspectRecord
-                {
-                    Id = data.NextId(data.MarketplaceProspects, p => p.Id),
-                    Origin = "CreateByContact",
-                    CreatedBy = userId,
-                    CreatedAt = Now,
-                    AgencyId = me.AgencyId,
-                    AgentId = me.Id,
-                    ByContact = request,
-                };
-                data.MarketplaceProspects.Add(prospect);
-                return (prospect.Id, (ValidationMessage)null);
+                var listing = Listing(data, me, request.Property, business.Description);
+                listing.DescriptionPt = request.Prospect.WebsiteC21descriptionPt;
+                listing.ContactId = contact.Id;
+                listing.ContactName = contact.Name;
+                data.Listings.Add(listing);
+                return (listing.Id, (ValidationMessage)null);
             });
             return outcome.Problem == null ? Respond.Ok(outcome.Id) : Respond.Invalid<BaseResponse<int>>(outcome.Problem);
         }).Add(Later);
     }
+
+    /// <summary>A new listing of the agent for the property, its business type named by the reference data's description.</summary>
+    private static ListingRecord Listing(StoreData data, UserRecord agent, ProspectPropertyModel property, string business) => new()
+    {
+        Id = data.NextId(data.Listings, l => l.Id),
+        MasterId = agent.MasterId,
+        AgencyId = agent.AgencyId ?? 0,
+        AgentId = agent.Id,
+        BusinessTypeId = data.ListingReferenceData.BusinessTypes.FirstOrDefault(t => t.Name == business)?.Id ?? 0,
+        PropertyTypeId = property.PropertyTypeId ?? 0,
+        PropertySubTypeId = property.PropertySubTypeId,
+        Bedrooms = property.TotalBedrooms,
+        Bathrooms = property.TotalWc,
+        ParkingSpaces = property.TotalParkingPlaces,
+        AreaNet = property.NetArea,
+        AreaGross = property.GrossArea,
+        ConstructionYear = property.ConstructionYear,
+        StreetName = property.StreetName ?? property.FullAddress,
+        BuildingNumber = property.BuildingNumber,
+        PostalCode = property.PostalCode,
+        Locality = property.Locality,
+        City = property.Locality,
+        AddressLocationFullName = string.Join(", ", new[] { property.Level2, property.Level3, property.Level4 }.Where(l => !string.IsNullOrEmpty(l))),
+        Latitude = property.Latitude == 0 ? null : property.Latitude,
+        Longitude = property.Longitude == 0 ? null : property.Longitude,
+    };
+
+    private static ContactItem NorravexContact(SharedModel.Operations.Contact.ContactModel contact) =>
+        new() { Id = contact.Id, Name = contact.Name, Email = contact.Email, Telephone = contact.Phone };
 
     private static void Later(EndpointBuilder endpoint)
     {
