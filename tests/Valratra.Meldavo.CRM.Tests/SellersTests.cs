@@ -45,7 +45,8 @@ public class SellersTests
         }, TimeSpan.FromSeconds(10));
 
         // the proposals waiting for a decision
-        page.FindAll("button").Single(b => b.TextContent.Contains("Propostas")).Click();
+        // found and clicked in one dispatch, so a re-render of the menu can't leave the click on a stale handler
+        page.InvokeAsync(() => page.FindAll("button").Single(b => b.TextContent.Contains("Propostas")).Click()).Wait();
         PartnerToolsTests.Eventually(() => Assert.EndsWith("/DecideProposal", ctx.Services.GetRequiredService<NavigationManager>().Uri));
     }
 }
