@@ -22,10 +22,10 @@ public class MlsTests
         }, TimeSpan.FromSeconds(10));
     }
 
-    private static List<string> NetworkNewestFirst(CrmTestContext ctx, int masterId) => ctx.Store.Read(d => d.Listings
-        .Where(l => l.MasterId == masterId && !l.Sold).OrderBy(l => l.ContractDaysAgo).ThenByDescending(l => l.Id).Select(l => l.ContractNumber).ToList());
+    internal static List<string> NetworkNewestFirst(CrmTestContext ctx, int masterId) => ctx.Store.Read(d => d.Listings
+        .Where(l => l.MasterId == masterId && !l.Sold && l.ContractNumber != null).OrderBy(l => l.ContractDaysAgo).ThenByDescending(l => l.Id).Select(l => l.ContractNumber).ToList());
 
-    private static List<string> Shown(IRenderedComponent<Valratra.Meldavo.CRM.Shared.CascadingAppState> page) =>
+    internal static List<string> Shown(IRenderedComponent<Valratra.Meldavo.CRM.Shared.CascadingAppState> page) =>
         page.FindAll("p.text-muted").Where(p => p.TextContent.StartsWith("Ref:")).Select(p => p.TextContent.Replace("Ref:", "").Trim()).ToList();
 
     [Fact]

@@ -36,6 +36,10 @@ public class PartnerToolsTests
         Assert.Equal((505, "Sara Lopes", CrmTestContext.AgencyOwner), (listing.ContactId, listing.ContactName, listing.AgentId));
         Assert.Equal(2, listing.BusinessTypeId); // Venda
         Assert.Equal(("Rua Castilho, 50, 3.º Esq.", 3, 1998), (listing.StreetName, listing.Bedrooms, listing.ConstructionYear));
+
+        // with no contract yet, the listing stays out of the MLS, whose cards show the contract reference
+        var mls = ctx.RenderPage<Valratra.Meldavo.CRM.Pages.Mls.List>();
+        mls.WaitForAssertion(() => Assert.Equal(MlsTests.NetworkNewestFirst(ctx, 1).Take(12), MlsTests.Shown(mls)), Wait);
     }
 
     [Fact]

@@ -96,7 +96,7 @@ public static class MlsEndpoints
                 .Where(f => string.Equals(f.UserId, userId, StringComparison.OrdinalIgnoreCase))
                 .OrderBy(f => f.At)
                 .Select(f => data.Listings.FirstOrDefault(l => l.Id == f.ProspectId))
-                .Where(l => l != null)
+                .Where(l => l != null && !string.IsNullOrEmpty(l.ContractNumber))
                 .Select(l => ToMlsList(data, l, origin, store.SeededAt))));
         });
 
@@ -306,10 +306,10 @@ public static class MlsEndpoints
         });
     }
 
-    /// <summary>The search filters of ListMlsRequest that the MLS pages send.</summary>
+    /// <summary>The search filters of ListMlsRequest that the MLS pages send; the MLS holds only listings with a contract number.</summary>
     public static IEnumerable<ListingRecord> Filter(StoreData data, UserRecord me, ListMlsRequest r, DateTime now)
     {
-        var found = Visible(data, me, r.PropertyNetworkId);
+        var found = Visible(data, me, r.PropertyNetworkId).Where(l => !string.IsNullOrEmpty(l.ContractNumber));
 
         var businessTypes = new List<int>();
         if (r.ToRent) businessTypes.Add(1);
