@@ -17,8 +17,8 @@ public class MarketplaceTests
         var page = ctx.RenderPage<EventsList>();
         page.WaitForAssertion(() => Assert.Contains("Convenção Anual 2027", page.Markup), Wait);
 
-        page.FindAll("button").First(b => b.TextContent.Contains("CreateEventButtonText")).Click();
-        page.Find("#name").Change("Encontro de Agências");
+        page.WaitForAssertion(() => page.FindAll("button").First(b => b.TextContent.Contains("CreateEventButtonText")).Click(), Wait);
+        page.WaitForAssertion(() => page.Find("#name").Change("Encontro de Agências"), Wait);
         page.Find("#address").Change("Hotel Tivoli, Porto");
         page.FindComponents<InputFile>().First().UploadFiles(InputFileContent.CreateFromBinary(new byte[] { 1, 2, 3, 4 }, "cartaz.png", contentType: "image/png"));
         page.Find("form").Submit();
@@ -57,8 +57,8 @@ public class MarketplaceTests
         page.WaitForAssertion(() => Assert.Contains("CreateEventButtonText", page.Markup), Wait);
         var events = ctx.Store.Read(d => d.MasterEvents.Count);
 
-        page.FindAll("button").First(b => b.TextContent.Contains("CreateEventButtonText")).Click();
-        page.Find("#address").Change("Hotel Tivoli, Porto");
+        page.WaitForAssertion(() => page.FindAll("button").First(b => b.TextContent.Contains("CreateEventButtonText")).Click(), Wait);
+        page.WaitForAssertion(() => page.Find("#address").Change("Hotel Tivoli, Porto"), Wait);
         page.Find("form").Submit();
 
         page.WaitForAssertion(() => Assert.Contains("EventFormNameNotNull", page.Find(".validation-message").TextContent), Wait);
@@ -77,16 +77,16 @@ public class EventTicketsTests
         var page = ctx.RenderPage<EventDetail>(p => p.Add(x => x.EventId, 1));
         page.WaitForAssertion(() => Assert.Contains("Workshop de angariação", page.Markup), Wait);
 
-        page.FindAll("button.btn-primary").Where(b => b.InnerHtml.Contains("M19,13H13")).ElementAt(1).Click();
-        page.Find("input[placeholder=ActivityNamePlaceHolder]").Change("Visita ao showroom");
+        page.WaitForAssertion(() => page.FindAll("button.btn-primary").Where(b => b.InnerHtml.Contains("M19,13H13")).ElementAt(1).Click(), Wait);
+        page.WaitForAssertion(() => page.Find("input[placeholder=ActivityNamePlaceHolder]").Change("Visita ao showroom"), Wait);
         page.Find("input[placeholder=ActivityOrderPlaceHolder]").Change("3");
         page.Find("form").Submit();
         page.WaitForAssertion(() => Assert.Empty(page.FindAll(".modal")), Wait);
         Assert.Contains(ctx.Store.Read(d => d.MasterEvents.Single(e => e.Id == 1).Activities), a => a.Name == "Visita ao showroom" && a.Order == 3);
         Assert.Contains("Visita ao showroom", page.Markup);
 
-        page.FindAll("button.btn-primary").First(b => b.InnerHtml.Contains("M19,13H13")).Click();
-        page.Find("input[placeholder=TicketNamePlaceHolder]").Change("Estudante");
+        page.WaitForAssertion(() => page.FindAll("button.btn-primary").First(b => b.InnerHtml.Contains("M19,13H13")).Click(), Wait);
+        page.WaitForAssertion(() => page.Find("input[placeholder=TicketNamePlaceHolder]").Change("Estudante"), Wait);
         page.Find("#price").Change("40");
         var dates = page.FindAll(".e-daterangepicker input");
         dates[0].Change(DateTime.Today.ToString("yyyy-MM-dd"));
@@ -125,8 +125,8 @@ public class EventTicketsTests
         var page = ctx.RenderPage<EventDetail>(p => p.Add(x => x.EventId, 1));
         page.WaitForAssertion(() => Assert.Contains("joao.silva@meldavo.example", page.Markup), Wait);
 
-        page.FindAll("tr").First(r => r.TextContent.Contains("joao.silva@meldavo.example")).QuerySelector("button[title=EditSoldTicket]").Click();
-        page.Find(".blazored-typeahead__input").Input("Pedro");
+        page.WaitForAssertion(() => page.FindAll("tr").First(r => r.TextContent.Contains("joao.silva@meldavo.example")).QuerySelector("button[title=EditSoldTicket]").Click(), Wait);
+        page.WaitForAssertion(() => page.Find(".blazored-typeahead__input").Input("Pedro"), Wait);
         page.WaitForAssertion(() => page.Find(".blazored-typeahead__result").MouseDown(), Wait);
         page.WaitForAssertion(() => page.FindAll("dialog button").First(b => b.TextContent == "ModalConfirmationOk").Click(), Wait);
 
