@@ -401,7 +401,7 @@ namespace Valratra.Meldavo.CRM.Pages.Documentation
                 {
                     fields.OpenComponent<MultiSelectFieldSettings>(89);
                     fields.AddAttribute(90, "Text", "Text");
-                    fields.AddAttribute(91, "Value", "ID");
+                    fields.AddAttribute(91, "Value", "Text");
                     fields.CloseComponent();
                 }));
                 item.CloseComponent();
