@@ -493,7 +493,7 @@ namespace Valratra.Meldavo.CRM.Pages.MortgageBrokers.PreApproval
                  CreateProspect = new CreateProspectMortgageBrokerRequest
                 {
                     ProspectMortgabeBrokerSimulationId = SimulationId,
-                    ContactId = CreateContactRequest.ContactId.Value,
+                    ContactId = GetContactId().Value,
                     ContactMonthlySalarayList = Simulation.ContactMonthlySalarayList
                 };
 
@@ -511,7 +511,7 @@ namespace Valratra.Meldavo.CRM.Pages.MortgageBrokers.PreApproval
                 var updateProspect = new UpdateProspectMortgageBrokerRequest
                 {
                     Id = ProspectId,
-                    ContactId = CreateContactRequest.ContactId.Value,
+                    ContactId = GetContactId().Value,
                     ContactMonthlySalarayList = Simulation.ContactMonthlySalarayList
                 };
 
@@ -764,8 +764,8 @@ namespace Valratra.Meldavo.CRM.Pages.MortgageBrokers.PreApproval
                 contact.AcademicDegree = request.AcademicDegree ?? contact.AcademicDegree;
                 contact.ProfessionalContractType = request.ProfessionalContractType ?? contact.ProfessionalContractType;
                 contact.Name = request.ContactName ?? contact.Name;
-                contact.Email = request.Email.EmailAddress ?? contact.Email;
-                contact.Phone = request.Telephone.Number ?? contact.Phone;
+                contact.Email = request.Email?.EmailAddress ?? contact.Email;
+                contact.Phone = request.Telephone?.Number ?? contact.Phone;
                 contact.FiscalIdNumber = request.FiscalIdNumber ?? contact.FiscalIdNumber;
                 contact.BirthDate = request.BirthDate != null
                     ? request.BirthDate.GetValueOrDefault().Date
@@ -780,11 +780,11 @@ namespace Valratra.Meldavo.CRM.Pages.MortgageBrokers.PreApproval
                 contact.City = request.ContactCity ?? contact.City;
                 contact.PostalCode = request.ContactPostalCode ?? contact.PostalCode;
                 contact.SpouseContactId = request.SpouseContactId;
-                if (!request.Telephone.Id.HasValue)
+                if (request.Telephone?.Id.HasValue == false)
                 {
                     request.Telephone.CreateNumber = true;
                 }
-                else
+                else if (request.Telephone != null)
                 {
                     request.Telephone.UpdateNumber = true;
                 }
@@ -796,11 +796,11 @@ namespace Valratra.Meldavo.CRM.Pages.MortgageBrokers.PreApproval
                     TelephoneTypeId = 2
                 };
                 contact.TelephoneList = new List<TelephoneModel>() {telephone};
-                if (!request.Email.Id.HasValue)
+                if (request.Email?.Id.HasValue == false)
                 {
                     request.Email.CreateEmailAddress = true;
                 }
-                else
+                else if (request.Email != null)
                 {
                     request.Email.UpdateEmailAdress = true;
                 }
