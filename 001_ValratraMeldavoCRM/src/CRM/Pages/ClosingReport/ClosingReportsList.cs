@@ -120,6 +120,7 @@ namespace Valratra.Meldavo.CRM.Pages.ClosingReport
             }
             catch (Exception e)
             {
+                NavigationManager.NavigateTo("/home", true);
             }
         }
         private bool CanRoleUpdateClosingReports()
