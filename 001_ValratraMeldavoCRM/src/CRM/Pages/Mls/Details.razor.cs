@@ -64,7 +64,7 @@ public partial class Details: PageComponentBase
        
         await LoadData();
 
-        Loaded = true;
+        Loaded = Model != null;
 
     }
 
@@ -75,7 +75,7 @@ public partial class Details: PageComponentBase
             Loading = true;
             StateHasChanged();
             BaseResponse<ListingDetail> result = await MlsService.Detail(ListingDetailRequest);
-            if (result != null)
+            if (result?.Value != null)
             {
                 Model = result.Value;
                 foreach (ListingDropPriceModel item in Model.ListingDropPriceList)
@@ -119,6 +119,7 @@ public partial class Details: PageComponentBase
         catch (System.Exception e)
         {
             System.Console.WriteLine(e);
+            Model = null;
         }
 
        
