@@ -111,7 +111,8 @@ public class MortgageBrokersEvaluation : MortgageBrokersPageComponentBase
 
     public async Task UpdateEvaluation(UpdateProspectMortgageBrokerEvaluationRequest request)
     {
-        await EvaluationService.Put(Evaluation.Id, request);
+        var response = await EvaluationService.Put(Evaluation.Id, request);
+        await Toast.ValidateService(response);
         await GetProspectById();
     }
 
@@ -119,6 +120,11 @@ public class MortgageBrokersEvaluation : MortgageBrokersPageComponentBase
     {
         request.ProspectMortgageBrokerId = Id;
         var response = await EvaluationService.Post(request);
+        if (!response.IsSuccess)
+        {
+            await Toast.ValidateService(response);
+            return;
+        }
         Evaluation.Id = response.Value;
         await GetProspectById();
     }
