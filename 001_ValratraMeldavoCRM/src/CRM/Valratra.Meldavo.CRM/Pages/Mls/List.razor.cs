@@ -367,23 +367,17 @@ public partial class List : PageComponentBase
         ListMlsRequest.RoomsFrom = FilterRoomsSelected;
         ListMlsRequest.BathroomsFrom = FilterBathsSelected;
 
-        if (!string.IsNullOrWhiteSpace(FilterStartPrice))
-            ListMlsRequest.PriceFrom = Convert.ToDecimal(FilterStartPrice);
+        ListMlsRequest.PriceFrom = decimal.TryParse(FilterStartPrice, out var startPrice) ? startPrice : null;
 
-        if (!string.IsNullOrWhiteSpace(FilterEndPrice))
-            ListMlsRequest.PriceTo = Convert.ToDecimal(FilterEndPrice);
+        ListMlsRequest.PriceTo = decimal.TryParse(FilterEndPrice, out var endPrice) ? endPrice : null;
 
-        if (!string.IsNullOrWhiteSpace(FilterMinNetArea))
-            ListMlsRequest.AreaNetFrom = Convert.ToDecimal(FilterMinNetArea);
+        ListMlsRequest.AreaNetFrom = decimal.TryParse(FilterMinNetArea, out var minNetArea) ? minNetArea : null;
 
-        if (!string.IsNullOrWhiteSpace(FilterMaxNetArea))
-            ListMlsRequest.AreaNetTo = Convert.ToDecimal(FilterMaxNetArea);
+        ListMlsRequest.AreaNetTo = decimal.TryParse(FilterMaxNetArea, out var maxNetArea) ? maxNetArea : null;
 
-        if (!string.IsNullOrWhiteSpace(FilterMinGrossArea))
-            ListMlsRequest.GrossAreaFrom = Convert.ToInt32(FilterMinGrossArea);
+        ListMlsRequest.GrossAreaFrom = decimal.TryParse(FilterMinGrossArea, out var minGrossArea) ? Convert.ToInt32(minGrossArea) : null;
 
-        if (!string.IsNullOrWhiteSpace(FilterMaxGrossArea))
-            ListMlsRequest.GrossAreaTo = Convert.ToInt32(FilterMaxGrossArea);
+        ListMlsRequest.GrossAreaTo = decimal.TryParse(FilterMaxGrossArea, out var maxGrossArea) ? Convert.ToInt32(maxGrossArea) : null;
 
         ListMlsRequest.AddressLocationFreeSearch = FilterStreetName;
 
@@ -424,6 +418,8 @@ public partial class List : PageComponentBase
 
         if (FilterPropertyNetworkId.HasValue)
             ListMlsRequest.PropertyNetworkId = FilterPropertyNetworkId;
+
+        ListMlsRequest.PropertySubTypes = null;
 
         if (FilterPropertySubTypes.Any())
         {
@@ -524,6 +520,7 @@ public partial class List : PageComponentBase
 
     private async Task OnSearchButtonClick()
     {
+        _pageIndex = 1;
         await LoadData();
         CountFilters();
         OnCloseSearchButtonClick();
