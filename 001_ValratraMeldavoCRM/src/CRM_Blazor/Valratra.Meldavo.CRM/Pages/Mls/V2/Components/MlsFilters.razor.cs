@@ -218,6 +218,7 @@ public partial class MlsFilters
         FiltersModel.ConstructionYearFrom = default;
         FiltersModel.ConstructionYearTo = default;
         FiltersModel.LifeStyle = new List<int>();
+        NumberActiveFilters = 0;
 
         var applyFilters = new ListMlsRequest
         {
