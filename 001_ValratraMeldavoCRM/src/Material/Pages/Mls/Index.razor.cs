@@ -249,6 +249,7 @@ namespace Valratra.Meldavo.CRM.Pages.Mls
                 
                 Console.WriteLine(ex);
                 this.toastService.ShowError(ex.Message);
+                displayDialogSpinner = false;
                 throw;
             }
 
