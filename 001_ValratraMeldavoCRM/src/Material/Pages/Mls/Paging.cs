@@ -84,7 +84,7 @@ namespace Valratra.Meldavo.CRM.Pages.Mls
 
             for (int page = 1; page <= TotalPages; page++)
             {
-                if (page >= PageIndex - Radius && page < PageIndex + Radius)
+                if (page >= PageIndex - Radius && page <= PageIndex + Radius)
                 {
                     pageItems.Add(new PageItem(page, true, page.ToString()) { Active = PageIndex == page });
                 }
