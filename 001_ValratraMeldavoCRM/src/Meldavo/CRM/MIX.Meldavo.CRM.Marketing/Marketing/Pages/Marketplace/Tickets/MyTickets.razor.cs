@@ -64,7 +64,7 @@ namespace Valratra.Meldavo.CRM.Pages.Marketplace.Tickets
         //Metodo para verificar que el email no sea invalido
         private bool EmailIsValid(string email)
         {
-            var check = new Regex(@"^((?!\.)[\w-_.]*[^.])(@\w+)(\.\w+(\.\w+)?[^.\W])$",
+            var check = new Regex(@"^((?!\.)[\w\-_.]*[^.])(@[\w-]+)((\.[\w-]+)*\.\w+[^.\W])$",
              RegexOptions.Compiled);
             return check.IsMatch(email);
         }
