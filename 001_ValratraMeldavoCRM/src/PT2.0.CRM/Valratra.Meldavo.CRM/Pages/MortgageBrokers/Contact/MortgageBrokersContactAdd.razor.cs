@@ -226,7 +226,16 @@ namespace Valratra.Meldavo.CRM.Pages.MortgageBrokers.Contact
 
                
 
-            await ProspectContactService.Post(model);
+            var postResult = await ProspectContactService.Post(model);
+
+            if (!postResult.IsSuccess)
+            {
+                var errorsId = postResult.ValidationMessages.Select(x => x.Message).ToList();
+
+                await Toast.Show("Error", string.Join(",", errorsId));
+
+                return false;
+            }
 
             return true;
         }
