@@ -203,13 +203,17 @@ namespace Valratra.Meldavo.CRM.Pages.MortgageBrokers.Detail
 
             await GetProspect();
 
-            await Toast.Show("Atualizado", "O Responsável do Processo foi atualizado com sucesso!");
+            if (request.IsSuccess)
+                await Toast.Show("Atualizado", "O Responsável do Processo foi atualizado com sucesso!");
+            else
+                await Toast.Show("ERRO", "Não foi possível atualizar o Responsável do Processo.");
 
             return request.IsSuccess;
         }
 
         private async Task PrepareBankApiSteps()
         {
+            BankReponseApiSteps.Clear();
             // obter detalhes das propostas
             if (Prospect.Id > 0 && Prospect?.Simulation?.BankResponse != null)
             {
