@@ -116,7 +116,8 @@ public class MortgageBrokersEndProspect : MortgageBrokersPageComponentBase
     {
         var request = await ProspectService.UpdateCommission(Id, new ProspectMortgageBrokerUpdateCommissionRequest { TotalMortgageValueApprovedByBank = totalMortgageValueApprovedByBank });
         await GetProspect();
-        await Toast.Show("Atualizado", "O Valor do financiamento foi alterado com sucesso!");
+        if (request.IsSuccess)
+            await Toast.Show("Atualizado", "O Valor do financiamento foi alterado com sucesso!");
         return request.IsSuccess;
     }
 
