@@ -526,7 +526,7 @@ namespace Valratra.Meldavo.CRM.Pages.Mls
         {
             var searchResult = await MlsService.AddressSearch(searchText);
 
-            return searchResult.Value.ToList();
+            return searchResult.Value?.ToList() ?? new List<AddressSearchResult>();
         }
         
         //** Events **/
