@@ -546,30 +546,31 @@ namespace Valratra.Meldavo.CRM.Pages.Marketplace.Tickets
                             builder3.AddAttribute(339, "class", "column");
                             builder3.AddContent(340, missingAssignment.UserRole);
                             builder3.CloseElement();
-                            foreach (MasterEventTotalTicketMissingAssignment total in missingAssignment.TotalTicketsMissingAssignment)
+                            if (missingAssignment.TotalTicketsMissingAssignment.Count == Event.Tickets.Count)
                             {
-                                if (missingAssignment.TotalTicketsMissingAssignment.Count == Event.Tickets.Count)
+                                foreach (MasterEventTotalTicketMissingAssignment total in missingAssignment.TotalTicketsMissingAssignment)
                                 {
                                     builder3.OpenElement(341, "td");
                                     builder3.AddAttribute(342, "class", "ticketColumn");
                                     builder3.AddContent(343, total.TotalMissingAssignment);
                                     builder3.CloseElement();
                                 }
-                                else
+                            }
+                            else
+                            {
+                                foreach (MasterEventTicket eventTicket in Event.Tickets)
                                 {
-                                    foreach (MasterEventTicket eventTicket in Event.Tickets)
+                                    MasterEventTotalTicketMissingAssignment total = missingAssignment.TotalTicketsMissingAssignment.FirstOrDefault(t => eventTicket.Id == t.ProductId);
+                                    if (total != null)
                                     {
-                                        if (eventTicket.Id == total.ProductId)
-                                        {
-                                            builder3.OpenElement(344, "td");
-                                            builder3.AddAttribute(345, "class", "ticketColumn");
-                                            builder3.AddContent(346, total.TotalMissingAssignment);
-                                            builder3.CloseElement();
-                                        }
-                                        else
-                                        {
-                                            builder3.AddMarkupContent(347, "<td class=\"ticketColumn\">0</td>");
-                                        }
+                                        builder3.OpenElement(344, "td");
+                                        builder3.AddAttribute(345, "class", "ticketColumn");
+                                        builder3.AddContent(346, total.TotalMissingAssignment);
+                                        builder3.CloseElement();
+                                    }
+                                    else
+                                    {
+                                        builder3.AddMarkupContent(347, "<td class=\"ticketColumn\">0</td>");
                                     }
                                 }
                             }
