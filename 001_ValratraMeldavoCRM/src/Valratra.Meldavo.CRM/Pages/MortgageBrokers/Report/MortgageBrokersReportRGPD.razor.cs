@@ -60,7 +60,7 @@ namespace Valratra.Meldavo.CRM.Pages.MortgageBrokers.Report
 
                 BanksWithSignedContract = response.Where(x => x.Bank.Id.HasValue).OrderBy(x => x.Bank.Name).Select(x => x.Bank).ToList();
             }
-            ParametersReady = false;
+            ParametersReady = true;
         }
         [Inject] private IJSRuntime JSInterop { get; set; }
 
