@@ -236,14 +236,18 @@ public class MortgageBrokersActors : MortgageBrokersPageComponentBase
             };
 
             var response = await GeneralContactService.AddContact(contact);
+            if (!response.IsSuccess)
+            {
+                return false;
+            }
             model.ContactId = response.Value;
         }
         
         model.ProspectMortgageBrokerId = Id;
-        await ContactService.Post(model);
+        var postResponse = await ContactService.Post(model);
             
 
-        return true;
+        return postResponse.IsSuccess;
     }
 
     private async Task<int> GetMbContactTypeId()
