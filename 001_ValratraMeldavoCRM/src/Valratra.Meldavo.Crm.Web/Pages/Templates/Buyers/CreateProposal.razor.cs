@@ -17,6 +17,7 @@ namespace Valratra.Meldavo.CRM.Pages.Templates.Buyers
 
         bool outsideIsChecked = false;
         bool fundingIsChecked = true;
+        bool contractedFundingIsChecked = true;
 
         bool depositIsChecked = true;
 
@@ -153,7 +154,7 @@ namespace Valratra.Meldavo.CRM.Pages.Templates.Buyers
             builder.AddMarkupContent(75, "<div class=\"col-12\"><label>Já tem financiamento contratado?</label></div>\r\n                        ");
             builder.OpenElement(76, "div");
             builder.AddAttribute(77, "class", "col-12 d-flex mb-4");
-            AddSwitch(builder, 78, fundingIsChecked, value => fundingIsChecked = value, () => fundingIsChecked);
+            AddSwitch(builder, 78, contractedFundingIsChecked, value => contractedFundingIsChecked = value, () => contractedFundingIsChecked);
             AddBankDropDown(builder, 79);
             builder.CloseElement();
             AddTextBoxField(builder, 80, "col-12 mb-4", "Outras condições", multiline: true);
