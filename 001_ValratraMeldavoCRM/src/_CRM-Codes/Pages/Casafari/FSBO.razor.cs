@@ -222,6 +222,7 @@ namespace Valratra.Meldavo.CRM.Pages.Casafari
             {
                 _propertyTipeFilter = 0;
             }
+            _pageIndex = 1;
             await LoadData();
         }
 
@@ -717,7 +718,7 @@ namespace Valratra.Meldavo.CRM.Pages.Casafari
 
                     if (string.IsNullOrWhiteSpace(lead.InetUserId))
                     {
-                        if (_countLead > 2)
+                        if (_countLead >= _maxDailyLead)
                         {
                             builder.OpenElement(298, "button");
                             builder.AddAttribute(299, "type", "button");
