@@ -55,7 +55,11 @@ namespace Valratra.Meldavo.CRM.Pages.MortgageBrokers.Configuration
                     MaximumEffortPercentage = Config.MaximumEffortPercentage,
                     StampTaxRateOverBuySell = Config.StampTaxRateOverBuySell,
                 };
-                await ConfigService.Create(request);
+                var created = await ConfigService.Create(request);
+                if (created.Value != null)
+                {
+                    Config.Id = created.Value.Id;
+                }
             }
             else
             {
