@@ -11,18 +11,18 @@ namespace Valratra.Meldavo.CRM.Pages.Marketplace.Tickets.Validator
     {
         public BillingDataValidator(IStringLocalizer<Resources.Marketplace.Tickets.Checkout> localizer)
         {
-            RuleFor(p => p.Name)
+            RuleFor(p => p.Name).Cascade(CascadeMode.Stop)
                 .NotEmpty().WithMessage(localizer["ValidationNameRequired"])
                 .Must(x => x.Length >= 3 && x.Length <= 50).WithMessage(localizer["ValidationNameCharLength"]);
-            RuleFor(p => p.Address1)
+            RuleFor(p => p.Address1).Cascade(CascadeMode.Stop)
                 .NotEmpty().WithMessage(localizer["ValidationAddress1Required"])
                 .Must(x => x.Length >= 5 && x.Length <= 50).WithMessage(localizer["ValidationAddress1CharLength"]);
 
-            RuleFor(p => p.Address2)
+            RuleFor(p => p.Address2).Cascade(CascadeMode.Stop)
                 .NotEmpty().WithMessage(localizer["ValidationAddress2Required"])
                 .Must(x => x.Length >= 5 && x.Length <= 50).WithMessage(localizer["ValidationAddress2CharLength"]);
 
-            RuleFor(p => p.TIN)
+            RuleFor(p => p.TIN).Cascade(CascadeMode.Stop)
                 .NotEmpty().WithMessage(localizer["ValidationTINRequired"])
                 .Must(x => x.Length <= 9).WithMessage(localizer["ValidationTINCharLength"]);
 
