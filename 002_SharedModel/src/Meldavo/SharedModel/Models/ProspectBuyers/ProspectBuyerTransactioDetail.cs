@@ -104,7 +104,7 @@ namespace Valratra.Meldavo.SharedModel.Models.ProspectBuyers
     {
         public decimal Value { get; set; }
         public string Type { get; set; }
-        public bool IsExpense => Type.Equals("E", StringComparison.OrdinalIgnoreCase);
+        public bool IsExpense => string.Equals(Type, "E", StringComparison.OrdinalIgnoreCase);
         public DateTime Date { get; set; }
         public string ExternalEntityName { get; set; }
     }
