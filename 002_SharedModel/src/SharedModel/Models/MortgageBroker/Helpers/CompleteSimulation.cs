@@ -37,7 +37,7 @@ namespace Valratra.Meldavo.SharedModel.Models.MortgageBroker.Helpers
         public decimal? SimulationTax3Percent => (TaxCalculated + 3) / 12 / 100;
         public decimal? SimulationTax1Percent => (TaxCalculated + 1) / 12 / 100;
         public decimal? TaxaDeCalculo => Calculate(SimulationTax, LoanMonthsCalculated);
-        public decimal? EffortRateValue => (MonthlyIncome - SumOfFinancialCharges) * (MaximumEffortPercentage / 100) ?? MaximumEffortPercentage;
+        public decimal? EffortRateValue => (MonthlyIncome - SumOfFinancialCharges.DefaultValue(decimal.Zero)) * (MaximumEffortPercentage / 100) ?? MaximumEffortPercentage;
         public decimal? LoanCalculationFactor => Calculate(SimulationTax3Percent, LoanMonthsCalculated);
         #endregion
         #region Output
