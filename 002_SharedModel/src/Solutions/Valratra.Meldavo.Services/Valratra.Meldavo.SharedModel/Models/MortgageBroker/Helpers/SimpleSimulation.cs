@@ -41,7 +41,7 @@ namespace Valratra.Meldavo.SharedModel.Models.MortgageBroker.Helpers
         {
             get
             {
-                var valueCalculated = ((MonthlyIncome * ((100.0M - MaximumEffortPercentage) / 100.0M)) - OtherCredits);
+                var valueCalculated = ((MonthlyIncome * (MaximumEffortPercentage / 100.0M)) - OtherCredits);
                 return Round(valueCalculated, 2);
             }
         }
@@ -183,6 +183,8 @@ namespace Valratra.Meldavo.SharedModel.Models.MortgageBroker.Helpers
 
         private decimal? Calculate(decimal? v1, decimal? v2)
         {
+            if (v1 == 0)
+                return 1 / v2;
             var b = Pow(1 + v1, v2) * v1;
             var d = Pow(1 + v1, v2) - 1;
             return b / d;
