@@ -128,7 +128,7 @@ namespace Valratra.Meldavo.SharedModel.Models.MortgageBroker
         /// <summary>
         /// SumOfOtherExpenses
         /// </summary>
-        public decimal? SumOfOtherExpenses => Feeding.DefaultValue() + DomesticPayments.DefaultValue() + DayNursery.DefaultValue() + OtherCharges.DefaultValue();
+        public decimal? SumOfOtherExpenses => Feeding.DefaultValue() + DomesticPayments.DefaultValue() + DayNursery.DefaultValue() + OtherCharges.DefaultValue() + OtherExpenses.DefaultValue();
 
         /// <summary>
         /// SumOfExpenses = (Soma (despesas) Desp. habitacionais + Desp. S. Pessoal).
