@@ -81,7 +81,7 @@ public class Paging : ComponentBase
 
         for (var count = 1; count <= TotalPages; count++)
         {
-            if (count >= PageIndex - Radius && count < PageIndex + Radius)
+            if (count >= PageIndex - Radius && count <= PageIndex + Radius)
             {
                 pageItems.Add(new PageItem(count, true, count.ToString())
                 {
