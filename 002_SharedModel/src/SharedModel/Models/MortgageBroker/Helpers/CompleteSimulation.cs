@@ -45,8 +45,8 @@ namespace Valratra.Meldavo.SharedModel.Models.MortgageBroker.Helpers
         public decimal? MaxMonthlyMortgageCalculated => Round(DesiredMonthlyInstallment ?? (MaxTotalMortgageCalculated * TaxaDeCalculo), 2);
         public decimal? MonthlyInstallmentWith3Percent => Round(TaxType == ProspectMortgageBrokerTaxType.Variable ? (MaxTotalMortgageCalculated * Calculate(SimulationTax3Percent, LoanMonthsCalculated)) : 0, 2);
         public decimal? MonthlyInstallmentWith1Percent => Round(TaxType == ProspectMortgageBrokerTaxType.Variable ? (MaxTotalMortgageCalculated * Calculate(SimulationTax1Percent, LoanMonthsCalculated)) : 0, 2);
-        public decimal? Solvency => Round((1 - ((MonthlyIncome - SumOfExpenses) - MaxMonthlyMortgageCalculated) / MonthlyIncome) * 100, 0);
-        public decimal? DSTI => Round(TaxType != ProspectMortgageBrokerTaxType.Variable ? ((MaxMonthlyMortgageCalculated + SumOfFinancialCharges) / MonthlyIncome) * 100 : ((MonthlyInstallmentWith3Percent + SumOfFinancialCharges) / MonthlyIncome) * 100, 0);
+        public decimal? Solvency => MonthlyIncome == 0 ? null : Round((1 - ((MonthlyIncome - SumOfExpenses) - MaxMonthlyMortgageCalculated) / MonthlyIncome) * 100, 0);
+        public decimal? DSTI => MonthlyIncome == 0 ? null : Round(TaxType != ProspectMortgageBrokerTaxType.Variable ? ((MaxMonthlyMortgageCalculated + SumOfFinancialCharges) / MonthlyIncome) * 100 : ((MonthlyInstallmentWith3Percent + SumOfFinancialCharges) / MonthlyIncome) * 100, 0);
         public List<SimpleSimulation.ImtValue>? ImtTable { get; set; }
         public List<SimpleSimulation.TaxValueSpain>? SpainRatesTable { get; set; }
         public decimal? MunicipalTaxOverTransmissionCalculated => ImtTable?.SingleOrDefault(imt => imt.IsInInterval(MaxTotalMortgageCalculated))?.Calculate(MaxTotalMortgageCalculated);
@@ -54,7 +54,7 @@ namespace Valratra.Meldavo.SharedModel.Models.MortgageBroker.Helpers
         #region AdditionalProperties
         public decimal? CalcDSTI(decimal? monthlyInstallment, decimal? sumOfFinancialCharges, decimal? monthlyIncome)
         {
-            return Round((((monthlyInstallment ?? 0) + (sumOfFinancialCharges ?? 0)) / monthlyIncome) * 100, 0);
+            return monthlyIncome == 0 ? null : Round((((monthlyInstallment ?? 0) + (sumOfFinancialCharges ?? 0)) / monthlyIncome) * 100, 0);
         }
         public decimal? CalcMonthlyInstallmentWith3Percent(ProspectMortgageBrokerTaxType taxType, decimal? maxTotalMortgageCalculated, int? loanMonths)
         {
