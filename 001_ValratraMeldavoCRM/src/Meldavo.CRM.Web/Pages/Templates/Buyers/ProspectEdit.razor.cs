@@ -49,6 +49,7 @@ namespace Valratra.Meldavo.CRM.Pages.Templates.Buyers
         private string stringChecked = "cash";
         private bool isChecked = true;
         private bool fundingIsChecked = true;
+        private bool contractedFundingIsChecked = true;
         List<Property> LocalData = new List<Property> {
             new Property {ID = "PropertyStatus1", Text = "Usado"},
             new Property {ID = "PropertyStatus2", Text = "Nova Construção"},
@@ -299,7 +300,7 @@ namespace Valratra.Meldavo.CRM.Pages.Templates.Buyers
             builder.AddMarkupContent(102, "<label>Necessita de financiamento?</label>\n");
             builder.OpenElement(103, "div");
             builder.AddAttribute(104, "class", "d-flex");
-            BuildFundingSwitch(builder, 105);
+            BuildFundingSwitch(builder, 105, fundingIsChecked, value => fundingIsChecked = value, () => fundingIsChecked);
             builder.AddMarkupContent(106, "\n");
             builder.OpenComponent<SfTextBox>(107);
             builder.AddAttribute(108, "Width", "300px");
@@ -314,7 +315,7 @@ namespace Valratra.Meldavo.CRM.Pages.Templates.Buyers
             builder.AddMarkupContent(113, "<label>Já tem financiamento contratado?</label>\n");
             builder.OpenElement(114, "div");
             builder.AddAttribute(115, "class", "switch-btn-content");
-            BuildFundingSwitch(builder, 116);
+            BuildFundingSwitch(builder, 116, contractedFundingIsChecked, value => contractedFundingIsChecked = value, () => contractedFundingIsChecked);
             builder.AddMarkupContent(117, "\n");
             BuildPropertyDropDown(builder, 118, "Selecione o Banco");
             builder.CloseElement();
@@ -403,16 +404,16 @@ namespace Valratra.Meldavo.CRM.Pages.Templates.Buyers
         }
 
         /// <summary>
-        /// Renders a switch bound to the funding flag.
+        /// Renders a switch bound to a funding flag.
         /// </summary>
-        private void BuildFundingSwitch(RenderTreeBuilder builder, int sequence)
+        private void BuildFundingSwitch(RenderTreeBuilder builder, int sequence, bool value, Action<bool> setValue, Expression<Func<bool>> valueExpression)
         {
             builder.OpenRegion(sequence);
             builder.OpenComponent<SfSwitch<bool>>(0);
             builder.AddAttribute(1, "CssClass", "bar-color");
-            builder.AddAttribute(2, "Checked", fundingIsChecked);
-            builder.AddAttribute(3, "CheckedChanged", EventCallback.Factory.Create<bool>(this, value => fundingIsChecked = value));
-            builder.AddAttribute(4, "CheckedExpression", (Expression<Func<bool>>)(() => fundingIsChecked));
+            builder.AddAttribute(2, "Checked", value);
+            builder.AddAttribute(3, "CheckedChanged", EventCallback.Factory.Create<bool>(this, setValue));
+            builder.AddAttribute(4, "CheckedExpression", valueExpression);
             builder.CloseComponent();
             builder.CloseRegion();
         }
