@@ -97,6 +97,17 @@ public class MarketplaceRulesTests
     }
 
     [Fact]
+    public void EmptyBillingFormIsRefusedWithEachRequiredMessage()
+    {
+        var loc = Loc<Resources.Marketplace.Tickets.Checkout>();
+
+        var result = new BillingDataValidator(loc).Validate(new BillingData { MasterId = 1 });
+
+        Assert.Equal(new[] { "ValidationNameRequired", "ValidationAddress1Required", "ValidationAddress2Required", "ValidationTINRequired", "ValidationLocalityRequired", "ValidationZipCodeRequired" }.Select(k => loc[k].Value),
+            result.Errors.Select(e => e.ErrorMessage));
+    }
+
+    [Fact]
     public void MimeTypesGoBothWays()
     {
         Assert.Equal("application/json", MimeTypesHelper.GetContentType("imovel.JSON"));

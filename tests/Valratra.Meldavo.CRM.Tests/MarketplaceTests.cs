@@ -165,6 +165,12 @@ public class EventTicketsTests
         page.WaitForAssertion(() => Assert.Equal(2, page.FindAll("input[type=email][disabled]").Count), Wait);
         Assert.True(ctx.Store.Read(d => d.EventTicketSales.Single(s => s.Id == 2).IsConfirmed));
         Assert.Contains("rui.carvalho@meldavo.example", page.Markup);
+
+        // a domain with a hyphen and three labels
+        page.FindAll("input[type=email]").First(i => !i.HasAttribute("disabled")).Focus();
+        page.FindAll("input[type=email]").First(i => !i.HasAttribute("disabled")).Input("ana.ferreira@meldavo-imob.example.pt");
+        page.FindAll("input[type=email]").First(i => !i.HasAttribute("disabled")).Blur();
+        page.WaitForAssertion(() => Assert.Equal(3, page.FindAll("input[type=email][disabled]").Count), Wait);
     }
 
     internal static List<string> SheetRows(byte[] workbook)

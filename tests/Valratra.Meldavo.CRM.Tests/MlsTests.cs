@@ -36,9 +36,36 @@ public class MlsTests
         var page = ctx.RenderPage<List>();
 
         page.WaitForAssertion(() => Assert.Equal(expected.Take(12), Shown(page)), TimeSpan.FromSeconds(10));
+        // the pager's radius of 7 pages each side of the first one
+        var pages = (expected.Count + 11) / 12;
+        Assert.Equal(Enumerable.Range(1, Math.Min(pages, 8)).Select(n => n.ToString()), page.FindAll("li.page-item").Select(li => li.TextContent).Skip(1).SkipLast(1));
 
         page.FindAll("li.page-item").Last().Click(); // "Next"
         page.WaitForAssertion(() => Assert.Equal(expected.Skip(12).Take(12), Shown(page)), TimeSpan.FromSeconds(10));
+    }
+
+    [Fact]
+    public void MlsListSearchStartsAtTheFirstPageAndAnEmptiedPriceNoLongerFilters()
+    {
+        using var ctx = new CrmTestContext();
+        var expected = NetworkNewestFirst(ctx, 1);
+        var priceFrom = ctx.Store.Read(d => d.Listings.Where(l => expected.Contains(l.ContractNumber)).Select(l => l.Price).Order().ElementAt(expected.Count / 2));
+        var dearer = ctx.Store.Read(d => expected.Where(n => d.Listings.Single(l => l.ContractNumber == n).Price >= priceFrom).ToList());
+        var page = ctx.RenderPage<List>();
+        page.WaitForAssertion(() => Assert.Equal(expected.Take(12), Shown(page)), TimeSpan.FromSeconds(10));
+        page.WaitForAssertion(() => page.FindAll("li.page-item").Last().Click(), TimeSpan.FromSeconds(10));
+        page.WaitForAssertion(() => Assert.Equal(expected.Skip(12).Take(12), Shown(page)), TimeSpan.FromSeconds(10));
+
+        void Search(string minimumPrice)
+        {
+            page.WaitForAssertion(() => page.FindAll("input").First(i => i.GetAttribute("placeholder") == "MinPriceLabel").Input(minimumPrice), TimeSpan.FromSeconds(10));
+            page.WaitForAssertion(() => page.FindAll("button").First(b => b.TextContent == "SearchButton").Click(), TimeSpan.FromSeconds(10));
+        }
+        Search(priceFrom.ToString(System.Globalization.CultureInfo.CurrentCulture));
+        page.WaitForAssertion(() => Assert.Equal(dearer.Take(12), Shown(page)), TimeSpan.FromSeconds(10));
+
+        Search("");
+        page.WaitForAssertion(() => Assert.Equal(expected.Take(12), Shown(page)), TimeSpan.FromSeconds(10));
     }
 
     [Fact]
