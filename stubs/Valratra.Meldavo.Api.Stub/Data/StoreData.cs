@@ -101,10 +101,10 @@ public class StoreData
     public List<BuyersStateRecord> TransactionStates { get; set; } = new();
     /// <summary>The buyers area's texts, merged into <see cref="Messages"/> at start.</summary>
     public Dictionary<string, Dictionary<string, string>> BuyersMessages { get; set; } = new();
-    // Compliance, closing reports, leads (issue 11)
+    // Compliance, closing reports, leads
 
-    /// <summary>Texts of these areas, by culture then key (seed "areaMessages11"); joined into <see cref="Messages"/> as they are read.</summary>
-    public Dictionary<string, Dictionary<string, string>> AreaMessages11
+    /// <summary>Texts of these areas, by culture then key (seed "areaMessages"); joined into <see cref="Messages"/> as they are read.</summary>
+    public Dictionary<string, Dictionary<string, string>> AreaMessages
     {
         get => null;
         set
@@ -532,7 +532,7 @@ public class BuyersStateRecord
     public string ResourceKey { get; set; }
 }
 
-// Compliance, closing reports, leads (issue 11)
+// Compliance, closing reports, leads
 
 public class ComplianceAgentRecord
 {
