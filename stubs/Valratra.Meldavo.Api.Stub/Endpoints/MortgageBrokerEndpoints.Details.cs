@@ -599,7 +599,7 @@ public static partial class MortgageBrokerEndpoints
     {
         var r = simulation.Request;
         var loan = r.TotalMortgageValue ?? (r.PropertyPrice - (r.OwnFunds ?? r.DownPayment));
-        var income = r.MonthlyIncome ?? (decimal?)r.ContactMonthlySalarayList?.Sum(s => s.MonthlyIncome ?? 0);
+        var income = r.MonthlyIncome ?? r.ContactMonthlySalarayList?.Sum(s => s.MonthlyIncome ?? 0);
         var settings = SettingsFor(data, simulation.MasterId);
         // the banks the master works with (those with reference rates), at their configured spread and Euribor
         foreach (var (bank, rate) in RatedBanks(data, simulation.MasterId))
@@ -885,7 +885,7 @@ public static partial class MortgageBrokerEndpoints
         var request = SimulationOf(data, p)?.Request;
         var responses = data.MbBankResponses.Where(r => r.SimulationId == p.SimulationId).ToList();
         var tasks = data.MbTasks.Where(t => t.ProspectMortgageId == p.Id && t.CompletedDate == null).ToList();
-        var due = (Func<MbTaskRecord, DateTime?>)(t => (t.EstimatedEndDate ?? t.EstimatedStartDate)?.Date);
+        var due = (MbTaskRecord t) => (t.EstimatedEndDate ?? t.EstimatedStartDate)?.Date;
         var owner = data.User(p.ProcessOwnerId ?? p.UserId);
         return new ProspectMortgageBrokerPipeline
         {

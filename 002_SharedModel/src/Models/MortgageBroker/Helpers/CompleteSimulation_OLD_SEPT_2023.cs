@@ -129,7 +129,7 @@ namespace Valratra.Meldavo.SharedModel.Models.MortgageBroker.Helpers
         {
             decimal percent = 100;
             decimal? monthlyInstallmentTotal = monthlyInstallment.GetValueOrDefault() + sumOfFinancialCharges.GetValueOrDefault();
-            decimal? div = monthlyIncome == 0 ? (decimal?)null : monthlyInstallmentTotal / monthlyIncome;
+            decimal? div = monthlyIncome == 0 ? null : monthlyInstallmentTotal / monthlyIncome;
             decimal? mul = div * percent;
             return Round(mul, 0);
         }
@@ -221,7 +221,7 @@ namespace Valratra.Meldavo.SharedModel.Models.MortgageBroker.Helpers
                 decimal? v3 = v1 - v2;
                 decimal? v4 = MonthlyIncome;
 
-                decimal? v5 = v4 == 0 ? (decimal?)null : v3 / v4;
+                decimal? v5 = v4 == 0 ? null : v3 / v4;
                 decimal? v6 = percent - v5;
                 decimal? v7 = v6 * percentSolvency;
                 resultCalculate = Round(v7, 0);
@@ -242,7 +242,7 @@ namespace Valratra.Meldavo.SharedModel.Models.MortgageBroker.Helpers
                     decimal? v2 = SumOfFinancialCharges;
                     decimal? v3 = v1 + v2;
                     decimal? v4 = MonthlyIncome;
-                    decimal? v5 = v4 == 0 ? (decimal?)null : v3 / v4;
+                    decimal? v5 = v4 == 0 ? null : v3 / v4;
                     decimal? v6 = v5 * percent;
                     return Round(v6, 0);
                 }
@@ -252,7 +252,7 @@ namespace Valratra.Meldavo.SharedModel.Models.MortgageBroker.Helpers
                     decimal? v2 = SumOfFinancialCharges;
                     decimal? v3 = v1 + v2;
                     decimal? v4 = MonthlyIncome;
-                    decimal? v5 = v4 == 0 ? (decimal?)null : v3 / v4;
+                    decimal? v5 = v4 == 0 ? null : v3 / v4;
                     decimal? v6 = v5 * percent;
                     return Round(v6, 0);
                 }
