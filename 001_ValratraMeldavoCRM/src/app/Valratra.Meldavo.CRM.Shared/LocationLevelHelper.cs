@@ -46,8 +46,8 @@ namespace Valratra.Meldavo.CRM.Shared
         {
             switch (masterId)
             {
-                case 1: return "174";
-                case 2: return "199";
+                case 1: return CountryIdDefault.Master1;
+                case 2: return CountryIdDefault.Master2;
                 case 3: return "052";
                 default: return "";
             }

@@ -207,15 +207,15 @@ public partial class List : PageComponentBase
     {
         var type = "";
 
-        if(businessTypeId == 1)
+        if(businessTypeId == (int)SharedModel.Enums.Prospect.BusinessType.Rent)
         {
             type = Loc["Rent"];
         }
-        else if (businessTypeId == 2)
+        else if (businessTypeId == (int)SharedModel.Enums.Prospect.BusinessType.Sell)
         {
             type = Loc["Sell"];
         }
-        else if (businessTypeId == 3)
+        else if (businessTypeId == (int)SharedModel.Enums.Prospect.BusinessType.BusinessSale)
         {
             type = Loc["BusinessSale"];
         }

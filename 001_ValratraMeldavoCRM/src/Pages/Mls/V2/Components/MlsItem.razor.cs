@@ -3,6 +3,7 @@ using Microsoft.Extensions.Localization;
 using Valratra.Meldavo.CRM.Pages.Mls.V2.Models;
 using Valratra.Meldavo.CRM.Resources.Listing;
 using Valratra.Meldavo.CRM.Shared.Helpers;
+using Valratra.Meldavo.SharedModel.Enums.Prospect;
 using Valratra.Meldavo.SharedModel.Models.Listing;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
@@ -179,11 +180,11 @@ namespace Valratra.Meldavo.CRM.Pages.Mls.V2.Components
             {
                 switch (Item.BusinessTypeId)
                 {
-                    case 1:
+                    case (int)BusinessType.Rent:
                         return Loc["Rent"];
-                    case 2:
+                    case (int)BusinessType.Sell:
                         return Loc["Sell"];
-                    case 3:
+                    case (int)BusinessType.BusinessSale:
                         return Loc["BusinessSale"];
                     default:
                         return string.Empty;

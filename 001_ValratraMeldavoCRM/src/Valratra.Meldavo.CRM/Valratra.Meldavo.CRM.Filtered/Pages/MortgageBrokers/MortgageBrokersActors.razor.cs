@@ -6,6 +6,7 @@ using Valratra.Meldavo.CRM.MortgageBrokers.Components.Card;
 using Valratra.Meldavo.CRM.MortgageBrokers.Detail.Actors;
 using Valratra.Meldavo.CRM.Pages.MortgageBrokers.Components;
 using Valratra.Meldavo.CRM.Shared;
+using Valratra.Meldavo.SharedModel.Enums.MortgageBroker;
 using Valratra.Meldavo.SharedModel.Models.Contact;
 using Valratra.Meldavo.SharedModel.Models.MortgageBroker;
 using Valratra.Meldavo.SharedModel.Models.ReferenceData;
@@ -416,7 +417,7 @@ public class MortgageBrokersActors : MortgageBrokersPageComponentBase
 
     private async Task SendMailWithDocumentList(SendMailDocumentListRequest request)
     {
-        foreach (var contact in Prospect.Contacts.Where(x => x.ProspectMortgageBrokerContactType == 1)) 
+        foreach (var contact in Prospect.Contacts.Where(x => x.ProspectMortgageBrokerContactType == (int)ProspectMortgageBrokerContactType.Holder)) 
         {
             if (string.IsNullOrEmpty(contact.Email?.EmailAddress))
             {
