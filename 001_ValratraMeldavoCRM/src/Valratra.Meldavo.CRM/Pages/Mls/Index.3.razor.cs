@@ -416,38 +416,38 @@ public partial class Index : PageComponentBase
                 SelectedItem.Clear();
                 CloseDialog();
 
-                var s1 = string.Empty;
-                var s2 = string.Empty;
-                var s3 = string.Empty;
+                var msgWarning = string.Empty;
+                var msgError = string.Empty;
+                var msgSuccess = string.Empty;
 
                 if (response.Value.Any(v => v.Value.ToLower() == "warning"))
                 {
                     foreach (var p in response.Value.Where(v => v.Value.ToLower() == "warning"))
                     {
-                        s1 += $"{p.Key}, ";
+                        msgWarning += $"{p.Key}, ";
                     }
-                    s1 = s1.TrimEnd().TrimEnd(',');
-                    toastService.ShowWarning($"{Loc["AssociateBusinessWarningMessage"]} {s1}", "");
+                    msgWarning = msgWarning.TrimEnd().TrimEnd(',');
+                    toastService.ShowWarning($"{Loc["AssociateBusinessWarningMessage"]} {msgWarning}", "");
                 }
 
                 if (response.Value.Any(v => v.Value.ToLower() == "error"))
                 {
                     foreach (var p in response.Value.Where(v => v.Value.ToLower() == "error"))
                     {
-                        s2 += $"{p.Key}, ";
+                        msgError += $"{p.Key}, ";
                     }
-                    s2 = s2.TrimEnd().TrimEnd(',');
-                    toastService.ShowError($"{Loc["AssociateBusinessErrorMessage"]} {s2}", "");
+                    msgError = msgError.TrimEnd().TrimEnd(',');
+                    toastService.ShowError($"{Loc["AssociateBusinessErrorMessage"]} {msgError}", "");
                 }
 
                 if (response.Value.Any(v => v.Value.ToLower() == "success"))
                 {
                     foreach (var p in response.Value.Where(v => v.Value.ToLower() == "success"))
                     {
-                        s3 += $"{p.Key}, ";
+                        msgSuccess += $"{p.Key}, ";
                     }
-                    s3 = s3.TrimEnd().TrimEnd(',');
-                    toastService.ShowSuccess($"{Loc["AssociateBusinessSuccessMessage"]} {s3}", "");
+                    msgSuccess = msgSuccess.TrimEnd().TrimEnd(',');
+                    toastService.ShowSuccess($"{Loc["AssociateBusinessSuccessMessage"]} {msgSuccess}", "");
                 }
             }
         }

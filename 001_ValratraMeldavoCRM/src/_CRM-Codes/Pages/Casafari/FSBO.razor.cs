@@ -241,8 +241,8 @@ namespace Valratra.Meldavo.CRM.Pages.Casafari
                 return;
             try
             {
-                var dd = e.Value.ToString();
-                _orderBy = dd;
+                var orderBy = e.Value.ToString();
+                _orderBy = orderBy;
             }
             catch (Exception ex)
             {

@@ -89,12 +89,12 @@ namespace Valratra.Meldavo.CRM.Pages.Ranking
                 EarnedAward.Name = teamRankingAward?.Value?.Name;
 
                 var minProduction = teamRankingAward.Value.NextAwardMinimumProduction - teamRankingAward?.Value?.TeamProduction;
-                var minTransacctions = teamRankingAward.Value.NextAwardMinimumUnits - teamRankingAward?.Value?.TeamUnits;
+                var minTransactions = teamRankingAward.Value.NextAwardMinimumUnits - teamRankingAward?.Value?.TeamUnits;
 
                 NextAward = new NextAwardModel
                 {
                     MinProduction = minProduction ?? decimal.Zero,
-                    MinTransactions = (int)(minTransacctions ?? 0),
+                    MinTransactions = (int)(minTransactions ?? 0),
                     Name = teamRankingAward?.Value?.NextAwardName
                 };
             }

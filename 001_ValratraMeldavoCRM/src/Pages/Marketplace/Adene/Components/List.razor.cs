@@ -144,10 +144,10 @@ namespace Valratra.Meldavo.CRM.Pages.Marketplace.Adene.Components
             else
                 BusinessTypes = new();
 
-            var proptertyTypeResponse = await ReferenceService.PropertyTypes();
-            if (proptertyTypeResponse != null && proptertyTypeResponse.Items != null && proptertyTypeResponse.Items.Count() > 0)
+            var propertyTypeResponse = await ReferenceService.PropertyTypes();
+            if (propertyTypeResponse != null && propertyTypeResponse.Items != null && propertyTypeResponse.Items.Count() > 0)
             {
-                PropertyTypes = proptertyTypeResponse.Items;
+                PropertyTypes = propertyTypeResponse.Items;
             }
             else
                 PropertyTypes = new();

@@ -44,11 +44,11 @@ namespace Valratra.Meldavo.CRM.Pages.MortgageBrokers.Configuration
         {
             await base.OnInitializedAsync();
 
-            var response = await RatesService.BankList();
-            Banks = response.Items;
+            var bankListResponse = await RatesService.BankList();
+            Banks = bankListResponse.Items;
 
-            var response2 = await RatesService.List();
-            Rates = response2.Items;
+            var ratesResponse = await RatesService.List();
+            Rates = ratesResponse.Items;
         }
 
         public async Task AssociateBank(Bank bank)

@@ -147,9 +147,9 @@ public class MortgageBrokersContract : MortgageBrokersPageComponentBase
 
     public async Task<int> SaveNotifications(SaveProspectMortgageBrokerNotificationsRequest command)
     {
-        var resopnse = await NotificationsService.Save(command);
+        var response = await NotificationsService.Save(command);
 
-        return resopnse.Value;
+        return response.Value;
     }
     public async Task<int> UploadDocument(UploadProspectMortgageBrokerDocumentRequest file)
     {

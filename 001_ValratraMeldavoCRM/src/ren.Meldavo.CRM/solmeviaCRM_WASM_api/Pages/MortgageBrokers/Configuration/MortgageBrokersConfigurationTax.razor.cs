@@ -32,8 +32,8 @@ namespace Valratra.Meldavo.CRM.Pages.MortgageBrokers.Configuration
             await base.OnInitializedAsync();
             var configs = await ConfigService.Get();
 
-            var ToLIST = await ConfigService.BankList();
-            Banks = ToLIST.Items;
+            var bankList = await ConfigService.BankList();
+            Banks = bankList.Items;
 
             Config = configs.Value ?? Config;
 
