@@ -228,12 +228,8 @@ namespace Valratra.Meldavo.CRM.Pages.MortgageBrokers.Contact
 
             var postResult = await ProspectContactService.Post(model);
 
-            if (!postResult.IsSuccess)
+            if (!await Toast.ValidateService(postResult))
             {
-                var errorsId = postResult.ValidationMessages.Select(x => x.Message).ToList();
-
-                await Toast.Show("Error", string.Join(",", errorsId));
-
                 return false;
             }
 

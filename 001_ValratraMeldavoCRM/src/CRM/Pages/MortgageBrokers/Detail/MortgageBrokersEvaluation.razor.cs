@@ -120,9 +120,8 @@ public class MortgageBrokersEvaluation : MortgageBrokersPageComponentBase
     {
         request.ProspectMortgageBrokerId = Id;
         var response = await EvaluationService.Post(request);
-        if (!response.IsSuccess)
+        if (!await Toast.ValidateService(response))
         {
-            await Toast.ValidateService(response);
             return;
         }
         Evaluation.Id = response.Value;

@@ -180,7 +180,7 @@ public partial class EventsList : PageComponentBase
                 logoImageResult = await MasterEventService.UpdateMasterEventLogoImage(EventID, EventToEdit.LogoImage);
             }
 
-            if (result.IsSuccess && (EventToEdit.Image is null || imageResult.IsSuccess) && (EventToEdit.LogoImage is null || logoImageResult.IsSuccess))
+            if (result.IsSuccess && imageResult.IsSuccess && logoImageResult.IsSuccess)
             {
                 ToastService.ShowSuccess(Loc["EventUpdateSuccess"]);
                 EventToEdit = new EventEditModel();
