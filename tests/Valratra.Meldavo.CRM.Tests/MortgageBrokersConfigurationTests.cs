@@ -183,6 +183,13 @@ public class MortgageBrokersConfigurationTests
         Change(page, ".mb-enable", true, row);
 
         page.WaitForAssertion(() => Assert.True(ctx.Store.Read(d => d.User(CrmTestContext.Agent).MortgageBrokerEnabled)), Wait);
+
+        // the agent, who is no master, is refused the page's address
+        using var agentCtx = SignedIn(CrmTestContext.Agent);
+        var route = agentCtx.Render<Microsoft.AspNetCore.Components.Authorization.AuthorizeRouteView>(p => p
+            .Add(x => x.RouteData, new RouteData(typeof(MortgageBrokersConfigurationAgents), new Dictionary<string, object>()))
+            .Add(x => x.NotAuthorized, _ => b => b.AddContent(0, "refused")));
+        Assert.Equal("refused", route.Markup);
     }
 
     [Fact]

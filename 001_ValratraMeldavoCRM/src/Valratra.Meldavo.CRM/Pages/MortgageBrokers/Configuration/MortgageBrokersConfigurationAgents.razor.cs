@@ -1,3 +1,4 @@
+using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Valratra.Meldavo.CRM.MortgageBrokers.Components.Card;
@@ -15,6 +16,7 @@ using Valratra.Meldavo.SharedModel.Services.MortgageBroker.V1;
 
 namespace Valratra.Meldavo.CRM.Pages.MortgageBrokers.Configuration
 {
+    [Authorize(Policy = "MBMasters")]
     [Route("/mortgagebrokers/configurationagents")]
     public class MortgageBrokersConfigurationAgents : PageComponentBase
     {
