@@ -118,6 +118,7 @@ public class PartnerToolsTests
 
         page.WaitForAssertion(() => Lead(page, "Rua das Flores 3").QuerySelector("button").Click(), Wait);
         page.WaitForAssertion(() => Assert.Contains("917 444 555", Lead(page, "Rua das Flores 3").TextContent), Wait);
+        Assert.Contains("260 m²", Lead(page, "Rua das Flores 3").TextContent);
         Assert.Equal(CrmTestContext.Agent, ctx.Store.Read(d => d.CasafariLeads.Single(l => l.Id == 2).InetUserId));
 
         var toasts = Toasts(ctx);

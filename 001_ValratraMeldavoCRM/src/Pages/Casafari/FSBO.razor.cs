@@ -650,7 +650,7 @@ namespace Valratra.Meldavo.CRM.Pages.Casafari
                     builder.CloseElement();
                     builder.OpenElement(244, "p");
                     builder.OpenElement(246, "strong");
-                    builder.AddContent(248, HtmlHelper.ConvertToArea(lead.PropertyTotalWc));
+                    builder.AddContent(248, HtmlHelper.ConvertToArea(lead.PropertyGrossArea));
                     builder.CloseElement();
                     builder.CloseElement();
                     builder.OpenElement(250, "p");
