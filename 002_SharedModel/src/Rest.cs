@@ -281,11 +281,11 @@ namespace Refit.Implementation {
                 return
                     ((Task<global::Valratra.Meldavo.SharedModel.Operations.BaseListResponse<global::Valratra.Meldavo.SharedModel.Models.LogSystem.LogSystemResponse>>)requestBuilder.BuildRestResultFuncForMethod("GetLogSystem", new Type[] {  })(Client, arguments));
             }
-            public global::Valratra.Meldavo.SharedModel.Operations.BaseResponse<bool> UpdateActivityTable(int processIID, string Error)
+            public Task<global::Valratra.Meldavo.SharedModel.Operations.BaseResponse<bool>> UpdateActivityTable(int processIID, string Error)
             {
                 var arguments = new object[] { processIID, Error };
                 return
-                    ((global::Valratra.Meldavo.SharedModel.Operations.BaseResponse<bool>)requestBuilder.BuildRestResultFuncForMethod("UpdateActivityTable", new Type[] { typeof(int), typeof(string) })(Client, arguments));
+                    ((Task<global::Valratra.Meldavo.SharedModel.Operations.BaseResponse<bool>>)requestBuilder.BuildRestResultFuncForMethod("UpdateActivityTable", new Type[] { typeof(int), typeof(string) })(Client, arguments));
             }
             public Task<global::Valratra.Meldavo.SharedModel.Operations.BaseResponse<global::Valratra.Meldavo.SharedModel.Models.LogSystem.LogSystemDetail>> GetProcessDataById(int processId)
             {
@@ -299,11 +299,11 @@ namespace Refit.Implementation {
                 return
                     ((Task<global::Valratra.Meldavo.SharedModel.Operations.BaseListResponse<global::Valratra.Meldavo.SharedModel.Models.LogSystem.LogSystemResponse>>)requestBuilder.BuildRestResultFuncForMethod("GetLogSystem", new Type[] {  })(Client, arguments));
             }
-            global::Valratra.Meldavo.SharedModel.Operations.BaseResponse<bool> global::Valratra.Meldavo.SharedModel.Services.LogSystem.ILogSystemService.UpdateActivityTable(int processIID, string Error)
+            Task<global::Valratra.Meldavo.SharedModel.Operations.BaseResponse<bool>> global::Valratra.Meldavo.SharedModel.Services.LogSystem.ILogSystemService.UpdateActivityTable(int processIID, string Error)
             {
                 var arguments = new object[] { processIID, Error };
                 return
-                    ((global::Valratra.Meldavo.SharedModel.Operations.BaseResponse<bool>)requestBuilder.BuildRestResultFuncForMethod("UpdateActivityTable", new Type[] { typeof(int), typeof(string) })(Client, arguments));
+                    ((Task<global::Valratra.Meldavo.SharedModel.Operations.BaseResponse<bool>>)requestBuilder.BuildRestResultFuncForMethod("UpdateActivityTable", new Type[] { typeof(int), typeof(string) })(Client, arguments));
             }
             System.Threading.Tasks.Task<global::Valratra.Meldavo.SharedModel.Operations.BaseResponse<global::Valratra.Meldavo.SharedModel.Models.LogSystem.LogSystemDetail>> global::Valratra.Meldavo.SharedModel.Services.LogSystem.ILogSystemService.GetProcessDataById(int processId)
             {

@@ -1,3 +1,4 @@
+using Microsoft.Extensions.DependencyInjection;
 using Valratra.Meldavo.SharedModel.Operations;
 
 namespace Valratra.Meldavo.CRM.Tests;
@@ -36,5 +37,14 @@ public class ResponseTests
         Assert.False(noSize.HasPagingData);
         Assert.Null(noCount.TotalPages);
         Assert.False(noCount.HasPagingData);
+    }
+
+    [Fact]
+    public void EverySharedModelRestInterfaceTheProgramRegistersGetsAClient()
+    {
+        using var ctx = new CrmTestContext();
+        var clients = ctx.Services.Select(d => d.ServiceType).Where(t => t.IsInterface && t.Assembly == typeof(BaseResponse).Assembly).Distinct().ToList();
+        Assert.Contains(typeof(Valratra.Meldavo.SharedModel.Services.LogSystem.ILogSystemService), clients);
+        Assert.All(clients, t => Assert.NotNull(ctx.Services.GetRequiredService(t)));
     }
 }

@@ -12,7 +12,7 @@ public interface ILogSystemService
 
 
     [Post("/ActivityMonitor/v1/ActivityMonitor/UpdateActivityTable")]
-    BaseResponse<bool> UpdateActivityTable(int processIID, string Error);
+    Task<BaseResponse<bool>> UpdateActivityTable(int processIID, string Error);
 
 
     [Get("/ActivityMonitor/v1/ActivityMonitor/GetProcessDataById")]

@@ -44,9 +44,9 @@ namespace Valratra.Meldavo.SharedModel.Services.Website.V1
         [Get("/listings")]
         Task<BaseListResponse<ListingItem>> Search(int masterId, [Query] int? agencyId, [Query] ListWebRequest request);
         [Get("/listings/{id}")]
-        Task<BaseResponse<ListingDetailWeb>> ListingDetail(int masterId, [Query] ListingDetailWebRequest request);
+        Task<BaseResponse<ListingDetailWeb>> ListingDetail(int masterId, int id, [Query] ListingDetailWebRequest request);
         [Get("/listings/{id}/saveProspectDetailClick")]
-        Task<BaseResponse<bool>> SaveProspectDetailClick(int masterId, [Query] SaveProspectDetailClickRequest request);
+        Task<BaseResponse<bool>> SaveProspectDetailClick(int masterId, int id, [Query] SaveProspectDetailClickRequest request);
         [Get("/listings/{listingId}/photos")]
         Task<BaseListResponse<ListingWebDetailPhotoModel>> ListingPhotos(int masterId, int listingId);
         [Get("/listings/suggestions")]
