@@ -52,7 +52,7 @@ public partial interface IMarketingCenterService
     /// <response code="200">Successfuly executed</response>
     [Post("/v1/campaigns/{campaignId}/test")]
     Task<BaseResponse>
-        CampaignTest(string FromEmail, string FromName, string EmailSubject, long TemplateCode, string RecipientEmail, Dictionary<string, object>? Variables);
+        CampaignTest(int campaignId, string FromEmail, string FromName, string EmailSubject, long TemplateCode, string RecipientEmail, Dictionary<string, object>? Variables);
 
     /// <summary>
     /// Create campaign
