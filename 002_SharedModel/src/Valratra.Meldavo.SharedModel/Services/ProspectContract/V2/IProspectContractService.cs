@@ -11,7 +11,7 @@ namespace Valratra.Meldavo.SharedModel.Services.ProspectContract.V2
             /// GetAll previousContracts
             /// </summary>
             [Get("/ProspectContract/v2/ProspectContract/GetAll")]
-            Task<BaseResponse> GetAll();
+            Task<BaseListResponse<ProspectContractModel>> GetAll();
 
             /// <summary>
             /// GetById a prospectContract

@@ -11,7 +11,7 @@ namespace Valratra.Meldavo.SharedModel.Services.ProspectProperty.V2
             /// GetAll previousProperty
             /// </summary>
             [Get("/ProspectProperty/v2/ProspectProperty/GetAll")]
-            Task<BaseResponse> GetAll();
+            Task<BaseListResponse<ProspectPropertyModel>> GetAll();
 
             /// <summary>
             /// GetById a prospectProperty

@@ -80,7 +80,7 @@ public interface IAgentService
     #region Aziendale
 
     [Get("/Agent/v2/Agent/GetAll")]
-    Task<BaseResponse> GetAll();
+    Task<BaseListResponse<AgentModel>> GetAll();
 
     [Get("/Agent/v2/Agent/GetById/{id}")]
     Task<BaseResponse<AgentModel>> GetById(string id);
