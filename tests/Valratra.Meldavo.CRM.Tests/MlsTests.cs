@@ -1,4 +1,5 @@
 using Bunit;
+using Microsoft.Extensions.DependencyInjection;
 using Valratra.Meldavo.Api.Stub.Data;
 using Valratra.Meldavo.CRM.Pages.Mls;
 
@@ -20,6 +21,11 @@ public class MlsTests
             Assert.Contains(listing.DescriptionPt, page.Markup);
             Assert.All(listing.PhotoIds, id => Assert.Contains($"/listing-photos/{id}", page.Markup));
         }, TimeSpan.FromSeconds(10));
+        // the listing's own date and place; it has no video
+        var detail = ctx.Services.GetRequiredService<Valratra.Meldavo.SharedModel.Services.Mls.V1.IMlsService>().Detail(new() { ProspectId = listing.Id }).Result.Value;
+        Assert.Contains($"Imóvel ativo desde {detail.CreatedDate}.", page.Markup);
+        Assert.Equal(new object[] { listing.Longitude, listing.Latitude }, ctx.JSInterop.VerifyInvoke("initializeMap").Arguments);
+        Assert.Empty(page.FindAll("iframe"));
     }
 
     internal static List<string> NetworkNewestFirst(CrmTestContext ctx, int masterId) => ctx.Store.Read(d => d.Listings

@@ -424,7 +424,7 @@ public partial class Details: PageComponentBase
             __builder.AddMarkupContent(210, "<sup>2</sup> de área bruta\r\n                                                    ");
             __builder.CloseElement();
             __builder.AddMarkupContent(211, "\r\n                                                    ");
-            __builder.AddMarkupContent(212, "<div class=\"py-2\"><i class=\"fal fa-calendar-check\"></i>  Imóvel ativo desde quarta-feira, 7 de abril de 2021.\r\n                                                    </div>");
+            __builder.AddMarkupContent(212, $"<div class=\"py-2\"><i class=\"fal fa-calendar-check\"></i>  Imóvel ativo desde {System.Net.WebUtility.HtmlEncode(Model.CreatedDate)}.\r\n                                                    </div>");
             __builder.CloseElement();
             __builder.AddMarkupContent(213, "\r\n                                                ");
             __builder.OpenElement(214, "div");
@@ -721,7 +721,8 @@ public partial class Details: PageComponentBase
             __builder.CloseElement();
             __builder.CloseElement();
             __builder.AddMarkupContent(422, "\r\n\r\n                                ");
-            __builder.AddMarkupContent(423, "<div class=\"col-12\"><hr style=\"color:#D8D8D8\" class=\"m-0\">\r\n                                    <div class=\"my-5 mx-4\"><div class=\"section-title-seller\">\r\n                                            Media\r\n                                        </div>\r\n\r\n                                        <div class=\"row my-3 property-media\"><div class=\"col-12 col-md-9\"><iframe width=\"90%\" height=\"315\" src=\"https://www.youtube.com/embed/YRGc21Uo8sw\" title=\"YouTube video player\" frameborder=\"0\" allow=\"accelerometer; autoplay; clipboard-write; encrypted-media; gyroscope; picture-in-picture\" allowfullscreen></iframe></div></div></div></div>");
+            if (!string.IsNullOrEmpty(Model.VideoURL))
+                __builder.AddMarkupContent(423, $"<div class=\"col-12\"><hr style=\"color:#D8D8D8\" class=\"m-0\">\r\n                                    <div class=\"my-5 mx-4\"><div class=\"section-title-seller\">\r\n                                            Media\r\n                                        </div>\r\n\r\n                                        <div class=\"row my-3 property-media\"><div class=\"col-12 col-md-9\"><iframe width=\"90%\" height=\"315\" src=\"{System.Net.WebUtility.HtmlEncode(Model.VideoURL)}\" title=\"YouTube video player\" frameborder=\"0\" allow=\"accelerometer; autoplay; clipboard-write; encrypted-media; gyroscope; picture-in-picture\" allowfullscreen></iframe></div></div></div></div>");
             __builder.CloseElement();
             __builder.AddMarkupContent(424, "\r\n\r\n                            ");
             __builder.OpenElement(425, "div");
@@ -774,9 +775,6 @@ public partial class Details: PageComponentBase
 
     private void OnRenderMap(double longitude, double latitude)
     {
-
-        longitude = -9.094103951621207;
-        latitude = 38.64199562009088;
         if (!mapaCarregado)
         {
             JSRuntime.InvokeVoidAsync("initializeMap", longitude, latitude);
