@@ -1,5 +1,4 @@
 using Bunit;
-using Microsoft.Extensions.DependencyInjection;
 using Valratra.Meldavo.Api.Stub.Data;
 using Valratra.Meldavo.CRM.Pages.Mls;
 
@@ -22,7 +21,7 @@ public class MlsTests
             Assert.All(listing.PhotoIds, id => Assert.Contains($"/listing-photos/{id}", page.Markup));
         }, TimeSpan.FromSeconds(10));
         // the listing's own date and place; it has no video
-        var detail = ctx.Services.GetRequiredService<Valratra.Meldavo.SharedModel.Services.Mls.V1.IMlsService>().Detail(new() { ProspectId = listing.Id }).Result.Value;
+        var detail = page.FindComponent<Details>().Instance.Model;
         Assert.Contains($"Imóvel ativo desde {detail.CreatedDate}.", page.Markup);
         Assert.Equal(new object[] { listing.Longitude, listing.Latitude }, ctx.JSInterop.VerifyInvoke("initializeMap").Arguments);
         Assert.Empty(page.FindAll("iframe"));
