@@ -31,7 +31,7 @@ public class BuyersTests
         var list = Open<BuyersList>(ctx, p => p.Add(x => x.Origin, Origin));
         list.WaitForAssertion(() => Assert.Equal(new[] { "1", "2" }, list.FindAll("tr.buyer").Select(r => r.GetAttribute("data-id"))), Wait);
         list.Find("tr.buyer[data-id='2']").Click();
-        Assert.EndsWith("/Buyers/Buyers/2/Detail", nav.Uri);
+        list.WaitForAssertion(() => Assert.EndsWith("/Buyers/Buyers/2/Detail", nav.Uri), Wait);
 
         var detail = Open<BuyerDetail>(ctx, p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 2));
         detail.WaitForAssertion(() => Assert.Contains("Inês Rocha", detail.Find("h4").TextContent), Wait);
@@ -86,7 +86,7 @@ public class BuyersTests
 
         var detail = Open<VisitPages.Detail>(ctx, p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1).Add(x => x.VisitId, visit.Id));
         detail.WaitForElement("#give-feedback", Wait).Click();
-        Assert.EndsWith($"/Buyers/Buyers/1/Visit/{visit.Id}/Feedback", nav.Uri);
+        detail.WaitForAssertion(() => Assert.EndsWith($"/Buyers/Buyers/1/Visit/{visit.Id}/Feedback", nav.Uri), Wait);
 
         var feedback = Open<VisitPages.Feedback>(ctx, p => p.Add(x => x.Origin, Origin).Add(x => x.ProspectBuyerId, 1).Add(x => x.VisitId, visit.Id));
         feedback.WaitForElement("p.property", Wait);
@@ -117,7 +117,7 @@ public class BuyersTests
 
         var decide = Open<DecideProposal>(ctx);
         decide.WaitForElement("button.btn-link", Wait).Click();
-        Assert.EndsWith("/Proposal/List", nav.Uri);
+        decide.WaitForAssertion(() => Assert.EndsWith("/Proposal/List", nav.Uri), Wait);
         var pending = Open<PendingProposals>(ctx);
         var link = pending.WaitForElement($"tr.proposal[data-id='{proposal.Id}'] a.decide", Wait).GetAttribute("href");
         Assert.Equal($"/Buyers/Buyers/1/Proposal/{proposal.Id}", link);

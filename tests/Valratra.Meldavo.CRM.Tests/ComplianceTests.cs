@@ -50,7 +50,7 @@ public class ComplianceTests
         Assert.NotEmpty(page.FindAll(".production tr"));
 
         page.FindAll("button").Single(b => b.TextContent == "Transfer").Click();
-        Assert.EndsWith($"/Compliance/Transfer/{JoaoTaxNumber}", Uri(ctx));
+        page.WaitForAssertion(() => Assert.EndsWith($"/Compliance/Transfer/{JoaoTaxNumber}", Uri(ctx)), Wait);
     }
 
     [Fact]
