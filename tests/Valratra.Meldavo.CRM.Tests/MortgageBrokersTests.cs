@@ -156,7 +156,7 @@ public class MortgageBrokersTests
         Click(page, ".mb-save");
 
         page.WaitForAssertion(() => Assert.Equal(2, Process(ctx, id).Contacts.Count), Wait);
-        Assert.EndsWith($"/mortgagebrokers/contacts/{id}", ctx.Services.GetRequiredService<Microsoft.AspNetCore.Components.NavigationManager>().Uri);
+        page.WaitForAssertion(() => Assert.EndsWith($"/mortgagebrokers/contacts/{id}", ctx.Services.GetRequiredService<Microsoft.AspNetCore.Components.NavigationManager>().Uri), Wait);
     }
 
     [Fact]

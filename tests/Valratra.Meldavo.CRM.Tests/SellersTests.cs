@@ -25,7 +25,7 @@ public class SellersTests
         var row = page.FindAll("tr.seller-prospect").First(r => r.TextContent.Contains(mine[0]));
         row.Click();
         var id = ctx.Store.Read(d => d.Listings.Single(l => l.ContractNumber == mine[0]).Id);
-        Assert.EndsWith($"/Sellers/List/{id}/Detail", ctx.Services.GetRequiredService<NavigationManager>().Uri);
+        page.WaitForAssertion(() => Assert.EndsWith($"/Sellers/List/{id}/Detail", ctx.Services.GetRequiredService<NavigationManager>().Uri), TimeSpan.FromSeconds(10));
 
         var detail = ctx.RenderPage<SellerDetail>(p => p.Add(x => x.SellerId, id));
         var title = ctx.Store.Read(d => d.Listings.Single(l => l.Id == id).TitlePt);
