@@ -67,6 +67,7 @@ public class MlsListingsTests
 
         page.FindAll(".mls-property-card").First(c => c.TextContent.Contains(contract)).QuerySelector("button[title=FavoritesLabel]").Click();
         page.WaitForAssertion(() => Assert.True(IsFavourite()), Wait);
+        page.WaitForAssertion(() => Assert.NotNull(page.FindAll(".mls-property-card").First(c => c.TextContent.Contains(contract)).QuerySelector(".icon-star-fill")), Wait);
 
         page.FindAll(".mls-property-card").First(c => c.TextContent.Contains(contract)).QuerySelector("button[title=FavoritesLabel]").Click();
         page.WaitForAssertion(() => Assert.False(IsFavourite()), Wait);
