@@ -64,12 +64,13 @@ public class MlsListingsTests
         var contract = Refs(page)[0];
         var id = ctx.Store.Read(d => d.Listings.Single(l => l.ContractNumber == contract).Id);
         bool IsFavourite() => ctx.Store.Read(d => d.ListingFavorites.Any(f => f.UserId == CrmTestContext.AgencyOwner && f.ProspectId == id));
+        AngleSharp.Dom.IElement Card() => page.FindAll(".mls-property-card").First(c => c.TextContent.Contains(contract));
 
-        page.FindAll(".mls-property-card").First(c => c.TextContent.Contains(contract)).QuerySelector("button[title=FavoritesLabel]").Click();
+        Card().QuerySelector("button[title=FavoritesLabel]").Click();
         page.WaitForAssertion(() => Assert.True(IsFavourite()), Wait);
-        page.WaitForAssertion(() => Assert.NotNull(page.FindAll(".mls-property-card").First(c => c.TextContent.Contains(contract)).QuerySelector(".icon-star-fill")), Wait);
+        page.WaitForAssertion(() => Assert.NotNull(Card().QuerySelector(".icon-star-fill")), Wait);
 
-        page.FindAll(".mls-property-card").First(c => c.TextContent.Contains(contract)).QuerySelector("button[title=FavoritesLabel]").Click();
+        Card().QuerySelector("button[title=FavoritesLabel]").Click();
         page.WaitForAssertion(() => Assert.False(IsFavourite()), Wait);
     }
 
